@@ -1,0 +1,110 @@
+/*
+ * Look and input rules shared by the forms: standard column widths (W…, SZ), grid set-up
+ * (SetDataGridView), column set-up by kind (text, price, amount, date, flag, combo, hidden) and
+ * key filters for text boxes (digits only, digits with a decimal point). Column set-up sets the
+ * header when one is given, the width, read-only and the display format; on the suite's own
+ * grid columns it also sets which keys the cell accepts (CellKeyPress).
+ */
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Components;
+
+namespace Lib
+{
+    public static partial class GUI
+    {
+        public const int W035 = 35, W050 = 50, W060 = 60, W070 = 70, W075 = 75, W100 = 100, W150 = 150, W300 = 300;
+
+        /// <summary>Thousands-separated whole rials, e.g. 1,250,000.</summary>
+        public const string RialFormat = "#,##0";
+
+        /// <summary>The width of a column that shows n characters (bold text needs a little more).</summary>
+        public static int SZ(int n, bool bold = false)
+        {
+            return n * (bold ? 9 : 8) + 10;
+        }
+
+        public static void SetDataGridView(DataGridView dgv, bool readOnly, Color alternateBack, bool autoGenerateColumns = false)
+        {
+            dgv.AutoGenerateColumns = autoGenerateColumns;
+            dgv.ReadOnly = readOnly;
+            dgv.AllowUserToAddRows = dgv.AllowUserToDeleteRows = !readOnly;
+            dgv.AllowUserToResizeRows = false;
+            dgv.RightToLeft = RightToLeft.Yes;
+            dgv.MultiSelect = false;
+            if (readOnly)
+                dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgv.AlternatingRowsDefaultCellStyle.BackColor = alternateBack;
+        }
+
+        public static void SetCustomizeColumn(DataGridViewColumn col, bool readOnly, string header, int width, CMP.CellKeyPress keys = CMP.CellKeyPress.AllKeys)
+        {
+            if (!string.IsNullOrEmpty(header))
+                col.HeaderText = header;
+            col.Width = width;
+            col.ReadOnly = readOnly;
+            // The suite's grid columns (Components) carry the accepted keys of their cells.
+            var p = col.GetType().GetProperty("CellKeyPress");
+            if (p != null && p.CanWrite)
+                p.SetValue(col, keys, null);
+        }
+
+        public static void SetPriceColumn(DataGridViewColumn col, bool readOnly, string header, int width = W075)
+        {
+            SetCustomizeColumn(col, readOnly, header, width, CMP.CellKeyPress.DigitalOnly);
+            col.DefaultCellStyle.Format = RialFormat;
+            col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+        }
+
+        public static void SetAmountColumn(DataGridViewColumn col, bool readOnly, string header, int width)
+        {
+            SetCustomizeColumn(col, readOnly, header, width, CMP.CellKeyPress.DigitalWithDecimalPoint);
+            col.DefaultCellStyle.Format = "#,##0.###";
+            col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+        }
+
+        public static void SetDateColumn(DataGridViewColumn col, bool readOnly, string header)
+        {
+            SetCustomizeColumn(col, readOnly, header, W075, CMP.CellKeyPress.DigitalWithdivision);
+            col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        }
+
+        public static void SetBoolColomn(DataGridViewColumn col, bool readOnly, string header, int width)
+        {
+            SetCustomizeColumn(col, readOnly, header, width);
+            col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        }
+
+        public static void SetComboBoxColomn(DataGridViewComboBoxColumn col, bool readOnly, string header, int width, CMP.CellKeyPress keys,
+            string valueMember, string displayMember, BindingSource source)
+        {
+            SetCustomizeColumn(col, readOnly, header, width, keys);
+            col.DataSource = source;
+            col.ValueMember = valueMember;
+            col.DisplayMember = displayMember;
+        }
+
+        public static void SetHidenColumn(DataGridViewColumn col)
+        {
+            col.Visible = false;
+        }
+
+        /// <summary>The box accepts digits only.</summary>
+        public static void DigitizeNo(Control tb)
+        {
+            tb.KeyPress += (s, e) => { if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)) e.Handled = true; };
+        }
+
+        /// <summary>The box accepts digits and one decimal point.</summary>
+        public static void DigitizeWithDecimalPoint(Control tb)
+        {
+            tb.KeyPress += (s, e) =>
+            {
+                if (char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)) return;
+                e.Handled = !(e.KeyChar == '.' && !((Control)s).Text.Contains("."));
+            };
+        }
+    }
+}
