@@ -43,7 +43,7 @@ namespace Salary
             _SearchTitle_SelectTableAdapter.Fill(dsSalary1._SearchTitle_Select, 0, 17);
 
             ControlArray = new List<Control> {numericUpDown1, comboBox1, btnOk};
-            numericUpDown1.ReadOnly = Registery.SystemRecord[Registery.SR.xRole] != enRole.Administrator;
+            numericUpDown1.ReadOnly = Registery.SystemRecord[Registery.SR.xRole] != enRole.Administrator.ToString();
         }
 
         protected override void Dispose(bool disposing)

@@ -14,7 +14,7 @@ using System.Collections.Generic;
 
 
 using Lib;
-using Lib.Datum;
+using static Lib.Datum;
 using Lib.Permission;
 
 namespace Salary
@@ -227,7 +227,7 @@ namespace Salary
             // 
             // xCommentsTextBox
             // 
-            this.xCommentsTextBox.DataBindings.Add(new System.Windows.Forms.Binding("RightToLeft", this.tDutyBindingSource, "xComments", true));
+            this.xCommentsTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.tDutyBindingSource, "xComments", true));
             this.xCommentsTextBox.Location = new System.Drawing.Point(195, 112);
             this.xCommentsTextBox.Name = "xCommentsTextBox";
             this.xCommentsTextBox.Size = new System.Drawing.Size(249, 23);
@@ -235,7 +235,7 @@ namespace Salary
             // 
             // xDateTextBox
             // 
-            this.xDateTextBox.DataBindings.Add(new System.Windows.Forms.Binding("ShamsiDate", this.tDutyBindingSource, "xDate", true));
+            this.xDateTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Date", this.tDutyBindingSource, "xDate", true));
             this.xDateTextBox.ForeColor = System.Drawing.Color.White;
             this.xDateTextBox.Location = new System.Drawing.Point(195, 54);
             this.xDateTextBox.Name = "xDateTextBox";
@@ -250,7 +250,7 @@ namespace Salary
             // 
             this.xCenter_TextBox.AutoDropDown = false;
             this.xCenter_TextBox.BackColor = System.Drawing.SystemColors.Window;
-            this.xCenter_TextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.tDutyBindingSource, "xCenter", true));
+            this.xCenter_TextBox.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.tDutyBindingSource, "xCenter_", true));
             this.xCenter_TextBox.DataSource = this.bsCenter;
             this.xCenter_TextBox.DisplayMember = "xTitle";
             this.xCenter_TextBox.ForeColor = System.Drawing.SystemColors.WindowText;
@@ -308,7 +308,7 @@ namespace Salary
             this.obneniaNavigator1.ShowSearch = true;
             this.obneniaNavigator1.Size = new System.Drawing.Size(546, 25);
             this.obneniaNavigator1.Sort = "";
-            this.obneniaNavigator1.State = Lib.obneniaNavigator.NavigatorState.Browser;
+            this.obneniaNavigator1.State = Lib.obneniaNavigator.NavigatorState.Browse;
             this.obneniaNavigator1.TabIndex = 1000000010;
             this.obneniaNavigator1.Text = "obneniaNavigator1";
             this.obneniaNavigator1.OnSave += new System.ComponentModel.CancelEventHandler(this.obneniaNavigator1_OnSave);
@@ -340,7 +340,7 @@ namespace Salary
             // 
             this.xEmployeeNameTextBox.AutoDropDown = false;
             this.xEmployeeNameTextBox.BackColor = System.Drawing.SystemColors.Window;
-            this.xEmployeeNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.tDutyBindingSource, "xPerson", true));
+            this.xEmployeeNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.tDutyBindingSource, "xPerson_", true));
             this.xEmployeeNameTextBox.DataSource = this.bsPerson;
             this.xEmployeeNameTextBox.DisplayMember = "xNameAndFamily";
             this.xEmployeeNameTextBox.ForeColor = System.Drawing.SystemColors.WindowText;

@@ -19,7 +19,6 @@ using FastReport.Data;
 using Accounting;
 using Components;
 using Lib.Permission;
-using Lib.Reports;
 
 namespace Salary
 {

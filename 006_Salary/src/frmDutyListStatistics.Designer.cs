@@ -242,7 +242,7 @@ namespace Salary
             this.xEmployeeNameTextBox.ReadOnly = false;
             this.xEmployeeNameTextBox.Size = new System.Drawing.Size(249, 24);
             this.xEmployeeNameTextBox.TabIndex = 1000000050;
-            this.xEmployeeNameTextBox.ValueMember = "id";
+            this.xEmployeeNameTextBox.ValueMember = "xID";
             this.xEmployeeNameTextBox.WithEmptyRow = false;
             // 
             // bsPerson
@@ -256,7 +256,7 @@ namespace Salary
             this.xCenter_TextBox.AutoDropDown = false;
             this.xCenter_TextBox.BackColor = System.Drawing.SystemColors.Window;
             this.xCenter_TextBox.DataSource = this.bsCenter;
-            this.xCenter_TextBox.DisplayMember = "CenterName";
+            this.xCenter_TextBox.DisplayMember = "xCenterName";
             this.xCenter_TextBox.ForeColor = System.Drawing.SystemColors.WindowText;
             this.xCenter_TextBox.FormattingEnabled = true;
             this.xCenter_TextBox.InFiltering = false;
@@ -266,7 +266,7 @@ namespace Salary
             this.xCenter_TextBox.ReadOnly = false;
             this.xCenter_TextBox.Size = new System.Drawing.Size(249, 24);
             this.xCenter_TextBox.TabIndex = 1000000051;
-            this.xCenter_TextBox.ValueMember = "id";
+            this.xCenter_TextBox.ValueMember = "xID";
             this.xCenter_TextBox.WithEmptyRow = false;
             // 
             // bsCenter
@@ -432,7 +432,7 @@ namespace Salary
 
         private void ClearDetails(object sender, EventArgs e)
         {
-            this.dsDutyList.spDutyList.Clear();
+            this.dsDutyList.spDutyListStatistics.Clear();
         }
 
 

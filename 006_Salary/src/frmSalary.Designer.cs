@@ -650,7 +650,7 @@ namespace Salary
             // xPersonel_
             // 
             this.xPersonel_.CellKeyPress = Components.CMP.CellKeyPress.None;
-            this.xPersonel_.DataPropertyName = "x_";
+            this.xPersonel_.DataPropertyName = "xPersonel_";
             this.xPersonel_.DataSource = null;
             this.xPersonel_.DisplayMember = null;
             this.xPersonel_.HeaderText = "x_";
@@ -660,7 +660,7 @@ namespace Salary
             // xPersonelDataGridViewTextBoxColumn
             // 
             this.xPersonelDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.None;
-            this.xPersonelDataGridViewTextBoxColumn.DataPropertyName = "x_";
+            this.xPersonelDataGridViewTextBoxColumn.DataPropertyName = "xPersonel_";
             this.xPersonelDataGridViewTextBoxColumn.DataSource = null;
             this.xPersonelDataGridViewTextBoxColumn.DisplayMember = null;
             this.xPersonelDataGridViewTextBoxColumn.HeaderText = "x_";
@@ -1266,7 +1266,7 @@ namespace Salary
             this.xMonthTextBox.BackColor = System.Drawing.SystemColors.Control;
             this.xMonthTextBox.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.tSalaryBindingSource, "xMonth", true));
             this.xMonthTextBox.DataSource = this.bsMonth;
-            this.xMonthTextBox.DisplayMember = "";
+            this.xMonthTextBox.DisplayMember = "TitleName";
             this.xMonthTextBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;
             this.xMonthTextBox.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.xMonthTextBox.ForeColor = System.Drawing.SystemColors.InfoText;
@@ -1277,7 +1277,7 @@ namespace Salary
             this.xMonthTextBox.ReadOnly = true;
             this.xMonthTextBox.Size = new System.Drawing.Size(96, 28);
             this.xMonthTextBox.TabIndex = 40;
-            this.xMonthTextBox.ValueMember = "";
+            this.xMonthTextBox.ValueMember = "TitleCode";
             this.xMonthTextBox.WithEmptyRow = false;
             // 
             // bsMonth
@@ -1456,7 +1456,7 @@ namespace Salary
             this.cmxCurMonth.AutoDropDown = false;
             this.cmxCurMonth.BackColor = System.Drawing.SystemColors.Control;
             this.cmxCurMonth.DataSource = this.bsCurMonth;
-            this.cmxCurMonth.DisplayMember = "";
+            this.cmxCurMonth.DisplayMember = "TitleName";
             this.cmxCurMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;
             this.cmxCurMonth.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.cmxCurMonth.ForeColor = System.Drawing.SystemColors.InfoText;
@@ -1467,7 +1467,7 @@ namespace Salary
             this.cmxCurMonth.ReadOnly = true;
             this.cmxCurMonth.Size = new System.Drawing.Size(121, 28);
             this.cmxCurMonth.TabIndex = 10;
-            this.cmxCurMonth.ValueMember = "";
+            this.cmxCurMonth.ValueMember = "TitleCode";
             this.cmxCurMonth.WithEmptyRow = false;
             // 
             // bsCurMonth
@@ -1535,7 +1535,7 @@ namespace Salary
             this.cmxPersonel.AutoWidthDropDown = false;
             this.cmxPersonel.BackColor = System.Drawing.SystemColors.Window;
             this.cmxPersonel.Col1Widht = 132;
-            this.cmxPersonel.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.tSalaryBindingSource, "x_", true));
+            this.cmxPersonel.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.tSalaryBindingSource, "xPersonel_", true));
             this.cmxPersonel.DataSource = this.bsPersonel;
             this.cmxPersonel.DisplayMember = "xFullName";
             this.cmxPersonel.DisplayMember2 = "xCode";
@@ -1557,6 +1557,7 @@ namespace Salary
             this.cmxPersonel.Tag = "";
             this.cmxPersonel.ValueMember = "x";
             this.cmxPersonel.WithEmptyRow = false;
+            this.cmxPersonel.Validated += new System.EventHandler(this.cmxPersonelName_Validated);
             // 
             // frmSalary
             // 

@@ -17,8 +17,8 @@ using System.Windows.Forms;
 using Components;
 using FastReport;
 using FastReport.Table;
-using Lib.Info;
-using Lib.Datum;
+using static Lib.Info;
+using static Lib.Datum;
 using Lib;
 using System.Data.SqlClient;
 namespace Salary
@@ -111,7 +111,7 @@ namespace Salary
                     // Loads only rows for the year taken from Login.CrdBase.Period and the month
                     // saved in the user registry. A non-numeric value makes int.Parse throw, and
                     // the catch below receives it.
-                    tSalaryTableAdapter.Fill(dsSalary.tSalary, int.Parse(Login.CrdBase.Period), int.Parse(Registery.UserRecord[Registery.UR.CurMonth]));
+                    tSalaryTableAdapter.Fill(dsSalary.tSalary, int.Parse(Login.CrdBase.Period), int.Parse(Registery.UserRecord[Registery.UR.xCurMonth]));
                     tSalaryRulesTableAdapter.Fill(dsSalary.tSalaryRules);
             }
             catch (Exception EX)
@@ -129,18 +129,18 @@ namespace Salary
             GUI.SetPriceColumn(xSumDutyIncPriceDataGridViewTextBoxColumn, true, "جمع اضافات", GUI.W070);
             GUI.SetPriceColumn(xSalaryDutyDataGridViewTextBoxColumn, true, "دريافتي", GUI.W070);
             GUI.SetDataGridView(tSalaryDataGridView, true, Color.Aqua);
-            // Both combo columns bind to x_ and resolve it through bsPersonel's x column. One
-            // displays xCode and the other xFullName, so the grid shows an employee's code and
-            // name instead of the raw x_ value.
+            // Both combo columns bind to xPersonel_ and resolve it through bsPersonel's x column.
+            // One displays xCode and the other xFullName, so the grid shows an employee's code and
+            // name instead of the raw xPersonel_ value.
             xPersonel_.Width = GUI.W050;
-            xPersonel_.DataPropertyName = "x_";
+            xPersonel_.DataPropertyName = "xPersonel_";
             xPersonel_.DataSource = bsPersonel;
             xPersonel_.DisplayMember = "xCode";
             xPersonel_.HeaderText = "x_";
             xPersonel_.Name = "xCode";
             xPersonel_.ValueMember = "x";
             xPersonelDataGridViewTextBoxColumn.Width =GUI.W100 ;
-            xPersonelDataGridViewTextBoxColumn.DataPropertyName = "x_";
+            xPersonelDataGridViewTextBoxColumn.DataPropertyName = "xPersonel_";
             xPersonelDataGridViewTextBoxColumn.DataSource = bsPersonel;
             xPersonelDataGridViewTextBoxColumn.DisplayMember = "xFullName";
             xPersonelDataGridViewTextBoxColumn.HeaderText = "نام خانوادگی";
@@ -148,13 +148,13 @@ namespace Salary
             xPersonelDataGridViewTextBoxColumn.Resizable = DataGridViewTriState.True;
             xPersonelDataGridViewTextBoxColumn.SortMode = DataGridViewColumnSortMode.Automatic;
             xPersonelDataGridViewTextBoxColumn.ValueMember = "x";
-            cmxCurMonth.SelectedValue = Registery.UserRecord[Registery.UR.CurMonth];
+            cmxCurMonth.SelectedValue = Registery.UserRecord[Registery.UR.xCurMonth];
             tbCurYear.Text = Login.CrdBase.Period;
             // If the stored month is not in the month list, the combo rejects it and stays null.
             // The current month from Util is then both shown and written back to the registry, so
             // later reads get a valid month.
             if (cmxCurMonth.SelectedValue == null)
-                cmxCurMonth.SelectedValue = Registery.UserRecord[Registery.UR.CurMonth] = Util.xCurMonth;
+                cmxCurMonth.SelectedValue = Registery.UserRecord[Registery.UR.xCurMonth] = Util.xCurMonth;
         }
 
         #region Dispose
@@ -197,7 +197,7 @@ namespace Salary
             // These column defaults stamp each new row with the current month, year, period and
             // user. They are set just before the insert, so they reflect the values at that
             // moment.
-            dsSalary.tSalary.xMonthColumn.DefaultValue = Registery.UserRecord[Registery.UR.CurMonth];
+            dsSalary.tSalary.xMonthColumn.DefaultValue = Registery.UserRecord[Registery.UR.xCurMonth];
             dsSalary.tSalary.xYearColumn.DefaultValue = Login.CrdBase.Period;
             dsSalary.tSalary.xPeriod_Column.DefaultValue = Util.xCurPeriod_;
             dsSalary.tSalary.xUser_Creator_Column.DefaultValue = dsSalary.tSalary.xUser_Editor_Column.DefaultValue = Util.xCurUser_;
@@ -218,7 +218,7 @@ namespace Salary
             // After a delete the current item may be null, and then no error message is looked up.
             if (tSalaryBindingSource.Current == null)
                 return;
-            DataTable res = DataTier.GetTableData("select LastError=dbo.GetLastError(" + navigator["x"], CommandType.Text);
+            DataTable res = DataTier.GetTableData("select LastError, InformUser from dbo.GetLastError(" + navigator["x"] + ")", CommandType.Text);
             if (res.Rows.Count > 0)
             {
                 // A non-null InformUser shows the returned text as a note. Otherwise it is shown

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 using Lib;
 using Components;
 using System.Collections.Generic;
-using Lib.Datum;
+using static Lib.Datum;
 
 namespace Salary
 {
@@ -208,12 +208,12 @@ namespace Salary
             xAttractionPriceTextBox = new Components.CalvezaPrice();
             xBadWeatherPriceTextBox = new Components.CalvezaPrice();
             xHousingPriceTextBox = new Components.CalvezaPrice();
-            xHasInsuranceCheckBox = new CheckBox();
-            xHasTaxCheckBox = new CheckBox();
+            xHasInsuranceCheckBox = new System.Windows.Forms.CheckBox();
+            xHasTaxCheckBox = new System.Windows.Forms.CheckBox();
             panel2 = new Panel();
             cmxPersonel = new Components.MultiColumnComboBox(components);
             bsPersonel = new BindingSource(components);
-            xDutyPriceUnitIsDailyCheckBox = new CheckBox();
+            xDutyPriceUnitIsDailyCheckBox = new System.Windows.Forms.CheckBox();
             tbDutyPriceUnitHour = new Components.CalvezaPrice();
             label1 = new Label();
             xSalaryPriceUnitTextBox = new Components.CalvezaPrice();
@@ -604,7 +604,7 @@ namespace Salary
             obneniaNavigator1.ShowDelete = true;
             obneniaNavigator1.ShowEdit = true;
             obneniaNavigator1.ShowInsert = true;
-            obneniaNavigator1.ShowIObuttons = Lib.obneniaNavigator.ShowIOKind.All;
+            obneniaNavigator1.ShowIObuttons = Lib.obneniaNavigator.ShowIOKind.ShowAll;
             obneniaNavigator1.ShowNavigationButtons = true;
             obneniaNavigator1.ShowPrint = true;
             obneniaNavigator1.ShowRefresh = true;
