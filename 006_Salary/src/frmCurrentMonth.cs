@@ -156,18 +156,18 @@ namespace Salary
 
         void frmCurrentMonth_Load(object sender, EventArgs e)
         {
-            comboBox1.SelectedValue = Registery.UserRecord[Registery.UR.xCurMonth];
+            comboBox1.SelectedValue = Registery.UserRecord[Registery.UR.CurMonth];
             // SelectedValue stays null when the saved code matches no listed TitleCode, so the
             // fallback month is both selected and written back to the user record.
             if (comboBox1.SelectedValue == null)
-                comboBox1.SelectedValue = Registery.UserRecord[Registery.UR.xCurMonth] = Util.xCurMonth;
+                comboBox1.SelectedValue = Registery.UserRecord[Registery.UR.CurMonth] = Util.xCurMonth;
             ControlArray[0].Focus();
         }
 
         void btnOk_Click(object sender, EventArgs e)
         {
             // Only the month is saved, and the year in the numeric box is not stored here.
-            Registery.UserRecord[Registery.UR.xCurMonth] = comboBox1.SelectedValue.ToString();
+            Registery.UserRecord[Registery.UR.CurMonth] = comboBox1.SelectedValue.ToString();
             Close();
         }
     }

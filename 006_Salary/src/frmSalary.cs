@@ -111,7 +111,7 @@ namespace Salary
                     // Loads only rows for the year taken from Login.CrdBase.Period and the month
                     // saved in the user registry. A non-numeric value makes int.Parse throw, and
                     // the catch below receives it.
-                    tSalaryTableAdapter.Fill(dsSalary.tSalary, int.Parse(Login.CrdBase.Period), int.Parse(Registery.UserRecord[Registery.UR.xCurMonth]));
+                    tSalaryTableAdapter.Fill(dsSalary.tSalary, int.Parse(Login.CrdBase.Period), int.Parse(Registery.UserRecord[Registery.UR.CurMonth]));
                     tSalaryRulesTableAdapter.Fill(dsSalary.tSalaryRules);
             }
             catch (Exception EX)
@@ -148,13 +148,13 @@ namespace Salary
             xPersonelDataGridViewTextBoxColumn.Resizable = DataGridViewTriState.True;
             xPersonelDataGridViewTextBoxColumn.SortMode = DataGridViewColumnSortMode.Automatic;
             xPersonelDataGridViewTextBoxColumn.ValueMember = "x";
-            cmxCurMonth.SelectedValue = Registery.UserRecord[Registery.UR.xCurMonth];
+            cmxCurMonth.SelectedValue = Registery.UserRecord[Registery.UR.CurMonth];
             tbCurYear.Text = Login.CrdBase.Period;
             // If the stored month is not in the month list, the combo rejects it and stays null.
             // The current month from Util is then both shown and written back to the registry, so
             // later reads get a valid month.
             if (cmxCurMonth.SelectedValue == null)
-                cmxCurMonth.SelectedValue = Registery.UserRecord[Registery.UR.xCurMonth] = Util.xCurMonth;
+                cmxCurMonth.SelectedValue = Registery.UserRecord[Registery.UR.CurMonth] = Util.xCurMonth;
         }
 
         #region Dispose
@@ -197,7 +197,7 @@ namespace Salary
             // These column defaults stamp each new row with the current month, year, period and
             // user. They are set just before the insert, so they reflect the values at that
             // moment.
-            dsSalary.tSalary.xMonthColumn.DefaultValue = Registery.UserRecord[Registery.UR.xCurMonth];
+            dsSalary.tSalary.xMonthColumn.DefaultValue = Registery.UserRecord[Registery.UR.CurMonth];
             dsSalary.tSalary.xYearColumn.DefaultValue = Login.CrdBase.Period;
             dsSalary.tSalary.xPeriod_Column.DefaultValue = Util.xCurPeriod_;
             dsSalary.tSalary.xUser_Creator_Column.DefaultValue = dsSalary.tSalary.xUser_Editor_Column.DefaultValue = Util.xCurUser_;

@@ -992,7 +992,7 @@ namespace Salary
             Controls.Add(tableLayoutPanel1);
             Controls.Add(tbAleki);
             Name = "frmSalaryRules";
-            ShowEditionMode = Lib.Info.EditionMode.All;
+            ShowEditionMode = Lib.Info.EditionMode.ALL;
             Tag = "frmSalaryRules";
             Text = "قوانین حقوق";
             Load += new EventHandler(frmUser_Load);
