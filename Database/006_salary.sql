@@ -394,7 +394,7 @@ returns void language sql as $$
 $$;
 
 -- Rows a first use needs: the months, two centers, three employees (two with pay rules), some
--- days worked in 1403, and the pay rates of the system records that frmSalary computes with.
+-- days worked in 1405 (the first period), and the pay rates of the system records that frmSalary computes with.
 insert into tTitle (xKind, TitleCode, TitleName) values
     (17, '1', 'فروردين'), (17, '2', 'ارديبهشت'), (17, '3', 'خرداد'), (17, '4', 'تير'), (17, '5', 'مرداد'), (17, '6', 'شهريور'),
     (17, '7', 'مهر'), (17, '8', 'آبان'), (17, '9', 'آذر'), (17, '10', 'دی'), (17, '11', 'بهمن'), (17, '12', 'اسفند')
@@ -415,15 +415,15 @@ insert into tSalaryRules (xID, xJobName, xJobCode, xSalaryPriceUnit, xDutyPriceU
 on conflict do nothing;
 
 insert into tDuty (x, xDate, xPerson_, xCenter_, xDutyHour, xExtraHour, xComments) values
-    (1, '1403/01/05', 1, 1, 8, 2, null), (2, '1403/01/06', 1, 1, 8, 0, null), (3, '1403/01/06', 2, 2, 6, 1, null),
-    (4, '1403/02/01', 1, 2, 8, 0, null)
+    (1, '1405/01/05', 1, 1, 8, 2, null), (2, '1405/01/06', 1, 1, 8, 0, null), (3, '1405/01/06', 2, 2, 6, 1, null),
+    (4, '1405/02/01', 1, 2, 8, 0, null)
 on conflict do nothing;
 select setval(pg_get_serial_sequence('tduty', 'x'), (select max(x) from tDuty));
 
 -- The rates of the payroll (system records, tSystemRecord of Database/001_start.sql): the yearly
 -- tax-free amount, the multipliers of the unit pay for extra, shift and night hours, and the
 -- insurance shares (percent) of the employee and the employer.
-insert into tSystemRecord (xKey, xValue)
-select k, v from (values ('TaxPrice', '120000000'), ('ExtraPersentPrice', '1.4'), ('ShiftPrice', '0.1'),
-                         ('NightWorkingPrice', '0.35'), ('InsurancePersent', '7'), ('LeaderPersent', '23')) s (k, v)
-where not exists (select 1 from tSystemRecord r where r.xKey = s.k);
+insert into tSystemRecord (xKey, xValue) values
+    ('TaxPrice', '120000000'), ('ExtraPersentPrice', '1.4'), ('ShiftPrice', '0.1'),
+    ('NightWorkingPrice', '0.35'), ('InsurancePersent', '7'), ('LeaderPersent', '23')
+on conflict (xKey) do update set xValue = excluded.xValue;

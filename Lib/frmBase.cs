@@ -85,6 +85,17 @@ namespace Lib
 
         protected override void OnLoad(EventArgs e)
         {
+            foreach (Binding b in Bindings(this))
+                if (b.Control is ComboBox && b.PropertyName == "SelectedValue")
+                {
+                    b.Format += ToListValueType;
+                    b.ReadValue();
+                }
+            // A list filled after it was bound shows its current item (Mono leaves it unselected).
+            foreach (var combo in Descendants(this).OfType<ComboBox>())
+                if (combo.DataSource != null && combo.SelectedIndex < 0 && combo.DataBindings["SelectedValue"] == null
+                    && BindingContext[combo.DataSource] is CurrencyManager cm && cm.Position >= 0 && cm.Position < combo.Items.Count)
+                    combo.SelectedIndex = cm.Position;
             IsLoadingData = true;
             try
             {
@@ -99,6 +110,44 @@ namespace Lib
             base.OnLoad(e);
             if (xOpenState == OpenState.Insert && Navigator != null)
                 Navigator.btnInsert_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A control takes the form's BindingContext as soon as it is added, so that bound lists
+        /// (combo boxes) are filled already in the form's constructor, which the forms rely on
+        /// (Mono connects a list to its data only when a BindingContext reaches it).
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            e.Control.BindingContext = BindingContext;
+        }
+
+        static IEnumerable<Control> Descendants(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in Descendants(c)) yield return d;
+            }
+        }
+
+        static IEnumerable<Binding> Bindings(Control root)
+        {
+            return Descendants(root).SelectMany(c => c.DataBindings.Cast<Binding>());
+        }
+
+        /// <summary>
+        /// A row's value shown by a bound list is given the type of the list's values (e.g. month 7
+        /// selects the title "7"), as WinForms on .NET finds it; Mono compares them as they are.
+        /// </summary>
+        static void ToListValueType(object sender, ConvertEventArgs e)
+        {
+            var combo = (ComboBox)((Binding)sender).Control;
+            if (e.Value == null || e.Value == DBNull.Value || !(e.Value is IConvertible) || combo.Items.Count == 0 || string.IsNullOrEmpty(combo.ValueMember)) return;
+            var p = TypeDescriptor.GetProperties(combo.Items[0]).Find(combo.ValueMember, true);
+            if (p != null && p.PropertyType != e.Value.GetType() && p.PropertyType != typeof(object))
+                e.Value = Convert.ChangeType(e.Value, p.PropertyType);
         }
 
         static bool Usable(Control c)

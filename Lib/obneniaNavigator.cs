@@ -238,19 +238,84 @@ namespace Lib
             }
         }
 
-        /// <summary>Pushes what the controls hold into the current row.</summary>
+        /// <summary>
+        /// Pushes what the form's controls show into the current row (each bound value that differs
+        /// from the row's, as ending the current edit does), then ends the row's edit.
+        /// </summary>
         public void EndEdit()
         {
             if (bindingsrc == null) return;
+            var row = bindingsrc.Current as DataRowView;
             var f = FindForm();
-            if (f != null) f.Validate();
+            if (row != null && f != null)
+                foreach (Binding b in Bindings(f))
+                    if (b.DataSource == bindingsrc && b.DataSourceUpdateMode != DataSourceUpdateMode.Never
+                        && row.Row.Table.Columns.Contains(b.BindingMemberInfo.BindingField)
+                        && Differs(b.Control.GetType().GetProperty(b.PropertyName)?.GetValue(b.Control, null), row[b.BindingMemberInfo.BindingField]))
+                        b.WriteValue();
             bindingsrc.EndEdit();
         }
 
+        static System.Collections.Generic.IEnumerable<Binding> Bindings(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                foreach (Binding b in c.DataBindings) yield return b;
+                foreach (var b in Bindings(c)) yield return b;
+            }
+        }
+
+        bool controlsFollowed, writing;
+
+        /// <summary>
+        /// In edit mode every change shown by a bound control goes into the current row at once, so
+        /// that the row always holds what the form shows: a value that a form computes into a box
+        /// is kept when the row is refreshed from its data (as WinForms on .NET keeps it by
+        /// reading the controls before it ends an edit; Mono does not read them).
+        /// </summary>
+        void FollowControls()
+        {
+            var f = FindForm();
+            if (controlsFollowed || f == null || bindingsrc == null) return;
+            controlsFollowed = true;
+            foreach (Binding b in Bindings(f))
+            {
+                if (b.DataSource != bindingsrc) continue;
+                var binding = b;
+                var changed = b.Control.GetType().GetEvent(b.PropertyName + "Changed") ?? b.Control.GetType().GetEvent("TextChanged");
+                changed.AddEventHandler(b.Control, new EventHandler((s, e) =>
+                {
+                    var row = bindingsrc.Current as DataRowView;
+                    if (!editable || writing || row == null || !row.Row.Table.Columns.Contains(binding.BindingMemberInfo.BindingField)) return;
+                    if (!Differs(binding.Control.GetType().GetProperty(binding.PropertyName)?.GetValue(binding.Control, null), row[binding.BindingMemberInfo.BindingField])) return;
+                    writing = true;
+                    try
+                    {
+                        binding.WriteValue();
+                    }
+                    finally
+                    {
+                        writing = false;
+                    }
+                }));
+            }
+        }
+
+        /// <summary>Whether a control's value and a row's value differ (numbers by value, e.g. "50000" and 50000.00 do not).</summary>
+        static bool Differs(object shown, object stored)
+        {
+            string a = Convert.ToString(shown), b = Convert.ToString(stored);
+            decimal x, y;
+            if (decimal.TryParse(a, out x) && decimal.TryParse(b, out y)) return x != y;
+            return a != b;
+        }
+
+        /// <summary>Whether rows were added, deleted or given other values (a value written again unchanged is no change).</summary>
         bool HasChanges()
         {
-            if (ds != null) return ds.HasChanges();
-            return Table?.GetChanges() != null;
+            var tables = ds != null ? ds.Tables.Cast<DataTable>() : new[] { Table }.Where(t => t != null);
+            return tables.SelectMany(t => t.Rows.Cast<DataRow>()).Any(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Deleted
+                || r.RowState == DataRowState.Modified && r.Table.Columns.Cast<DataColumn>().Any(c => !Equals(r[c, DataRowVersion.Original], r[c])));
         }
 
         void Bindingsrc_PositionChanged(object sender, EventArgs e)
@@ -347,6 +412,7 @@ namespace Lib
             var e = new CancelEventArgs();
             BeforeEditableChange?.Invoke(this, e);
             if (e.Cancel) return false;
+            if (value) FollowControls();
             editable = value;
             SetEnablityButtons();
             AfterEditableChange?.Invoke(this, EventArgs.Empty);
@@ -371,7 +437,8 @@ namespace Lib
             btnInsertIsClickedNow = true;
             try
             {
-                bindingsrc.AddNew();
+                var item = bindingsrc.AddNew();
+                bindingsrc.Position = bindingsrc.IndexOf(item);
                 ChangeEditable(true);
             }
             finally
@@ -412,6 +479,8 @@ namespace Lib
                     Datum.SetDVC(f.DVCs, bindingsrc, e);
                 if (e.Cancel || SaveStatus == SaveResult.Cancel)
                     return SaveStatus = SaveResult.Cancel;
+                // What the database answers flows into the row and the controls, not back.
+                writing = true;
                 if (OnSave != null) OnSave(this, e);
                 else if (f != null && !f.UpdateAction()) e.Cancel = true;
                 if (e.Cancel)
@@ -424,7 +493,7 @@ namespace Lib
             }
             finally
             {
-                btnSaveClicked = false;
+                btnSaveClicked = writing = false;
             }
             if (editable) ChangeEditable(false);
             AfterSave?.Invoke(this, EventArgs.Empty);

@@ -1,0 +1,88 @@
+// The record navigator's rules (Lib.obneniaNavigator on frmBase), on frmDuty: edit mode locks moving and
+// opens saving, leaving edit mode saves what was changed, a delete asks and then writes, and the form's
+// validation (DVCs) refuses a row whose required field is empty.
+using System.Data;
+using System.Windows.Forms;
+using Lib;
+using Salary;
+using Xunit;
+using static Tests.Salary.SalaryUi;
+
+namespace Tests.Salary
+{
+    [Collection("Database")]
+    public class NavigatorTests
+    {
+        static void GoTo(frmBase f, int x)
+        {
+            f.Navigator.Position = f.Navigator.Bindingsrc.Find("x", x);
+        }
+
+        [Fact]
+        public void Edit_mode_locks_moving_and_inserting_and_opens_saving_and_the_inputs()
+        {
+            Session("1");
+            using (var f = Show(new frmDuty()))
+            {
+                var n = f.Navigator;
+                Assert.True(n.EnableNext && n.EnableInsert && n.EnableEdit);
+                Assert.False(n.EnableSave);
+                n.Editable = true;
+                Assert.True(n.Editable && n.EnableSave);
+                Assert.False(n.EnableNext || n.EnablePrevious || n.EnableInsert || n.EnableDelete);
+                Assert.False(Field<TextBox>(f, "xCommentsTextBox").ReadOnly);
+                n.Editable = false;
+                Assert.True(Field<TextBox>(f, "xCommentsTextBox").ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void Leaving_edit_mode_saves_the_changes()
+        {
+            Session("1");
+            using (var f = Show(new frmDuty()))
+            {
+                GoTo(f, 4);
+                f.Navigator.Editable = true;
+                var comments = Field<TextBox>(f, "xCommentsTextBox");
+                comments.Text = "تغيير";
+                Leave(comments);
+                f.Navigator.Editable = false;
+                Assert.False(f.Navigator.Editable);
+            }
+            Assert.Equal("تغيير", Sql("select xComments from tDuty where x = 4").Rows[0][0]);
+            Sql("update tDuty set xComments = null where x = 4");
+        }
+
+        [Fact]
+        public void A_delete_asks_first_and_then_removes_the_row_from_the_database()
+        {
+            Session("1");
+            int x = (int)Sql("insert into tDuty (xDate, xPerson_, xCenter_, xDutyHour, xExtraHour) values ('1405/04/04', 2, 1, 4, 0) returning x").Rows[0][0];
+            using (var f = Show(new frmDuty()))
+            {
+                GoTo(f, x);
+                var asked = Answering(DialogResult.Yes, () => f.Navigator.Delete());
+                Assert.Single(asked);
+            }
+            Assert.Equal(0, Sql("select x from tDuty where x = " + x).Rows.Count);
+        }
+
+        [Fact]
+        public void A_row_without_its_required_employee_is_refused_and_stays_in_edit_mode()
+        {
+            Session("1");
+            long before = (long)Sql("select count(*) from tDuty").Rows[0][0];
+            using (var f = Show(new frmDuty()))
+            {
+                f.Navigator.btnInsert_Click(null, null);
+                obneniaNavigator.SaveResult result = obneniaNavigator.SaveResult.Success;
+                var alarms = Answering(DialogResult.OK, () => result = f.Navigator.Save());
+                Assert.Equal(obneniaNavigator.SaveResult.Cancel, result);
+                Assert.Single(alarms);
+                Assert.True(f.Navigator.Editable);
+            }
+            Assert.Equal(before, (long)Sql("select count(*) from tDuty").Rows[0][0]);
+        }
+    }
+}

@@ -1,0 +1,162 @@
+// 006 Salary: each form's job on the seeded database (Database/006_salary.sql): a payroll row entered,
+// computed and saved; a pay rule; an hours-worked row; the two hours reports; the working month chosen
+// in frmCurrentMonth reaching frmSalary.
+using System.Data;
+using System.Windows.Forms;
+using Components;
+using Lib;
+using Salary;
+using Xunit;
+using static Tests.Salary.SalaryUi;
+
+namespace Tests.Salary
+{
+    [Collection("Database")]
+    public class SalaryTests
+    {
+        [Fact]
+        public void A_payroll_row_is_computed_from_the_hours_and_the_rules_and_saved()
+        {
+            Session("1");
+            Sql("delete from tSalary where xPersonel_ = 1 and xMonth = 1");
+            using (var f = Show(new frmSalary()))
+            {
+                f.Navigator.btnInsert_Click(null, null);
+                f.cmxPersonel.SelectedValue = 1;
+                Leave(f.cmxPersonel);
+                var hours = Field<CalvezaPrice>(f, "xDutyHourCountTextBox");
+                hours.Price = "176";
+                Leave(hours);
+                Assert.Equal(obneniaNavigator.SaveResult.Success, f.Navigator.Save());
+            }
+            DataRow r = Sql("select xYear, xDutyPrice, xFoodPrice, xInsuredPrice, xTaxPrice, xSumDutyIncPrice, xSalaryDuty, xUser_Creator_ "
+                            + "from tSalary where xPersonel_ = 1 and xMonth = 1").Rows[0];
+            // 176 h at 50,000; allowances 500,000 + 1,000,000 + 800,000 from the rules; insurance 7%;
+            // tax 10% of what exceeds 120,000,000 / 12.
+            Assert.Equal(1405, r["xYear"]);
+            Assert.Equal(8800000L, r["xDutyPrice"]);
+            Assert.Equal(800000L, r["xFoodPrice"]);
+            Assert.Equal(11100000L, r["xSumDutyIncPrice"]);
+            Assert.Equal(777000L, r["xInsuredPrice"]);
+            Assert.Equal(110000L, r["xTaxPrice"]);
+            Assert.Equal(10213000L, r["xSalaryDuty"]);
+            Assert.Equal(1, r["xUser_Creator_"]);
+        }
+
+        [Fact]
+        public void A_pay_rule_entered_for_an_employee_is_saved()
+        {
+            Session("1");
+            Sql("delete from tSalaryRules where xID = 3");
+            using (var f = Show(new frmSalaryRules()))
+            {
+                f.Navigator.btnInsert_Click(null, null);
+                f.cmxPersonel.SelectedValue = 3;
+                Leave(f.cmxPersonel);
+                var unit = Field<CalvezaPrice>(f, "xSalaryPriceUnitTextBox");
+                unit.Price = "30000";
+                Leave(unit);
+                var job = Field<TextBox>(f, "xJobNameTextBox");
+                job.Text = "نگهبان";
+                Leave(job);
+                Assert.Equal(obneniaNavigator.SaveResult.Success, f.Navigator.Save());
+            }
+            DataRow r = Sql("select xSalaryPriceUnit, xJobName, xHasTax from tSalaryRules where xID = 3").Rows[0];
+            Assert.Equal(30000m, r["xSalaryPriceUnit"]);
+            Assert.Equal("نگهبان", r["xJobName"]);
+            Assert.Equal(true, r["xHasTax"]);
+        }
+
+        [Fact]
+        public void An_hours_worked_row_is_saved_with_its_employee_center_hours_and_comments()
+        {
+            Session("1");
+            Sql("delete from tDuty where xDate = '1405/03/10'");
+            using (var f = Show(new frmDuty()))
+            {
+                f.Navigator.btnInsert_Click(null, null);
+                var date = Field<obneniaDateTextbox>(f, "xDateTextBox");
+                date.Date = "1405/03/10";
+                Leave(date);
+                var person = Field<obneniaComboBoxPro>(f, "xEmployeeNameTextBox");
+                person.SelectedValue = 3;
+                Leave(person);
+                var center = Field<obneniaComboBoxPro>(f, "xCenter_TextBox");
+                center.SelectedValue = 2;
+                Leave(center);
+                var hours = Field<System.Windows.Forms.NumericUpDown>(f, "tbDutyHour");
+                hours.Value = 7;
+                Leave(hours);
+                var comments = Field<TextBox>(f, "xCommentsTextBox");
+                comments.Text = "شيفت عصر";
+                Leave(comments);
+                Assert.Equal(obneniaNavigator.SaveResult.Success, f.Navigator.Save());
+            }
+            DataRow r = Sql("select xPerson_, xCenter_, xDutyHour, xExtraHour, xComments from tDuty where xDate = '1405/03/10'").Rows[0];
+            Assert.Equal(3, r["xPerson_"]);
+            Assert.Equal(2, r["xCenter_"]);
+            Assert.Equal(7m, r["xDutyHour"]);
+            Assert.Equal(0m, r["xExtraHour"]);
+            Assert.Equal("شيفت عصر", r["xComments"]);
+        }
+
+        static DataTable Report(Form f, string table)
+        {
+            Field<obneniaDateTextbox>(f, "tbDate1").Date = "1405/01/01";
+            Field<obneniaDateTextbox>(f, "tbDate2").Date = "1405/01/31";
+            Field<Button>(f, "btnShow").PerformClick();
+            return Field<DataSet>(f, "dsDutyList").Tables[table];
+        }
+
+        [Fact]
+        public void The_duty_list_shows_the_days_worked_in_the_range()
+        {
+            Session("1");
+            using (var f = Show(new frmDutyList()))
+            {
+                DataTable t = Report(f, "spDutyList");
+                Assert.Equal(3, t.Rows.Count);
+                Assert.Equal("1405/01/05", t.Rows[0]["xDate"]);
+                Assert.Equal(2m, t.Rows[0]["xExtraHour"]);
+                Assert.Equal("مرکز اصلی", t.Rows[0]["xCenterName"]);
+            }
+        }
+
+        [Fact]
+        public void The_duty_statistics_sum_the_days_and_hours_per_employee_and_center()
+        {
+            Session("1");
+            using (var f = Show(new frmDutyListStatistics()))
+            {
+                DataTable t = Report(f, "spDutyListStatistics");
+                Assert.Equal(2, t.Rows.Count);
+                DataRow ali = t.Select("id = 1")[0];
+                Assert.Equal(2, ali["CountDays"]);
+                Assert.Equal(16m, ali["DutyHour"]);
+                Assert.Equal(2m, ali["ExtraHour"]);
+            }
+        }
+
+        [Fact]
+        public void The_month_chosen_in_frmCurrentMonth_is_the_month_frmSalary_lists_and_enters()
+        {
+            Session("1");
+            Sql("delete from tSalary where xPersonel_ = 2 and xMonth = 2");
+            Sql("insert into tSalary (xPeriod_, xYear, xMonth, xPersonel_, xSalaryDuty, xUser_Creator_, xUser_Editor_) values (1, 1405, 2, 2, 5, 1, 1)");
+            using (var f = Show(new frmCurrentMonth()))
+            {
+                Field<ComboBox>(f, "comboBox1").SelectedValue = "2";
+                f.btnOk.PerformClick();
+            }
+            Assert.Equal("2", Registery.UserRecord[Registery.UR.CurMonth]);
+            using (var f = Show(new frmSalary()))
+            {
+                DataTable rows = Field<DataSet>(f, "dsSalary").Tables["tSalary"];
+                Assert.NotEmpty(rows.Rows);
+                foreach (DataRow r in rows.Rows) Assert.Equal(2, r["xMonth"]);
+                f.Navigator.btnInsert_Click(null, null);
+                Assert.Equal(2, f.Navigator["xMonth"]);
+            }
+        }
+    }
+}
