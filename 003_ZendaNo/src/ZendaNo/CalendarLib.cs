@@ -146,6 +146,8 @@ namespace ZendaNo
         #endregion
         public static List<string> azango(string day,int month,int city)
         {
+            // Each call fills a list of its own.
+            lst = new List<string>();
             // Inputs are boxed as objects for the VisualBasic conversion helpers; Val reads the
             // leading number of day and gives 0 when the text has none.
             object objMonth = month;
@@ -171,9 +173,9 @@ namespace ZendaNo
             sunPosition = oghat_sharei.Module1.Array_Return[1];
             fajr = oghat_sharei.Module1.Round(Conversions.ToSingle(Operators.SubtractObject(sunTime, oghat_sharei.Module1.loc2hor(108d, RuntimeHelpers.GetObjectValue(sunPosition), RuntimeHelpers.GetObjectValue(latitude)))), 24f);
 
-            // flag is true for month values 0 through 5 and goes to Hms with every time this
-            // method outputs.
-            bool flag = (month == 0 || month == 1 || month == 2 || month == 3 || month == 4 || month == 5);
+            // flag is true for months 1 through 6 and goes to Hms with every time this method
+            // outputs.
+            bool flag = (month == 1 || month == 2 || month == 3 || month == 4 || month == 5 || month == 6);
             // Dawn is the first of three strings added per call, followed by noon and then
             // maghrib.
             lst.Add(Conversions.ToString(oghat_sharei.Module1.Hms(RuntimeHelpers.GetObjectValue(fajr), flag)));
@@ -216,7 +218,7 @@ namespace ZendaNo
             maghrib = oghat_sharei.Module1.Round(Conversions.ToSingle(Operators.AddObject(sunTime, oghat_sharei.Module1.loc2hor(94.3, RuntimeHelpers.GetObjectValue(sunPosition), RuntimeHelpers.GetObjectValue(latitude)))), 24f);
             lst.Add(Conversions.ToString(oghat_sharei.Module1.Hms(RuntimeHelpers.GetObjectValue(maghrib), flag)));
 
-            // Returns the shared static lst, which is the same list instance on every call.
+            // Returns the list that this call filled.
             return lst;
         }
 

@@ -223,7 +223,7 @@ namespace ZendaNo
         private void ShowLableOfDays(int Year, int Month)
         {
             DateTime dt = pc.ToDateTime(Year, Month, 1, 0, 0, 0, 0);
-            int i = int.Parse(pc.GetDayOfWeek(dt).ToString(".."));
+            int i = int.Parse(pc.GetDayOfWeek(dt).ToString("d"));
             // Maps 6 to 0 and any other value v to v + 1. With DayOfWeek numbering, Saturday (6)
             // falls in column 0 and Friday (5) in column 6.
             i = (i == 6) ? 0 : (i + 1);
@@ -304,7 +304,8 @@ namespace ZendaNo
 
             // The day-offset is read from Registery.UserRecord and parsed as an int; a non-numeric
             // value throws here.
-            lblHijriDate.Text = hijri.GetDayOfMonth(dt.AddDays(int.Parse(Registery.UserRecord[Registery.UserRecordKey.HDayAdd]))).ToString("èèÞ") + " " + monthhijr[hijri.GetMonth(dt) - 1] + " " + hijri.GetYear(dt);
+            DateTime hdt = dt.AddDays(int.Parse(Registery.UserRecord[Registery.UR.HDayAdd]));
+            lblHijriDate.Text = hijri.GetDayOfMonth(hdt).ToString() + " " + monthhijr[hijri.GetMonth(hdt) - 1] + " " + hijri.GetYear(hdt);
             Label selected = FindLabel(Year, Month, Day);
 
             // FindLabel returns null when no cell matches, for example before Load has built the
@@ -562,14 +563,14 @@ namespace ZendaNo
             // linkLabel1
             // 
             this.linkLabel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.linkLabel1.Font = new System.Drawing.Font(Embedded.StringPool.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.linkLabel1.Font = new System.Drawing.Font(Resources.StringTable.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.linkLabel1.Location = new System.Drawing.Point(43, -4);
-            this.linkLabel1.Name = Embedded.StringPool.GetString(1940);
+            this.linkLabel1.Name = Resources.StringTable.GetString(1940);
             this.linkLabel1.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.linkLabel1.Size = new System.Drawing.Size(219, 28);
             this.linkLabel1.TabIndex = 0;
             this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = Embedded.StringPool.GetString(1940);
+            this.linkLabel1.Text = Resources.StringTable.GetString(1940);
             this.linkLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
@@ -587,7 +588,7 @@ namespace ZendaNo
             0,
             0,
             0});
-            this.tbYear.Name = Embedded.StringPool.GetString(3159);
+            this.tbYear.Name = Resources.StringTable.GetString(3159);
             this.tbYear.Size = new System.Drawing.Size(58, 23);
             this.tbYear.TabIndex = 0;
             this.tbYear.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -614,7 +615,7 @@ namespace ZendaNo
             this.panel2.Controls.Add(this.tbYear);
             this.panel2.Location = new System.Drawing.Point(2, 32);
             this.panel2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.panel2.Name = Embedded.StringPool.GetString(3172);
+            this.panel2.Name = Resources.StringTable.GetString(3172);
             this.panel2.Size = new System.Drawing.Size(413, 32);
             this.panel2.TabIndex = 10;
             this.panel2.Click += new System.EventHandler(this.panel2_Click);
@@ -623,10 +624,10 @@ namespace ZendaNo
             // 
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(12, 7);
-            this.label5.Name = Embedded.StringPool.GetString(3185);
+            this.label5.Name = Resources.StringTable.GetString(3185);
             this.label5.Size = new System.Drawing.Size(17, 16);
             this.label5.TabIndex = 9;
-            this.label5.Text = Embedded.StringPool.GetString(2212);
+            this.label5.Text = Resources.StringTable.GetString(2212);
             this.label5.MouseLeave += new System.EventHandler(this.label5_MouseLeave);
             this.label5.Click += new System.EventHandler(this.label5_Click);
             this.label5.MouseEnter += new System.EventHandler(this.label5_MouseEnter);
@@ -636,10 +637,10 @@ namespace ZendaNo
             this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(381, 5);
-            this.label4.Name = Embedded.StringPool.GetString(2086);
+            this.label4.Name = Resources.StringTable.GetString(2086);
             this.label4.Size = new System.Drawing.Size(17, 16);
             this.label4.TabIndex = 8;
-            this.label4.Text = Embedded.StringPool.GetString(2186);
+            this.label4.Text = Resources.StringTable.GetString(2186);
             this.label4.MouseLeave += new System.EventHandler(this.label4_MouseLeave);
             this.label4.Click += new System.EventHandler(this.label4_Click);
             this.label4.MouseEnter += new System.EventHandler(this.label4_MouseEnter);
@@ -649,20 +650,20 @@ namespace ZendaNo
             this.label13.AutoSize = true;
             this.label13.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label13.Location = new System.Drawing.Point(237, 8);
-            this.label13.Name = Embedded.StringPool.GetString(3198);
+            this.label13.Name = Resources.StringTable.GetString(3198);
             this.label13.Size = new System.Drawing.Size(13, 16);
             this.label13.TabIndex = 7;
-            this.label13.Text = Embedded.StringPool.GetString(3071);
+            this.label13.Text = Resources.StringTable.GetString(3071);
             // 
             // label11
             // 
             this.label11.AutoSize = true;
             this.label11.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label11.Location = new System.Drawing.Point(198, 8);
-            this.label11.Name = Embedded.StringPool.GetString(3213);
+            this.label11.Name = Resources.StringTable.GetString(3213);
             this.label11.Size = new System.Drawing.Size(49, 16);
             this.label11.TabIndex = 4;
-            this.label11.Text = Embedded.StringPool.GetString(3213);
+            this.label11.Text = Resources.StringTable.GetString(3213);
             this.label11.Click += new System.EventHandler(this.label11_Click);
             // 
             // label12
@@ -670,10 +671,10 @@ namespace ZendaNo
             this.label12.AutoSize = true;
             this.label12.ForeColor = System.Drawing.SystemColors.ControlText;
             this.label12.Location = new System.Drawing.Point(253, 8);
-            this.label12.Name = Embedded.StringPool.GetString(3228);
+            this.label12.Name = Resources.StringTable.GetString(3228);
             this.label12.Size = new System.Drawing.Size(49, 16);
             this.label12.TabIndex = 5;
-            this.label12.Text = Embedded.StringPool.GetString(3228);
+            this.label12.Text = Resources.StringTable.GetString(3228);
             this.label12.Click += new System.EventHandler(this.label12_Click);
             // 
             // tbMonth
@@ -690,7 +691,7 @@ namespace ZendaNo
             0,
             0,
             0});
-            this.tbMonth.Name = Embedded.StringPool.GetString(3243);
+            this.tbMonth.Name = Resources.StringTable.GetString(3243);
             this.tbMonth.Size = new System.Drawing.Size(58, 23);
             this.tbMonth.TabIndex = 1;
             this.tbMonth.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -706,22 +707,22 @@ namespace ZendaNo
             // lblShamsiDate
             // 
             this.lblShamsiDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblShamsiDate.Font = new System.Drawing.Font(Embedded.StringPool.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.lblShamsiDate.Font = new System.Drawing.Font(Resources.StringTable.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.lblShamsiDate.Location = new System.Drawing.Point(165, 244);
-            this.lblShamsiDate.Name = Embedded.StringPool.GetString(3258);
+            this.lblShamsiDate.Name = Resources.StringTable.GetString(3258);
             this.lblShamsiDate.Size = new System.Drawing.Size(248, 23);
             this.lblShamsiDate.TabIndex = 9;
-            this.lblShamsiDate.Text = Embedded.StringPool.GetString(2371);
+            this.lblShamsiDate.Text = Resources.StringTable.GetString(2371);
             this.lblShamsiDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // panel3
             // 
             this.panel3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel3.Font = new System.Drawing.Font(Embedded.StringPool.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.panel3.Font = new System.Drawing.Font(Resources.StringTable.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.panel3.Location = new System.Drawing.Point(2, 65);
             this.panel3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.panel3.Name = Embedded.StringPool.GetString(3285);
+            this.panel3.Name = Resources.StringTable.GetString(3285);
             this.panel3.Size = new System.Drawing.Size(413, 32);
             this.panel3.TabIndex = 11;
             // 
@@ -730,10 +731,10 @@ namespace ZendaNo
             this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel1.Font = new System.Drawing.Font(Embedded.StringPool.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.panel1.Font = new System.Drawing.Font(Resources.StringTable.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.panel1.Location = new System.Drawing.Point(2, 98);
             this.panel1.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
-            this.panel1.Name = Embedded.StringPool.GetString(3298);
+            this.panel1.Name = Resources.StringTable.GetString(3298);
             this.panel1.Size = new System.Drawing.Size(412, 145);
             this.panel1.TabIndex = 7;
             this.panel1.SizeChanged += new System.EventHandler(this.panel1_SizeChanged);
@@ -742,40 +743,40 @@ namespace ZendaNo
             // 
             this.panel4.Controls.Add(this.linkLabel1);
             this.panel4.Location = new System.Drawing.Point(0, 4);
-            this.panel4.Name = Embedded.StringPool.GetString(3311);
+            this.panel4.Name = Resources.StringTable.GetString(3311);
             this.panel4.Size = new System.Drawing.Size(415, 27);
             this.panel4.TabIndex = 12;
             // 
             // calendarDataSet
             // 
-            this.calendarDataSet.DataSetName = Embedded.StringPool.GetString(3324);
+            this.calendarDataSet.DataSetName = Resources.StringTable.GetString(3324);
             this.calendarDataSet.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // tNoteBindingSource
             // 
-            this.tNoteBindingSource.DataMember = Embedded.StringPool.GetString(2099);
+            this.tNoteBindingSource.DataMember = Resources.StringTable.GetString(2099);
             this.tNoteBindingSource.DataSource = this.calendarDataSet;
             // 
             // lblGregorianDate
             // 
             this.lblGregorianDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblGregorianDate.Font = new System.Drawing.Font(Embedded.StringPool.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.lblGregorianDate.Font = new System.Drawing.Font(Resources.StringTable.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.lblGregorianDate.Location = new System.Drawing.Point(165, 264);
-            this.lblGregorianDate.Name = Embedded.StringPool.GetString(3355);
+            this.lblGregorianDate.Name = Resources.StringTable.GetString(3355);
             this.lblGregorianDate.Size = new System.Drawing.Size(248, 23);
             this.lblGregorianDate.TabIndex = 13;
-            this.lblGregorianDate.Text = Embedded.StringPool.GetString(2281);
+            this.lblGregorianDate.Text = Resources.StringTable.GetString(2281);
             this.lblGregorianDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblHijriDate
             // 
             this.lblHijriDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblHijriDate.Font = new System.Drawing.Font(Embedded.StringPool.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.lblHijriDate.Font = new System.Drawing.Font(Resources.StringTable.GetString(1961), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.lblHijriDate.Location = new System.Drawing.Point(165, 284);
-            this.lblHijriDate.Name = Embedded.StringPool.GetString(3388);
+            this.lblHijriDate.Name = Resources.StringTable.GetString(3388);
             this.lblHijriDate.Size = new System.Drawing.Size(248, 23);
             this.lblHijriDate.TabIndex = 14;
-            this.lblHijriDate.Text = Embedded.StringPool.GetString(2240);
+            this.lblHijriDate.Text = Resources.StringTable.GetString(2240);
             this.lblHijriDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ShamsiCalendar
@@ -788,10 +789,10 @@ namespace ZendaNo
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.lblShamsiDate);
-            this.Font = new System.Drawing.Font(Embedded.StringPool.GetString(1961), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.Font = new System.Drawing.Font(Resources.StringTable.GetString(1961), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.MinimumSize = new System.Drawing.Size(230, 191);
-            this.Name = Embedded.StringPool.GetString(3413);
+            this.Name = Resources.StringTable.GetString(3413);
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Size = new System.Drawing.Size(418, 307);
             this.Load += new System.EventHandler(this.ShamsiCalendar_Load);

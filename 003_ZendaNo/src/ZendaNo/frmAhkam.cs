@@ -14,7 +14,7 @@ using System.Text;
 using System.Windows.Forms;
 using Lib;
 using ZendaNo.ds;
-using Embedded;
+using Resources;
 
 namespace ZendaNo
 {
@@ -68,7 +68,7 @@ namespace ZendaNo
             // 
             this.treeView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.treeView1.Location = new System.Drawing.Point(491, 63);
-            this.treeView1.Name = StringPool.GetString(7712);
+            this.treeView1.Name = StringTable.GetString(7712);
             this.treeView1.RightToLeftLayout = true;
             this.treeView1.Size = new System.Drawing.Size(219, 371);
             this.treeView1.TabIndex = 999999996;
@@ -76,43 +76,43 @@ namespace ZendaNo
             // 
             // richTextBox1
             // 
-            this.richTextBox1.DataBindings.Add(new System.Windows.Forms.Binding(StringPool.GetString(2054), this.bsContent, "ShortContent", true));
+            this.richTextBox1.DataBindings.Add(new System.Windows.Forms.Binding(StringTable.GetString(2054), this.bsContent, "ShortContent", true));
             this.richTextBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.richTextBox1.HideSelection = false;
             this.richTextBox1.Location = new System.Drawing.Point(26, 63);
             this.richTextBox1.MaxLength = 0;
             this.richTextBox1.Multiline = true;
-            this.richTextBox1.Name = StringPool.GetString(7748);
+            this.richTextBox1.Name = StringTable.GetString(7748);
             this.richTextBox1.Size = new System.Drawing.Size(459, 371);
             this.richTextBox1.TabIndex = 999999997;
             // 
             // bsContent
             // 
-            this.bsContent.DataMember = StringPool.GetString(7773);
+            this.bsContent.DataMember = StringTable.GetString(7773);
             this.bsContent.DataSource = this.dsAccNotify;
             // 
             // dsAccNotify
             // 
-            this.dsAccNotify.DataSetName = StringPool.GetString(7800);
+            this.dsAccNotify.DataSetName = StringTable.GetString(7800);
             this.dsAccNotify.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // button1
             // 
             this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Image = ((System.Drawing.Image)(resources.GetObject(StringPool.GetString(7823))));
+            this.button1.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.GetString(7823))));
             this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.button1.Location = new System.Drawing.Point(598, 447);
-            this.button1.Name = StringPool.GetString(7850);
+            this.button1.Name = StringTable.GetString(7850);
             this.button1.Size = new System.Drawing.Size(101, 35);
             this.button1.TabIndex = 999999998;
-            this.button1.Text = StringPool.GetString(4737);
+            this.button1.Text = StringTable.GetString(4737);
             this.button1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // bsAhkam
             // 
-            this.bsAhkam.DataMember = StringPool.GetString(7865);
+            this.bsAhkam.DataMember = StringTable.GetString(7865);
             this.bsAhkam.DataSource = this.dsAccNotify;
             // 
             // tAhkamTableAdapter
@@ -125,7 +125,7 @@ namespace ZendaNo
             // 
             // tableLayoutPanel1
             // 
-            this.tableLayoutPanel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject(StringPool.GetString(7878))));
+            this.tableLayoutPanel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject(StringTable.GetString(7878))));
             this.tableLayoutPanel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.tableLayoutPanel1.ColumnCount = 4;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 4.423593F));
@@ -136,7 +136,7 @@ namespace ZendaNo
             this.tableLayoutPanel1.Controls.Add(this.richTextBox1, 2, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel1.Name = StringPool.GetString(7945);
+            this.tableLayoutPanel1.Name = StringTable.GetString(7945);
             this.tableLayoutPanel1.RowCount = 3;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 12F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 75.6F));
@@ -153,9 +153,9 @@ namespace ZendaNo
             this.Controls.Add(this.button1);
             this.Controls.Add(this.tableLayoutPanel1);
             this.MinimizeBox = false;
-            this.Name = StringPool.GetString(7980);
+            this.Name = StringTable.GetString(7980);
             this.ShowStatusBar = false;
-            this.Text = StringPool.GetString(7997);
+            this.Text = StringTable.GetString(7997);
             this.Load += new System.EventHandler(this.frmAhkam_Load);
             this.SizeChanged += new System.EventHandler(this.frmAhkam_SizeChanged);
             this.Controls.SetChildIndex(this.tableLayoutPanel1, 0);
@@ -197,7 +197,7 @@ namespace ZendaNo
             // This second pass re-parents root nodes whose parent was added later. For example, a
             // row with ID 5 and ParentID 9 read before row 9 starts at the root and is moved under
             // node 9 here.
-            System.Collections.IEnumerator myEnumerator2 = treeView1.Nodes.GetEnumerator();
+            System.Collections.IEnumerator myEnumerator2 = treeView1.Nodes.Cast<TreeNode>().ToList().GetEnumerator();
             while (myEnumerator2.MoveNext())
             {
                 TreeNode node = (TreeNode)myEnumerator2.Current;

@@ -29,12 +29,12 @@ namespace oghat_sharei {
         /// latitude array and the combo item list must keep the same length and order, or a
         /// selection reads another city's values or indexes past the end.
         /// </summary>
-        float[] Array_Tol_Joghrafiai = new float[] { 49.7f, 48.3f, 45.07f, 51.64f, 48.68f, 46.42f, 57.33f, 56.29f, 50.84f, 59.21f, 46.28f, 51.41f, 48.34f, 49.59f, 60.86f, 48.5f, 53.06f, 53.39f, 47, 50.86f, 52.52f, 50, 50.88f, 57.06f, 47.09f, 54.44f, 59.58f, 48.52f, 51.59f, 54.35f };
+        float[] Array_Tol_Joghrafiai = new float[] { 51.41f, 59.58f, 50.88f, 46.28f, 52.52f, 51.64f, 45.07f, 48.52f, 48.3f, 48.5f, 49.59f, 50, 57.06f, 54.44f, 54.35f, 48.68f, 48.34f, 56.29f, 47, 53.39f, 47.09f, 49.7f, 50.86f, 46.42f, 51.59f, 57.33f, 60.86f, 50.84f, 59.21f, 53.06f };
         /// <summary>
         /// Latitudes, parallel to the longitude array above: entry i pairs with longitude i and
         /// with combo item i.
         /// </summary>
-        float[] Array_Arz_Joghrafiai = new float[] { 34.09f, 38.25f, 37.55f, 32.68f, 31.32f, 33.64f, 37.47f, 27.19f, 28.97f, 32.86f, 38.08f, 35.7f, 33.46f, 37.28f, 29.5f, 36.68f, 36.57f, 35.58f, 35.31f, 32.33f, 29.62f, 36.28f, 34.64f, 30.29f, 34.34f, 36.84f, 36.31f, 34.8f, 30.67f, 31.89f };
+        float[] Array_Arz_Joghrafiai = new float[] { 35.7f, 36.31f, 34.64f, 38.08f, 29.62f, 32.68f, 37.55f, 34.8f, 38.25f, 36.68f, 37.28f, 36.28f, 30.29f, 36.84f, 31.89f, 31.32f, 33.46f, 27.19f, 35.31f, 35.58f, 34.34f, 34.09f, 32.33f, 33.64f, 30.67f, 37.47f, 29.5f, 28.97f, 32.86f, 36.57f };
 
         /// <summary>
         /// Disposed in Dispose, and only when it is not null.
@@ -202,7 +202,7 @@ namespace oghat_sharei {
                     H = Module1.Array_Return[0];
                     listViewItem.SubItems.Add("2").Text = Conversions.ToString(Module1.Hms(H, his));
 
-                    // مغرب
+                    // غروب آفتاب
                     try
                     {
                         // Sunset starts from hour 18 and adds the loc2hor term.
@@ -239,7 +239,7 @@ namespace oghat_sharei {
                     H = Module1.Array_Return[0];
                     pr = 94.3;
                     P = Module1.Round(Conversions.ToSingle(Operators.AddObject(H, Module1.loc2hor(pr, Module1.Array_Return[1], Arz))), 24);
-                    // نيمه شب شرعي
+                    // اذان مغرب
                     try
                     {
                         Module1.Sun((byte)M, (byte)Da, Conversions.ToByte(P), Conversions.ToSingle(Tol));
@@ -359,27 +359,27 @@ namespace oghat_sharei {
             //
             //ColumnHeader1
             //
-            this.ColumnHeader1.Text = "نوع";
+            this.ColumnHeader1.Text = "اذان صبح";
             this.ColumnHeader1.Width = 100;
             //
             //ColumnHeader2
             //
-            this.ColumnHeader2.Text = "اذان صبح";
+            this.ColumnHeader2.Text = "طلوع آفتاب";
             this.ColumnHeader2.Width = 100;
             //
             //ColumnHeader3
             //
-            this.ColumnHeader3.Text = "شروع و پایان ظهر";
+            this.ColumnHeader3.Text = "اذان ظهر";
             this.ColumnHeader3.Width = 100;
             //
             //ColumnHeader4
             //
-            this.ColumnHeader4.Text = "مغرب و عشاء";
+            this.ColumnHeader4.Text = "غروب آفتاب";
             this.ColumnHeader4.Width = 100;
             //
             //ColumnHeader5
             //
-            this.ColumnHeader5.Text = "آخر وقت نماز شب";
+            this.ColumnHeader5.Text = "اذان مغرب";
             this.ColumnHeader5.Width = 100;
             this.Height = 25;
             //
@@ -443,7 +443,7 @@ namespace oghat_sharei {
 			"سنندج",
 			"سمنان",
 			"کرمانشاه",
-			"سبزوار",
+			"اراک",
 			"شهرکرد",
 			"ایلام",
 			"یاسوج",
