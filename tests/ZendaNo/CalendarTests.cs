@@ -23,7 +23,7 @@ namespace Tests.ZendaNo
         /// </summary>
         static ShamsiCalendar Calendar(string hijriDayOffset)
         {
-            Registery.UserRecord[Registery.UR.HDayAdd] = hijriDayOffset;
+            UserRecords()["HDayAdd"] = hijriDayOffset;   // as Login reads them from the database
             var c = (ShamsiCalendar)FormatterServices.GetUninitializedObject(typeof(ShamsiCalendar));
             GC.SuppressFinalize(c);
             Set(c, "Labels", new List<Label>());
@@ -39,6 +39,13 @@ namespace Tests.ZendaNo
             return c;
         }
 
+        internal static Dictionary<string, string> UserRecords() =>
+            (Dictionary<string, string>)typeof(Registery.UserRec).GetField("Values", Any).GetValue(Registery.UserRecord);
+
+        /// <summary>CalendarLib is internal to the program.</summary>
+        internal static T Lib<T>(string name, params object[] args) =>
+            (T)typeof(ShamsiCalendar).Assembly.GetType("ZendaNo.CalendarLib").GetMethod(name, args.Select(a => a.GetType()).ToArray()).Invoke(null, args);
+
         static void Set(object o, string name, object value) => typeof(ShamsiCalendar).GetField(name, Any).SetValue(o, value);
         static T Get<T>(object o, string name) => (T)typeof(ShamsiCalendar).GetField(name, Any).GetValue(o);
         static void Call(object o, string name, params object[] args) =>
@@ -51,7 +58,7 @@ namespace Tests.ZendaNo
         {
             var c = Calendar("0");
             Show(c, 1403, 1, 1);   // 20 March 2024, 11 Ramadan 1445 in the tabular Hijri calendar
-            Assert.Equal(CalendarLib.GetFullDateFarsi(new DateTime(2024, 3, 20)), Get<Label>(c, "lblShamsiDate").Text);
+            Assert.Equal(Lib<string>("GetFullDateFarsi", new YearMonthDay(1403, 1, 1)), Get<Label>(c, "lblShamsiDate").Text);
             Assert.Matches("^20 .+ 2024$", Get<Label>(c, "lblGregorianDate").Text);
             Assert.Matches("^11 .+ 1445$", Get<Label>(c, "lblHijriDate").Text);
             Assert.Equal("1403/01/01", c.Date);
@@ -98,11 +105,12 @@ namespace Tests.ZendaNo
         [Fact]
         public void Conversions_AtLeapDaysAndMonthEnds()
         {
-            Assert.Equal(new[] { 2025, 3, 20 }, CalendarLib.showdatechengemiladi(1403, 12, 30));   // leap Esfand's last day
-            Assert.Equal(new[] { 2025, 3, 21 }, CalendarLib.showdatechengemiladi(1404, 1, 1));
-            Assert.Equal(new[] { 2024, 2, 29 }, CalendarLib.showdatechengemiladi(1402, 12, 10));  // Gregorian leap day
-            Assert.Throws<ArgumentOutOfRangeException>(() => CalendarLib.showdatechengemiladi(1402, 12, 30));
-            Assert.Equal(new[] { 1445, 10, 1 }, CalendarLib.showdatechengeghamari(1403, 1, 20, 1));
+            Assert.Equal(new[] { 2025, 3, 20 }, Lib<int[]>("showdatechengemiladi", 1403, 12, 30));   // leap Esfand's last day
+            Assert.Equal(new[] { 2025, 3, 21 }, Lib<int[]>("showdatechengemiladi", 1404, 1, 1));
+            Assert.Equal(new[] { 2024, 2, 29 }, Lib<int[]>("showdatechengemiladi", 1402, 12, 10));  // Gregorian leap day
+            var e = Assert.Throws<TargetInvocationException>(() => Lib<int[]>("showdatechengemiladi", 1402, 12, 30));
+            Assert.IsType<ArgumentOutOfRangeException>(e.InnerException);
+            Assert.Equal(new[] { 1445, 10, 1 }, Lib<int[]>("showdatechengeghamari", 1403, 1, 20, 1));
         }
     }
 }

@@ -1,10 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-using ZendaNo;
 
 namespace Tests.ZendaNo
 {
@@ -78,8 +78,8 @@ namespace Tests.ZendaNo
         [Fact]
         public void Azango_EachCallHasItsOwnThreeTimesWithDaylightSavingThroughShahrivar()
         {
-            var summer = CalendarLib.azango("31", 6, 11);   // Tehran, last of Shahrivar
-            var autumn = CalendarLib.azango("1", 7, 11);
+            var summer = CalendarTests.Lib<List<string>>("azango", "31", 6, 11);   // Tehran, last of Shahrivar
+            var autumn = CalendarTests.Lib<List<string>>("azango", "1", 7, 11);
             Assert.Equal(3, summer.Count);
             Assert.Equal(3, autumn.Count);
             Assert.StartsWith("12:", summer[1]);   // noon at 11:57 standard time, shown an hour on
