@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Export;
 
 namespace Components
 {

@@ -153,8 +153,8 @@ namespace Components
 			if ((this.EditingControlDataGridView as obneniaDataGridView).CellKeyPress == null)
 				(this.EditingControlDataGridView as obneniaDataGridView).CellKeyPress =
 					(this.EditingControlDataGridView as obneniaDataGridView).DataGrid_OnCellKeyPress;
-			((this.EditingControlDataGridView as obneniaDataGridView).
-				CellKeyPress.Invoke(this, new KeyPressEventArgs((char)(int)e.KeyCode)));
+			(this.EditingControlDataGridView as obneniaDataGridView).
+				CellKeyPress.Invoke(this, new KeyPressEventArgs((char)(int)e.KeyCode));
 
 		}
 
@@ -169,8 +169,8 @@ namespace Components
 			if ((this.EditingControlDataGridView as obneniaDataGridView).CellKeyPress == null)
 				(this.EditingControlDataGridView as obneniaDataGridView).CellKeyPress =
 					(this.EditingControlDataGridView as obneniaDataGridView).DataGrid_OnCellKeyPress;
-			((this.EditingControlDataGridView as obneniaDataGridView).
-				CellKeyPress.Invoke(this, new KeyPressEventArgs((char)(int)e.KeyCode)));
+			(this.EditingControlDataGridView as obneniaDataGridView).
+				CellKeyPress.Invoke(this, new KeyPressEventArgs((char)(int)e.KeyCode));
 
 		}
 

@@ -8,7 +8,7 @@
  * RowIndex, and TextChange/Text2Change forward edits made in the text boxes.
  */
 using System;
-using CMP;
+using static Components.CMP;
 namespace Components
 {
     public class DoubleTextAndButtonAndLableControl : System.Windows.Forms.UserControl

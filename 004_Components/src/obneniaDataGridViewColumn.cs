@@ -3,7 +3,7 @@
  * ReadOnly flag.
  */
 using System;
-using CMP;
+using static Components.CMP;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;

@@ -11,7 +11,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Components.obneniaLibraries.DataDictionary;
 using TextBox = System.Windows.Forms.TextBox;
 using Telerik.WinControls.UI;
 

@@ -12,7 +12,7 @@ using System.ComponentModel;
 using Components;
 using Telerik.WinControls.UI;
 using System.Drawing;
-using CMP;
+using static Components.CMP;
 namespace Components
 {
     public class obneniaDataGridViewDoubleTextAndButtonAndLableCell : DataGridViewTextBoxCell

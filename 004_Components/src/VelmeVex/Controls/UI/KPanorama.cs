@@ -50,6 +50,10 @@ namespace VelmeVex.Controls.UI
             MouseWheelBehavior = PanoramaMouseWheelBehavior.ScrollHorizontal;
             ScrollBarAlignment = HorizontalScrollAlignment.Bottom;
             Layout += KPanorama_Layout;
+            PrepareHeader();
+            PrepareTitleBar();
+            PrepareSearchBar();
+            PrepareLoginBar();
         }
 
         /// <summary>
