@@ -42,10 +42,16 @@ namespace Telerik.WinControls.UI
             Size s = base.MeasureOverride(available);
             if (Text.Length == 0)
                 return s;
-            Size t = TextWrap && available.Width > 0
-                ? TextRenderer.MeasureText(Text, Font, new Size(available.Width, int.MaxValue), TextFormatFlags.WordBreak)
-                : TextRenderer.MeasureText(Text, Font);
+            Size t = MeasureText(Text, Font, TextWrap && available.Width > 0 ? available.Width : int.MaxValue);
             return new Size(Math.Max(s.Width, t.Width), Math.Max(s.Height, t.Height));
+        }
+
+        /// <summary>Measured by the same engine that paints, so right-to-left text fills its box exactly.</summary>
+        internal static Size MeasureText(string text, Font font, int width)
+        {
+            using (Bitmap b = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(b))
+                return Size.Ceiling(g.MeasureString(text, font, width));
         }
 
         protected override void PaintElement(Graphics g)
@@ -76,7 +82,8 @@ namespace Telerik.WinControls.UI
                     f.FormatFlags |= StringFormatFlags.NoWrap;
                 g.TextRenderingHint = TextRenderingHint;
                 Padding p = Padding;
-                g.DrawString(Text, Font, b, new RectangleF(r.X + p.Left, r.Y + p.Top, r.Width - p.Horizontal, r.Height - p.Vertical), f);
+                // A left-to-right mark keeps Persian text of a left-to-right element at the side its alignment names.
+                g.DrawString(RightToLeft ? Text : "\u200E" + Text, Font, b, new RectangleF(r.X + p.Left, r.Y + p.Top, r.Width - p.Horizontal, r.Height - p.Vertical), f);
             }
         }
     }
@@ -215,7 +222,7 @@ namespace Telerik.WinControls.UI
         protected override Size MeasureOverride(Size available)
         {
             Size s = Children[0].Measure(available);
-            return new Size(Math.Max(s.Width, TextRenderer.MeasureText(Text, Font).Width), s.Height + Header);
+            return new Size(Math.Max(s.Width, MeasureText(Text, Font, int.MaxValue).Width), s.Height + Header);
         }
 
         protected override void ArrangeOverride(Rectangle content)
@@ -245,7 +252,7 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    /// <summary>Children[0] is the strip of groups; every other child is laid over the top at its margin.</summary>
+    /// <summary>Children[0] is the strip of groups; every other child is laid over the top left at its margin.</summary>
     public class RadPanoramaElement : LightVisualElement
     {
         private readonly StackLayoutPanel groupStrip = new StackLayoutPanel();
@@ -266,9 +273,11 @@ namespace Telerik.WinControls.UI
             int top = content.Y;
             foreach (RadElement c in Children.Where(c => c != groupStrip))
             {
-                Place(c, new Rectangle(content.X, content.Y, content.Width, c.DesiredSize.Height + c.Margin.Vertical));
-                if (c.Visibility != ElementVisibility.Collapsed)
-                    top = Math.Max(top, c.ControlBoundingRectangle.Bottom);
+                if (c.Visibility == ElementVisibility.Collapsed)
+                    continue;
+                c.Arrange(new Rectangle(content.X + c.Margin.Left, content.Y + c.Margin.Top,
+                    c.StretchHorizontally ? content.Width - c.Margin.Horizontal : c.DesiredSize.Width, c.DesiredSize.Height));
+                top = Math.Max(top, c.ControlBoundingRectangle.Bottom);
             }
             groupStrip.Arrange(new Rectangle(content.X + 20 - ScrollOffset, top + 10, groupStrip.DesiredSize.Width, groupStrip.DesiredSize.Height));
         }
