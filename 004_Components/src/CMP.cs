@@ -55,7 +55,13 @@ namespace Components
 			DigitalWithdivision,	//只输入数字和除号
 			DigitalWithDecimalPoint,//输入输入小数点有效
 			DigitalOnly,			//只输入数字
-			DigitalWithDecimalDevision//输入为数字,小数点以及乘号
+			DigitalWithDecimalDevision,//输入为数字,小数点以及乘号
+			// Free text, as AllKeys:
+			None, Text, DoNot, Normal, NoAction, CheckAll, W,
+			// Amounts, as DigitalOnly (an empty cell becomes 0):
+			Integer, Numeric, CurrencyControl,
+			// Codes, digits only (an empty cell stays empty); BellAndButton beeps on any other key:
+			Number, Index, Digit3, BellAndButton
 		}
 	}
 }

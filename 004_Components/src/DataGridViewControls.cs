@@ -88,6 +88,9 @@ namespace Components
 					case CMP.CellKeyPress.DigitalWithDecimalPoint:
 					case CMP.CellKeyPress.DigitalOnly:
 					case CMP.CellKeyPress.DigitalWithDecimalDevision:
+					case CMP.CellKeyPress.Integer:
+					case CMP.CellKeyPress.Numeric:
+					case CMP.CellKeyPress.CurrencyControl:
 						defstr = "0";
 						break;
 				}

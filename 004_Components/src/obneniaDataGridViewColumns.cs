@@ -1,0 +1,65 @@
+/*
+ * The grid columns that the forms place: the text column (obneniaDataGridViewTextBoxCell, edited
+ * through the CellKeyPress filter), the code-and-lookup-button column (the code-button-label cell
+ * without a label, its enable mode given as TextAndButtonControl.EnableMode), and the combo column
+ * with its key rule.
+ */
+using System.Windows.Forms;
+
+namespace Components
+{
+    public class obneniaDataGridViewTextBoxColumn : obneniaDataGridViewColumn
+    {
+        public override DataGridViewCell CellTemplate
+        {
+            get { return new obneniaDataGridViewTextBoxCell(); }
+        }
+    }
+
+    /// <summary>A code box with a lookup button.</summary>
+    public class TextAndButtonControl : TextAndButtonAndLabelControl
+    {
+        /// <summary>MouseAndKeyboard: code typed or looked up; Unabled: only the button (or code) fills it.</summary>
+        public new enum EnableMode
+        {
+            MouseAndKeyboard,
+            Unabled
+        }
+    }
+
+    public class obneniaDataGridViewTextAndButtonColumn : obneniaDataGridViewTextAndButtonAndLabelColumn
+    {
+        /// <summary>Unabled makes the code read-only and leaves the button working.</summary>
+        public new TextAndButtonControl.EnableMode Enability
+        {
+            get
+            {
+                return base.Enability == TextAndButtonAndLabelControl.EnableMode.ReadOnlyText
+                    ? TextAndButtonControl.EnableMode.Unabled : TextAndButtonControl.EnableMode.MouseAndKeyboard;
+            }
+            set
+            {
+                base.Enability = value == TextAndButtonControl.EnableMode.Unabled
+                    ? TextAndButtonAndLabelControl.EnableMode.ReadOnlyText : TextAndButtonAndLabelControl.EnableMode.EnableTextAndButtonAndLabel;
+            }
+        }
+    }
+
+    public class obneniaDataGridViewComboBoxColumn : DataGridViewComboBoxColumn
+    {
+        public obneniaDataGridViewComboBoxColumn()
+        {
+            CellTemplate = new obneniaDataGridViewComboBoxCell();
+        }
+
+        public CMP.CellKeyPress CellKeyPress { get; set; }
+    }
+
+    public class obneniaDataGridViewComboBoxCell : DataGridViewComboBoxCell
+    {
+        public override System.Type EditType
+        {
+            get { return typeof(obneniaDataGridViewComboBoxEditingControl); }
+        }
+    }
+}
