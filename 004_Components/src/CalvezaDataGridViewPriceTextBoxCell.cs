@@ -64,9 +64,9 @@ namespace Components
 
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
-            // Masking overwrites the stored Value, not just what is displayed: 1500 becomes
-            // "****", one star per character of its string form.
-            if ((this.OwningColumn as CalvezaDataGridViewPriceTextBoxColumn).UseStarCaracter && this.Value != null) this.Value = new string('*', this.Value.ToString().Length);
+            // Masking replaces what is displayed, not the stored Value: 1500 shows as "****", one
+            // star per character of its string form.
+            if ((this.OwningColumn as CalvezaDataGridViewPriceTextBoxColumn).UseStarCaracter && value != null) value = new string('*', value.ToString().Length);
             // Forces two decimals on every formatting pass, whichever constructor built the cell.
             if ((this.OwningColumn as CalvezaDataGridViewPriceTextBoxColumn).WithDecimal) this.Style.Format = "C2";
             return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);

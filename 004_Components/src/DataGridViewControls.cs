@@ -171,11 +171,11 @@ namespace Components
 				int i = (int)e.KeyCode;
 				// Number-pad codes are shifted down by the D0 code, so NumPad5 (101) minus 48
 				// gives '5'.
-				if (i >= ((int)Keys.NumPad0) && i < (int)Keys.NumPad9 + 2)
+				if (i >= ((int)Keys.NumPad0) && i < (int)Keys.NumPad9 + 1)
 				{
 					s = ((char)(i - (int)Keys.D0)).ToString();
 				}
-				else if (i > ((int)(Keys.D0)) && i < ((int)(Keys.D9) + 2))
+				else if (i >= ((int)(Keys.D0)) && i < ((int)(Keys.D9) + 1))
 				{
 					s = ((char)i).ToString();
 				}

@@ -61,7 +61,7 @@ namespace Components
             if (tb1 != null && tb2 != null)
             {
                 tb1.tbDay.Text = "01";
-                tb2.tbDay.Text = "30";
+                tb2.tbDay.Text = tb2.tbMonth.Text.CompareTo("07") < 0 ? "31" : "30";
             }
         }
         #endregion
@@ -169,13 +169,13 @@ namespace Components
         private void cmnCurMonth_Click(object sender, EventArgs e)
         {
             tb1.Date = xCurYear + "/" + xCurMonth + "/" + "01";
-            tb2.Date = xCurYear + "/" + xCurMonth + "/" + "30";
+            tb2.Date = xCurYear + "/" + xCurMonth + "/" + (xCurMonth.CompareTo("07") < 0 ? "31" : "30");
         }
 
         private void cmnCurYear_Click(object sender, EventArgs e)
         {
             tb1.Date = xCurYear + "/01/01";
-            tb2.Date = xCurYear + "/12/29";
+            tb2.Date = xCurYear + "/12/30";
         }
 
         private void InitializeComponent()

@@ -133,7 +133,7 @@ namespace Components
         public string ButtonText { get { return button1.Text; } set { button1.Text = value; } }
 
         [System.ComponentModel.DefaultValue(50)]
-        public int ButtonWidth { get { return button1.Width; } set { button1.Width = 24; } }
+        public int ButtonWidth { get { return button1.Width; } set { button1.Width = value; } }
 
         /// <summary>
         /// Reads and writes textbox1.Width directly, so renderControl uses whatever width textbox1

@@ -718,11 +718,11 @@ namespace Components
 			try
 			{
 				// Each space-separated word adds a clause that requires a match in the display
-				// column or in DisplayMember2. Single quotes are doubled, and a non-Int32 display
+				// column or in DisplayMember2. Single quotes are doubled, and an Int32 display
 				// column is converted to string before the LIKE.
 				string[] words = f.Split(' ');
 				string FilterString = "";
-				if (dt.Columns[sortCol].DataType != typeof(Int32))
+				if (dt.Columns[sortCol].DataType == typeof(Int32))
 					foreach (string w in words)
 						FilterString += " And (Convert(" + sortCol + ",'System.String') like '%" + w.Replace("'", "''") + "%' Or [" + DisplayMember2 + "] like '%" + w.Replace("'", "''") + "%')";
 				else
@@ -938,9 +938,9 @@ namespace Components
 				string filter = "";
 
 				if (dt.Columns[ValueColumn].DataType != typeof(Int32))
-					filter = " Convert(isnull(" + ValueColumn + ",'Null123'),'System.String')='" + ValueColumn + "'";
+					filter = " Convert(isnull(" + ValueColumn + ",'Null123'),'System.String')='Null123'";
 				else
-					filter = " " + ValueColumn + "=" + ValueColumn + "";
+					filter = " " + ValueColumn + " is null";
 
 				// If the table already has a row matching the filter, the empty item counts as
 				// present and no row is added.
@@ -998,9 +998,9 @@ namespace Components
 			ValueColumn = ValueMember.Substring(ValueMember.IndexOf(".") + 1);
 			filter = "";
 			if (dt.Columns[ValueColumn].DataType != typeof(Int32))
-				filter = " Convert(isnull(" + ValueColumn + ",'Null123'),'System.String')='" + ValueColumn + "'";
+				filter = " Convert(isnull(" + ValueColumn + ",'Null123'),'System.String')='Null123'";
 			else
-				filter = " " + ValueColumn + "=" + ValueColumn + "";
+				filter = " " + ValueColumn + " is null";
 
 			// The same matching-row check as in OnBindingContextChanged prevents a second blank
 			// row.

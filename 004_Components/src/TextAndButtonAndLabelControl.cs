@@ -117,10 +117,10 @@ namespace Components
                 object textKey = value ?? "";
                 if (textKey.ToString() == "") textbox1.Text = "";
                 else
-                    textbox1.Text = value.ToString().Split('µ')[0];
-                if (value.ToString().Split('µ').Length < 2) Label1.Text = "";
+                    textbox1.Text = textKey.ToString().Split('µ')[0];
+                if (textKey.ToString().Split('µ').Length < 2) Label1.Text = "";
                 else
-                Label1.Text = value.ToString().Split('µ')[1];
+                Label1.Text = textKey.ToString().Split('µ')[1];
             }
         }
 

@@ -366,16 +366,15 @@ namespace Components
             x = x1;
             // x1 holds one spelling of the two letter pairs and x2 the other, so the filter
             // matches either form. x keeps the text exactly as typed, for writing back to the box.
-            x1 = x1.Replace('ک', 'ك').Replace('ى', 'ي');
-            x2 = x1.Replace('ك', 'ک').Replace('ي', 'ى');
+            x1 = x1.Replace('ک', 'ك').Replace('ی', 'ي');
+            x2 = x1.Replace('ك', 'ک').Replace('ي', 'ی');
             var selpos = this.SelectionStart;
 
             InFiltering = true;
             try
             {
                 // Quotes are doubled for the filter expression. Each space-separated word becomes
-                // a LIKE clause on the display column, with a pattern prefix that depends on the
-                // column type. The clauses are joined with OR, and Substring(4) drops the leading
+                // a LIKE clause on the display column. The clauses are joined with OR, and Substring(4) drops the leading
                 // " OR ". Typing "ab cd" yields two clauses for x1 and two for x2, combined as
                 // "((a OR b) OR (c OR d))". Any exception here is swallowed, leaving the previous
                 // filter in place.
@@ -384,12 +383,12 @@ namespace Components
                 if (dt.Columns[FieldDisplay].DataType != typeof(string))
                 {
                     foreach (string s1 in data)
-                        columns += " OR " + FieldDisplay + " like " + "'% " + s1 + "%'";
+                        columns += " OR " + FieldDisplay + " like " + "'%" + s1 + "%'";
                 }
                 else
                 {
                     foreach (string s1 in data)
-                        columns += " OR " + FieldDisplay + " like " + "'%n" + s1 + "%'";
+                        columns += " OR " + FieldDisplay + " like " + "'%" + s1 + "%'";
                 }
                 columns = columns.Substring(4);
 
@@ -397,12 +396,12 @@ namespace Components
                 if (dt.Columns[FieldDisplay].DataType != typeof(string))
                 {
                     foreach (string s1 in x2.Replace("'", "''").Split(' '))
-                        data2 += " OR " + FieldDisplay + " like " + "'% " + s1 + "%'";
+                        data2 += " OR " + FieldDisplay + " like " + "'%" + s1 + "%'";
                 }
                 else
                 {
                     foreach (string s1 in x2.Replace("'", "''").Split(' '))
-                        data2 += " OR " + FieldDisplay + " like " + "'%n" + s1 + "%'";
+                        data2 += " OR " + FieldDisplay + " like " + "'%" + s1 + "%'";
                 }
                 data2 = data2.Substring(4);
                 columns = "(" + columns + ") OR (" + data2 + ")";

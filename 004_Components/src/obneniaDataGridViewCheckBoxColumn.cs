@@ -74,16 +74,16 @@ namespace Components
             return base.GetEditingCellFormattedValue(context);
         }
         /// <summary>
-        /// Reading this type has a side effect: when the grid's current cell value converts to an
-        /// empty string, as DBNull does, that cell is first set to false.
+        /// Reading this type has a side effect: when this cell's value converts to an empty
+        /// string, as DBNull and null do, the cell is first set to false.
         /// </summary>
         public override Type FormattedValueType
         {
             get
             {
-                if (OwningColumn.DataGridView.CurrentCell != null)
-                    if (this.DataGridView.CurrentCell.Value.ToString() == "")
-                        this.DataGridView.CurrentCell.Value = false;
+                if (this.RowIndex >= 0)
+                    if ((this.Value ?? "").ToString() == "")
+                        this.Value = false;
 
                 return base.FormattedValueType;
             }

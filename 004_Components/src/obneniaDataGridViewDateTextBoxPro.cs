@@ -69,9 +69,9 @@ namespace Components
             int val = (int)e.KeyCode;
             // Keypad codes are turned into their characters by subtracting 48, and top-row codes
             // are used as characters directly. Any other key does not start editing.
-            if (val >= 96 && val <= 106)
+            if (val >= 96 && val <= 105)
                 txt = ((char)(val - 48)).ToString();
-            else if (val > 48 && val <= 58)
+            else if (val >= 48 && val <= 57)
                 txt = ((char)val).ToString();
             else
                 return false;

@@ -208,7 +208,7 @@ namespace Components
             e.Cancel = !DateValidation();
             if (e.Cancel)
                 MessageBox.Show(
-                     "توجه", "تاریخ وارد شده صحیح نمی باشد.",
+                     "تاریخ وارد شده صحیح نمی باشد.", "توجه",
                      MessageBoxButtons.OK, MessageBoxIcon.Error,
                      MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
             base.OnValidating(e);

@@ -246,7 +246,7 @@ namespace Components
                 }
                 // Navigation keys, F1 to F12, Escape, Delete and Add reach the base handling;
                 // returning true swallows every other key, so no text can be typed.
-                if (k >= (int)Keys.F1 && k <= (int)Keys.F12 || k == (int)Keys.PageDown || k == (int)Keys.Next || k == (int)Keys.Home || k == (int)Keys.End || k == (int)Keys.Escape ||
+                if (k >= (int)Keys.F1 && k <= (int)Keys.F12 || k == (int)Keys.PageUp || k == (int)Keys.Next || k == (int)Keys.Home || k == (int)Keys.End || k == (int)Keys.Escape ||
                     k == (int)Keys.Back || k == (int)Keys.Delete || k == (int)Keys.Left || k == (int)Keys.Add || k == (int)Keys.Right || k == (int)Keys.Up || k == (int)Keys.Down)
                     return base.ProcessCmdKey(ref msg, keyData);
                 else

@@ -2,8 +2,7 @@
  * Grid column whose cells edit through a MaskedTextBox and can paint a fixed run of stars instead
  * of their value. The column supplies obneniaDataGridViewMaskedTextBoxCell and the UseStarCaracter
  * flag. The cell picks obneniaDataGridViewMaskedTextBoxEditingControl as its editor and copies the
- * column's FormatProvider into it. The editor returns its text without underscores and swallows
- * digit keys. On leaving, it compares its text with the current cell value to mark the cell dirty
+ * column's FormatProvider into it. The editor returns its text without underscores. On leaving, it compares its text with the current cell value to mark the cell dirty
  * and end the edit.
  */
 using System;
@@ -246,22 +245,12 @@ namespace Components
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            // Top-row digit keys are marked handled here; OnKeyPress below also drops digit
-            // characters, including those typed on the number pad.
-            if ((int)e.KeyCode >= (int)Keys.D0 && (int)e.KeyCode <= (int)Keys.D9)
-                e.Handled = true;
-            else
-                base.OnKeyDown(e);
+            base.OnKeyDown(e);
            
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (e.KeyChar >= '0' && e.KeyChar <= '9')
-            {
-                e.Handled = true;
-            }
-            else 
             base.OnKeyPress(e);
         }
 

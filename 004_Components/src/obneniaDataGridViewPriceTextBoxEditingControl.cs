@@ -135,21 +135,12 @@ namespace Components
 
     protected override void OnKeyDown(KeyEventArgs e)
     {
-      // Top-row digit keys (D0 to D9) are marked handled and not passed to the base class; all
-      // other keys get base handling.
-      if ((int)e.KeyCode >= 48 && (int)e.KeyCode <= 57)
-        e.Handled = true;
-      else
-        base.OnKeyDown(e);
+      base.OnKeyDown(e);
     }
 
     protected override void OnKeyPress(KeyPressEventArgs e)
     {
-      // Digit characters likewise stop here instead of reaching the base handler.
-      if (e.KeyChar >= '0' && e.KeyChar <= '9')
-        e.Handled = true;
-      else
-       base.OnKeyPress(e);
+      base.OnKeyPress(e);
     }
 
     protected override void OnTextChanged(EventArgs e)

@@ -544,11 +544,11 @@ namespace Components
             if (tbYear.Text.Length == 2)
                 tbYear.Text = CMP.xCurrentDate.Substring(0, 2) + tbYear.Text;
 
-            // Date is compared with the period bounds as strings, so the result follows character
+            // Date, written with '/' like the period bounds, is compared with them as strings, so the result follows character
             // order. The padding from Val keeps fields of equal width aligned only when the year
             // has four digits. The period check is skipped while the year field is read-only, and
             // when it fails the day/month check is not run.
-            if (CheckPeriodValidation && (Date.CompareTo(CMP.xStartPeriod) < 0 || Date.CompareTo(CMP.xEndPeriod) > 0) && !tbYear.ReadOnly)
+            if (CheckPeriodValidation && (Date.Replace('-', '/').CompareTo(CMP.xStartPeriod) < 0 || Date.Replace('-', '/').CompareTo(CMP.xEndPeriod) > 0) && !tbYear.ReadOnly)
             {
                 // Cancelling keeps focus in the control until the date is corrected.
                 e.Cancel = true;

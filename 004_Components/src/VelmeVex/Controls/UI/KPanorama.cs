@@ -143,8 +143,8 @@ namespace VelmeVex.Controls.UI
             {
                 // Tab leaves the panorama for the next control in tab order, and returning true
                 // stops the key from going further.
-                bool db = this.GetNextControl(this, true).Focus();
-                this.GetNextControl(this, true).Select();
+                bool db = this.FindForm().GetNextControl(this, true).Focus();
+                this.FindForm().GetNextControl(this, true).Select();
                 return true;
             }
 
