@@ -12,7 +12,7 @@ using System.ComponentModel;
 
 namespace Components
 {
-    public class CalvezaDataGridViewPriceTextBoxCell : DataGridViewTextBoxCell
+    public class CalvezaDataGridViewPriceTextBoxCell : obneniaDataGridViewTextBoxCellBase
     {
 
         public CalvezaDataGridViewPriceTextBoxCell()

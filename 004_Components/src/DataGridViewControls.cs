@@ -44,7 +44,7 @@ namespace Components
 
 	
 	//一般单元格
-	public class obneniaDataGridViewTextBoxCell : DataGridViewTextBoxCell
+	public class obneniaDataGridViewTextBoxCell : obneniaDataGridViewTextBoxCellBase
 	{
 		public obneniaDataGridViewTextBoxCell()
 		{
@@ -63,11 +63,12 @@ namespace Components
 			}
 		}
 
+		// The cell holds text (SetValue stores value.ToString()), so its editor's text is committed as is.
 		public override Type ValueType
 		{
 			get
 			{
-				return this.GetType();
+				return typeof(string);
 			}
 		}
 

@@ -27,7 +27,7 @@ namespace Components
         }
     }
 
-    public class obneniaDataGridViewDateTextBoxProCell : DataGridViewTextBoxCell
+    public class obneniaDataGridViewDateTextBoxProCell : obneniaDataGridViewTextBoxCellBase
     {
         public obneniaDataGridViewDateTextBoxProCell() : base()
         {

@@ -15,7 +15,7 @@ using System.Drawing;
 using static Components.CMP;
 namespace Components
 {
-    public class obneniaDataGridViewDoubleTextAndButtonAndLableCell : DataGridViewTextBoxCell
+    public class obneniaDataGridViewDoubleTextAndButtonAndLableCell : obneniaDataGridViewTextBoxCellBase
     {
         FlatStyle flatStyle = FlatStyle.Standard;
         /// <summary>

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace Components
 {
-    public class obneniaDataGridViewTextAndButtonAndLabelCell : DataGridViewTextBoxCell
+    public class obneniaDataGridViewTextAndButtonAndLabelCell : obneniaDataGridViewTextBoxCellBase
     {
         private Color l2c;
         FlatStyle flatStyle = FlatStyle.Standard;

@@ -148,6 +148,8 @@ namespace Components
             set
             {
                 base.BackColor = value;
+                // Mono's TextBox constructor sets BackColor before the parts exist.
+                if (tbDay == null) return;
                 label2.BackColor =
                 label1.BackColor =
                 tbMonth.BackColor =

@@ -135,6 +135,8 @@ namespace Components
             set
             {
                 base.BackColor = value;
+                // Mono's TextBox constructor sets BackColor before the parts exist.
+                if (tbDay == null) return;
                 // The year field keeps its own color while it is read-only; every other part takes
                 // the new color.
                 tbDay.BackColor = tbMonth.BackColor = label1.BackColor = label2.BackColor = value;

@@ -1,0 +1,120 @@
+// The library's entry boxes: money box, solar date boxes and their range helper, code-button-label box.
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using Components;
+using Xunit;
+
+namespace Tests.Components
+{
+    public class TextBoxTests
+    {
+        class DateBox : obneniaDateTextbox
+        {
+            public bool Check() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
+        }
+
+        class DateBoxNew : obneniaDateTextboxNew
+        {
+            public bool Check() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
+        }
+
+        [Fact]
+        public void Price_box_groups_thousands_and_keeps_the_digits_as_price()
+        {
+            var p = new CalvezaPrice();
+            using (Ui.Show(p))
+            {
+                p.Text = "1234567";
+                Assert.Equal("1,234,567", p.Text);
+                Assert.Equal("1234567", p.Price);
+            }
+        }
+
+        [Fact]
+        public void Amount_in_persian_words()
+        {
+            Assert.Equal("یک هزار ودویست وسی وچهار", CalvezaPrice.Num2Farsi("1234"));
+            Assert.Equal("", CalvezaPrice.Num2Farsi("0"));
+        }
+
+        [Fact]
+        public void Date_box_reads_and_checks_solar_dates()
+        {
+            CMP.xCurrentDate = "1403/05/10";
+            var d = new DateBox();
+            using (Ui.Show(d))
+            {
+                d.Date = "1403/06/31";
+                Assert.Equal("1403/06/31", d.Text);
+                Assert.True(d.Check());
+
+                d.tbYear.Text = "2";
+                Assert.Equal("1402/06/31", d.Date);
+
+                d.Date = "1403/07/31";
+                bool ok = true;
+                Assert.Equal(new[] { "تاریخ نامعتبر" }, Ui.Boxes(() => ok = d.Check()));
+                Assert.False(ok);
+            }
+        }
+
+        [Fact]
+        public void Dash_date_box_checks_the_slash_written_fiscal_period()
+        {
+            CMP.xCurrentDate = "1403/05/10";
+            CMP.xStartPeriod = "1403/01/01";
+            CMP.xEndPeriod = "1403/12/30";
+            var d = new DateBoxNew { CheckPeriodValidation = true };
+            using (Ui.Show(d))
+            {
+                d.Date = "1403-02-10";
+                Assert.Empty(Ui.Boxes(() => Assert.True(d.Check())));
+                d.Date = "1404-02-10";
+                Assert.Equal(new[] { "خطای ورود اطلاعات" }, Ui.Boxes(() => Assert.False(d.Check())));
+            }
+        }
+
+        [Fact]
+        public void Range_helper_ends_the_current_month_on_its_last_day()
+        {
+            CMP.xCurrentDate = "1403/05/10";
+            var from = new obneniaDateTextbox();
+            var to = new obneniaDateTextbox();
+            var r = new DateConciliator { Datetb1 = from, Datetb2 = to };
+            using (Ui.Show(from, to, r))
+            {
+                Click(r, "cmnCurMonth");
+                Assert.Equal("1403/05/01", from.Date);
+                Assert.Equal("1403/05/31", to.Date);
+                Click(r, "cmnCurYear");
+                Assert.Equal("1403/12/30", to.Date);
+            }
+        }
+
+        static void Click(DateConciliator r, string item)
+        {
+            var mi = (ToolStripMenuItem)typeof(DateConciliator).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(r);
+            mi.PerformClick();
+        }
+
+        [Fact]
+        public void Code_button_label_box_splits_its_value_and_takes_null()
+        {
+            var c = new TextAndButtonAndLabelControl();
+            c.Text = "12µBolt";
+            Assert.Equal("12", c.textbox1.Text);
+            Assert.Equal("Bolt", c.Label1.Text);
+            c.Text = null;
+            Assert.Equal("µ", c.Text);
+        }
+
+        [Fact]
+        public void Double_box_button_takes_the_width_given()
+        {
+            var c = new DoubleTextAndButtonAndLableControl();
+            c.ButtonWidth = 40;
+            Assert.Equal(40, c.ButtonWidth);
+        }
+    }
+}
