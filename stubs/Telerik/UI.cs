@@ -163,7 +163,10 @@ namespace Telerik.WinControls.UI
         {
             Control host = Host;
             if (host != null && TextBoxControl.Parent != host)
+            {
                 host.Controls.Add(TextBoxControl);
+                TextBoxControl.TabIndex = 0;
+            }
             TextBoxControl.Bounds = ControlBoundingRectangle;
         }
     }
@@ -302,7 +305,7 @@ namespace Telerik.WinControls.UI
     /// <summary>The tile screen: the element tree is laid out on layout, painted on paint; arrows stay with the control.</summary>
     public class RadPanorama : Control
     {
-        private readonly HScrollBar scrollBar = new HScrollBar { Dock = DockStyle.Bottom, Visible = false };
+        private readonly HScrollBar scrollBar = new HScrollBar { Dock = DockStyle.Bottom, Visible = false, TabStop = false, TabIndex = 1000 };
         private bool inLayout;
         private Point? panFrom;
 
