@@ -149,5 +149,29 @@ namespace Tests.Components
                 Assert.False(g[0, 0].Value is bool);
             }
         }
+
+        [Fact]
+        public void Code_and_button_column_edits_through_its_editor_and_raises_the_lookup()
+        {
+            var g = Make(CMP.CellKeyPress.AllKeys);
+            var col = new obneniaDataGridViewTextAndButtonColumn { ButtonWidth = 25, Enability = TextAndButtonControl.EnableMode.Unabled };
+            object looked = null;
+            col.OnButtonClick = (v, r) => looked = r;
+            g.Columns.Add(col);
+            g[1, 0].Value = "12µBolt";
+            using (Ui.Show(g))
+            {
+                g.Focus();
+                g.CurrentCell = g[1, 0];
+                var ed = Assert.IsType<obneniaDataGridViewTextAndButtonAndLabelEditingControl>(g.EditingControl);
+                Assert.Equal("12", ed.textbox1.Text);
+                Assert.True(ed.textbox1.ReadOnly);
+                ed.button1.PerformClick();
+                Assert.Equal(0, looked);
+                g.CurrentCell = g[0, 1];
+                Assert.Equal(1, g.CurrentCell.RowIndex);
+                Assert.Equal("12µBolt", g[1, 0].Value);
+            }
+        }
     }
 }
