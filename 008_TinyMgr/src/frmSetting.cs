@@ -384,8 +384,11 @@ namespace _TinyMgr
                     serial = st[2];
                     model = st[3];
 
-                    // Reapplies the checkbox choice (SkipRegistry when checked, None otherwise) to
-                    // this model before GetDongle reads its status.
+                    // The first refresh loads the checkbox from the stored setting; then the choice
+                    // (SkipRegistry when checked, None otherwise) is reapplied to this model before
+                    // GetDongle reads its status.
+                    if (chkTiny)
+                        this.Invoke(new Action(delegate { checkBox_requiredWinstart.Checked = Regedit.GetDongle(model).TinyModel == Regedit.TinyM.SkipRegistry; }));
                     Regedit.SetTinyModel(checkBox_requiredWinstart.Checked ? Regedit.TinyM.SkipRegistry : Regedit.TinyM.None, model);
                     rowDongle = Regedit.GetDongle(model);
 
@@ -421,6 +424,7 @@ namespace _TinyMgr
 
         private void btnExit_Click(object sender, EventArgs e)
         {
+            Application.Exit();
         }
 
         /// <summary>
