@@ -173,5 +173,37 @@ namespace Tests.Components
                 Assert.Equal("12µBolt", g[1, 0].Value);
             }
         }
+
+        [Fact]
+        public void Date_cell_starts_editing_on_any_digit_key()
+        {
+            var g = new obneniaDataGridView { Width = 300, Height = 120 };
+            g.Columns.Add(new obneniaDataGridViewDateTextBoxProColumn());
+            g.Rows.Add(1);
+            var cell = g[0, 0];
+            Assert.True(cell.KeyEntersEditMode(new KeyEventArgs(Keys.D0)));
+            Assert.Equal("1000-00", cell.Value);
+            Assert.True(cell.KeyEntersEditMode(new KeyEventArgs(Keys.NumPad9)));
+            Assert.False(cell.KeyEntersEditMode(new KeyEventArgs(Keys.Multiply)));
+        }
+
+        class DateEditor : obneniaDataGridViewDateTextBoxEditingControl
+        {
+            public bool Check() { var e = new System.ComponentModel.CancelEventArgs(); OnValidating(e); return !e.Cancel; }
+        }
+
+        [Fact]
+        public void Date_editor_refuses_day_31_of_the_second_half_year()
+        {
+            CMP.xCurrentDate = "1403/05/10";
+            var d = new DateEditor();
+            using (Ui.Show(d))
+            {
+                d.Date = "1403/08/31";
+                bool ok = true;
+                Assert.Equal("توجه", Ui.Boxes(() => ok = d.Check())[0]);
+                Assert.False(ok);
+            }
+        }
     }
 }
