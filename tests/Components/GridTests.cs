@@ -205,5 +205,20 @@ namespace Tests.Components
                 Assert.False(ok);
             }
         }
+
+        class PriceEditor : obneniaDataGridViewPriceTextBoxEditingControl
+        {
+            public void Type(char c) { OnKeyPress(new KeyPressEventArgs(c)); }
+        }
+
+        [Fact]
+        public void Price_editor_takes_typed_digits_in_its_grouping_mask()
+        {
+            var p = new PriceEditor();
+            p.Mask = p.GetMask(4);
+            foreach (char c in "1250")
+                p.Type(c);
+            Assert.Equal("1250", p.EditingControlFormattedValue);
+        }
     }
 }
