@@ -233,9 +233,11 @@ namespace SqlServer
 
         void Exec(string sql) { using var c = new NpgsqlCommand(sql, pg); c.ExecuteNonQuery(); }
 
+        /// <summary>A parameter value for PostgreSQL: text and NULL go untyped (PostgreSQL types them from their use, as
+        /// SQL Server converts implicitly); a bigint that fits goes as int, which widens wherever bigint is wanted.</summary>
         static NpgsqlParameter Value(object v) => v is null or string
-            ? new NpgsqlParameter { Value = v ?? DBNull.Value, NpgsqlDbType = NpgsqlDbType.Unknown }   // typed by PostgreSQL from its use
-            : new NpgsqlParameter { Value = v };
+            ? new NpgsqlParameter { Value = v ?? DBNull.Value, NpgsqlDbType = NpgsqlDbType.Unknown }
+            : new NpgsqlParameter { Value = v is long l && l == (int)l ? (int)l : v };
 
         /// <summary>Runs T-SQL text (a batch, or sp_executesql's statement with its named parameters).</summary>
         void Text(TokenWriter w, string text, Dictionary<string, object> prms, int doneToken)

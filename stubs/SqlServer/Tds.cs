@@ -236,7 +236,7 @@ namespace SqlServer
                     break;
                 case Kind.Decimal:
                     {
-                        var d = decimal.Round(Convert.ToDecimal(v, inv), c.Scale);
+                        var d = decimal.Round(Convert.ToDecimal(v, inv), c.Scale, MidpointRounding.AwayFromZero);
                         if (d.Scale < c.Scale) d *= new decimal(1, 0, 0, false, (byte)(c.Scale - d.Scale));
                         var bits = decimal.GetBits(d);
                         U8(17); U8(d < 0 ? 0 : 1); I32(bits[0]); I32(bits[1]); I32(bits[2]); I32(0);
