@@ -216,7 +216,7 @@ namespace SqlServer
         /// Inside a transaction a savepoint undoes only the failed request, as SQL Server keeps the transaction.</summary>
         void Guard(TokenWriter w, int doneToken, bool savepoint, Action run)
         {
-            savepoint &= inTran;
+            savepoint &= inTran; bool wasInTran = inTran;
             try
             {
                 if (savepoint) Exec("savepoint tds_request");
@@ -225,7 +225,12 @@ namespace SqlServer
             }
             catch (Exception e) when (e is not IOException)
             {
-                if (savepoint) try { Exec("rollback to savepoint tds_request"); } catch (PostgresException) { }
+                try
+                {
+                    if (savepoint) Exec("rollback to savepoint tds_request");
+                    else if (!wasInTran) { Exec("rollback"); inTran = false; }   // a transaction the failed batch began is undone
+                }
+                catch (PostgresException) { }
                 w.Error(e is PostgresException pe ? pe.MessageText : e.Message);
                 w.Done(doneToken, TokenWriter.Failed, 0, 0);
             }
@@ -249,6 +254,7 @@ namespace SqlServer
                     Call(w, st.Proc, st.Args.Select(a => (a.Name, a.Sql, (object)null)).ToList(), doneToken, st.Params.Select(n => prms[n]).ToList());
                     continue;
                 }
+                if (st.Sql is "begin" or "commit" or "rollback") inTran = st.Sql == "begin";
                 using var cmd = new NpgsqlCommand(st.Sql, pg);
                 foreach (var n in st.Params) cmd.Parameters.Add(Value(prms[n]));
                 using var rd = cmd.ExecuteReader();

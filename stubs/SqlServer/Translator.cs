@@ -5,6 +5,7 @@
 //   N'text'          -> 'text'              TOP n / TOP (n)  -> LIMIT n (a statement's leading SELECT)
 //   ISNULL(a, b)     -> COALESCE(a, b)      CONVERT(type, x[, style]) -> CAST(x AS type)
 //   GETDATE()        -> LOCALTIMESTAMP      SELECT name = expr -> SELECT expr AS name
+//   COUNT(x)         -> CAST(COUNT(x) AS int) (T-SQL's COUNT is an int)
 //   T-SQL type names after AS / in CONVERT (nvarchar, datetime, bit, ...) -> PostgreSQL's
 //   BEGIN/COMMIT/ROLLBACK TRAN[SACTION] -> BEGIN/COMMIT/ROLLBACK; SET NOCOUNT/ANSI_... -> dropped
 //   EXEC[UTE] name args -> a procedure call (see Session.Call)
@@ -134,6 +135,7 @@ namespace SqlServer
             if (m.Success) return m.Groups[1].Value;
             s = Regex.Replace(s, @"\bisnull\s*\(", "coalesce(", I);
             s = Regex.Replace(s, @"\bgetdate\s*\(\s*\)", "localtimestamp", I);
+            s = Regex.Replace(s, @"\bcount\s*\(([^()]*)\)", "cast(count($1) as int)", I);
             for (Match c; (c = Regex.Match(s, @"\bconvert\s*\(", I)).Success;)
             {
                 int open = c.Index + c.Length, close = Close(s, open);
