@@ -51,7 +51,9 @@ namespace SqlServer
         {
             try
             {
-                for (byte[] msg; (msg = Receive(out byte type)) != null;)
+                for (byte[] msg; (msg = Receive(out byte type, out bool reset)) != null;)
+                {
+                    if (reset && inTran) { Exec("rollback"); inTran = false; }   // a pooled connection handed out anew
                     switch (type)
                     {
                         case 0x12: Send(PreLogin()); break;
@@ -62,6 +64,7 @@ namespace SqlServer
                         case 0x06: { var w = new TokenWriter(); w.Done(0xFD, TokenWriter.Attn, 0, 0); Send(w.Finish()); break; }
                         default: { var w = new TokenWriter(); w.Error($"TDS message type 0x{type:X2} is not supported"); Send(w.Finish()); break; }
                     }
+                }
             }
             catch (IOException) { }
             catch (Exception e) { Console.Error.WriteLine(e); }
@@ -69,13 +72,13 @@ namespace SqlServer
         }
 
         // ---- packets -------------------------------------------------------------------------------------
-        byte[] Receive(out byte type)
+        byte[] Receive(out byte type, out bool reset)
         {
-            type = 0; var body = new MemoryStream(); var h = new byte[8];
+            type = 0; reset = false; var body = new MemoryStream(); var h = new byte[8];
             while (true)
             {
                 if (!Fill(h)) return null;
-                type = h[0]; var part = new byte[(h[2] << 8 | h[3]) - 8];
+                type = h[0]; reset |= (h[1] & 0x18) != 0; var part = new byte[(h[2] << 8 | h[3]) - 8];
                 if (!Fill(part)) return null;
                 body.Write(part);
                 if ((h[1] & 1) != 0) return body.ToArray();

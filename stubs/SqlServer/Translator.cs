@@ -7,7 +7,7 @@
 //   GETDATE()        -> LOCALTIMESTAMP      SELECT name = expr -> SELECT expr AS name
 //   COUNT(x)         -> CAST(COUNT(x) AS int) (T-SQL's COUNT is an int)
 //   T-SQL type names after AS / in CONVERT (nvarchar, datetime, bit, ...) -> PostgreSQL's
-//   BEGIN/COMMIT/ROLLBACK TRAN[SACTION] -> BEGIN/COMMIT/ROLLBACK; SET NOCOUNT/ANSI_... -> dropped
+//   BEGIN/COMMIT/ROLLBACK TRAN[SACTION] -> BEGIN/COMMIT/ROLLBACK; SET NOCOUNT/ANSI_.../FMTONLY... -> dropped
 //   EXEC[UTE] name args -> a procedure call (see Session.Call)
 //   @param (sp_executesql's parameters) -> $n
 // String '+' is answered by the operator text + text that Database/000_base.sql creates; dbo. stays (schema dbo).
@@ -48,7 +48,7 @@ namespace SqlServer
             foreach (var part in SplitTop(masked, ';'))
             {
                 string s = part.Trim();
-                if (s.Length == 0 || Regex.IsMatch(s, @"^set\s+(nocount|ansi_\w+|quoted_identifier|arithabort|xact_abort)\b", I)) continue;
+                if (s.Length == 0 || Regex.IsMatch(s, @"^set\s+(nocount|ansi_\w+|quoted_identifier|arithabort|xact_abort|fmtonly|no_browsetable)\b", I)) continue;
                 var st = new Stmt();
                 var m = Regex.Match(s, @"^exec(ute)?\s+([\w.]+)\s*(.*)$", I);
                 if (m.Success)
