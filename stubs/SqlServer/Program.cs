@@ -10,6 +10,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Npgsql;
 using NpgsqlTypes;
@@ -43,7 +44,7 @@ namespace SqlServer
     sealed class Session
     {
         readonly TcpClient client; readonly NetworkStream ns; readonly string pgBase;
-        NpgsqlConnection pg; int packetSize = 4096; bool inTran; long tranId;
+        NpgsqlConnection pg; int packetSize = 4096; bool inTran; long tranId; string bulkTable;
 
         public Session(TcpClient c, string pgConnection) { client = c; ns = c.GetStream(); pgBase = pgConnection; }
 
@@ -61,6 +62,7 @@ namespace SqlServer
                         case 0x01: Batch(msg); break;
                         case 0x03: Rpc(msg); break;
                         case 0x0E: Transaction(msg); break;
+                        case 0x07: BulkLoad(msg); break;
                         case 0x06: { var w = new TokenWriter(); w.Done(0xFD, TokenWriter.Attn, 0, 0); Send(w.Finish()); break; }
                         default: { var w = new TokenWriter(); w.Error($"TDS message type 0x{type:X2} is not supported"); Send(w.Finish()); break; }
                     }
@@ -142,7 +144,15 @@ namespace SqlServer
         {
             var r = new TdsReader(msg); r.SkipAllHeaders();
             var w = new TokenWriter();
-            Guard(w, 0xFD, true, () => Text(w, r.Rest(), null, 0xFD));
+            string text = r.Rest();
+            var meta = Regex.Match(text, @"^select @@trancount; SET FMTONLY ON select \* from (\S+) SET FMTONLY OFF exec \.\.sp_tablecollations_\d+ ", RegexOptions.IgnoreCase);
+            var bulk = Regex.Match(text, @"^insert bulk (\S+)", RegexOptions.IgnoreCase);
+            Guard(w, 0xFD, true, () =>
+            {
+                if (meta.Success) BulkTarget(w, meta.Groups[1].Value.Replace("[", "").Replace("]", ""));
+                else if (bulk.Success) { bulkTable = bulk.Groups[1].Value.Replace("[", "").Replace("]", ""); w.Done(0xFD, 0, 0, 0); }
+                else Text(w, text, null, 0xFD);
+            });
             Send(w.Finish());
         }
 
@@ -187,6 +197,46 @@ namespace SqlServer
                 });
             }
             Send(w.Finish(0xFE));
+        }
+
+        /// <summary>SqlBulkCopy's first question: the transaction count, the target table's columns and their collations.</summary>
+        void BulkTarget(TokenWriter w, string table)
+        {
+            var tran = new List<Col> { new Col("", Kind.Int, 4) };
+            w.ColMetadata(tran); w.Row(tran, new object[] { inTran ? 1 : 0 }); w.Done(0xFD, TokenWriter.Count, 0xC1, 1);
+            var names = new List<string>();
+            using (var cmd = new NpgsqlCommand($"select * from {table} limit 0", pg))
+            using (var rd = cmd.ExecuteReader())
+            {
+                for (int i = 0; i < rd.FieldCount; i++) names.Add(rd.GetName(i));
+                Rows(w, rd, null, 0xFD);
+            }
+            var cols = new List<Col> { new("colid", Kind.Int, 4), new("name", Kind.NVarChar, 128), new("tds_collation", Kind.VarBinary, 5), new("collation_name", Kind.NVarChar, 128) };
+            w.ColMetadata(cols);
+            for (int i = 0; i < names.Count; i++) w.Row(cols, new object[] { i + 1, names[i], null, null });
+            w.Done(0xFD, TokenWriter.Count, 0xC1, names.Count);
+        }
+
+        /// <summary>SqlBulkCopy's rows (after INSERT BULK): column metadata and ROW tokens, inserted one by one.</summary>
+        void BulkLoad(byte[] msg)
+        {
+            var r = new TdsReader(msg); var w = new TokenWriter();
+            Guard(w, 0xFD, true, () =>
+            {
+                if (r.U8() != 0x81 || bulkTable == null) throw new NotSupportedException("bulk load without INSERT BULK");
+                int n = r.U16(); var types = new TdsReader.TypeInfo[n]; var names = new string[n];
+                for (int i = 0; i < n; i++) { r.I32(); r.U16(); types[i] = r.ReadType(); names[i] = r.BVarChar(); }
+                string sql = $"insert into {bulkTable} ({string.Join(", ", names.Select(c => $"\"{c}\""))}) values ({string.Join(", ", names.Select((_, i) => "$" + (i + 1)))})";
+                long count = 0;
+                while (r.More && r.U8() == 0xD1)
+                {
+                    using var cmd = new NpgsqlCommand(sql, pg);
+                    foreach (var t in types) cmd.Parameters.Add(Value(r.ReadValue(t)));
+                    cmd.ExecuteNonQuery(); count++;
+                }
+                w.Done(0xFD, TokenWriter.Count, 0xC3, count);
+            });
+            Send(w.Finish());
         }
 
         static string ProcId(int id) => id == 10 ? "sp_executesql" : throw new NotSupportedException($"system procedure {id} is not supported");
@@ -280,7 +330,9 @@ namespace SqlServer
             var cols = Enumerable.Range(0, rd.FieldCount).Select(i =>
             {
                 string n = rd.GetName(i);
-                return TokenWriter.ColFor(names != null && names.TryGetValue(n, out var spelt) ? spelt : n == "?column?" ? "" : n, rd.GetFieldType(i), rows, i);
+                var scale = Regex.Match(rd.GetDataTypeName(i), @"^numeric\(\d+,\s*(\d+)\)");   // a declared scale, else the values'
+                return TokenWriter.ColFor(names != null && names.TryGetValue(n, out var spelt) ? spelt : n == "?column?" ? "" : n, rd.GetFieldType(i), rows, i,
+                    scale.Success ? int.Parse(scale.Groups[1].Value) : -1);
             }).ToList();
             w.ColMetadata(cols);
             foreach (var row in rows) w.Row(cols, row);

@@ -33,73 +33,82 @@ namespace SqlServer
         public string Rest() => Encoding.Unicode.GetString(b, Pos, b.Length - Pos);
         public void SkipAllHeaders() { if (b.Length - Pos >= 4 && BitConverter.ToInt32(b, Pos) <= b.Length - Pos) Pos += BitConverter.ToInt32(b, Pos); }
 
-        /// <summary>Reads one RPC parameter's TYPE_INFO and value: the value as a .NET object (null for NULL)
-        /// and the column description used to send the parameter back when it is an output parameter.</summary>
-        public object Param(out Col decl)
+        /// <summary>A TYPE_INFO as the client sent it (RPC parameter or bulk-load column).</summary>
+        public record struct TypeInfo(byte T, int Max, byte Precision, byte Scale);
+
+        public TypeInfo ReadType()
         {
             byte t = U8();
             switch (t)
             {
-                case 0x1F: decl = new Col(null, Kind.NVarChar, 4000); return null;                  // NULLTYPE
-                case 0x30: return Fixed(t, 1, out decl); case 0x34: return Fixed(t, 2, out decl);   // INT1, INT2
-                case 0x38: return Fixed(t, 4, out decl); case 0x7F: return Fixed(t, 8, out decl);   // INT4, INT8
-                case 0x32: return Fixed(t, 1, out decl); case 0x3B: return Fixed(t, 4, out decl);   // BIT, FLT4
-                case 0x3E: return Fixed(t, 8, out decl); case 0x3D: return Fixed(t, 8, out decl);   // FLT8, DATETIME
-                case 0x3A: return Fixed(t, 4, out decl); case 0x3C: return Fixed(t, 8, out decl);   // SMALLDATETIME, MONEY
-                case 0x7A: return Fixed(t, 4, out decl);                                            // SMALLMONEY
-                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:                   // INTN BITN FLTN MONEYN DATETIMN GUID
-                    { int max = U8(); decl = DeclFor(t, max); int n = U8(); return n == 0 ? null : Value(t, n); }
-                case 0x6A: case 0x6C:                                                               // DECIMALN, NUMERICN
-                    {
-                        U8(); decl = new Col(null, Kind.Decimal, 17) { Precision = U8(), Scale = U8() };
-                        int n = U8(); if (n == 0) return null;
-                        bool pos = U8() == 1; var mag = Bytes(n - 1); Array.Resize(ref mag, 12);
-                        var d = new decimal(BitConverter.ToInt32(mag, 0), BitConverter.ToInt32(mag, 4), BitConverter.ToInt32(mag, 8), !pos, decl.Scale);
-                        return d;
-                    }
-                case 0x28: { decl = new Col(null, Kind.DateTime, 8); int n = U8(); return n == 0 ? null : Date(); }   // DATEN
-                case 0x2A:                                                                          // DATETIME2N
-                    {
-                        int scale = U8(); decl = new Col(null, Kind.DateTime, 8); int n = U8(); if (n == 0) return null;
-                        long units = 0; for (int i = 0; i < n - 3; i++) units |= (long)U8() << (8 * i);
-                        for (int i = scale; i < 7; i++) units *= 10;
-                        return Date().AddTicks(units);
-                    }
-                case 0xA5: case 0xAD: case 0xA7: case 0xAF: case 0xE7: case 0xEF:                   // var/fixed binary and char types
-                    {
-                        int max = U16(); bool chars = t != 0xA5 && t != 0xAD, wide = t == 0xE7 || t == 0xEF;
-                        if (chars) Bytes(5);                                                        // collation
-                        int size = max == 0xFFFF ? -1 : wide ? max / 2 : max;
-                        decl = new Col(null, chars ? Kind.NVarChar : Kind.VarBinary, size > 4000 && chars ? -1 : size);
-                        byte[] data;
-                        if (max == 0xFFFF) data = Plp();
-                        else { int n = U16(); data = n == 0xFFFF ? null : Bytes(n); }
-                        return data == null ? null : !chars ? data : wide ? Encoding.Unicode.GetString(data) : (object)Encoding.Latin1.GetString(data);
-                    }
-                case 0x22: case 0x23: case 0x63:                                                    // IMAGE, TEXT, NTEXT
-                    {
-                        I32(); if (t != 0x22) Bytes(5);
-                        decl = new Col(null, t == 0x22 ? Kind.VarBinary : Kind.NVarChar, -1);
-                        int n = I32(); if (n == -1) return null; var data = Bytes(n);
-                        return t == 0x22 ? data : t == 0x63 ? Encoding.Unicode.GetString(data) : (object)Encoding.Latin1.GetString(data);
-                    }
-                default: throw new NotSupportedException($"parameter type 0x{t:X2} is not supported by the SQL Server stand-in");
+                case 0x1F: case 0x30: case 0x32: case 0x34: case 0x38: case 0x3A: case 0x3B: case 0x3C: case 0x3D: case 0x3E: case 0x7A: case 0x7F:
+                    return new TypeInfo(t, t switch { 0x1F => 0, 0x30 or 0x32 => 1, 0x34 => 2, 0x38 or 0x3A or 0x3B or 0x7A => 4, _ => 8 }, 0, 0);   // fixed length
+                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: return new TypeInfo(t, U8(), 0, 0);
+                case 0x6A: case 0x6C: return new TypeInfo(t, U8(), U8(), U8());
+                case 0x28: return new TypeInfo(t, 3, 0, 0);
+                case 0x2A: return new TypeInfo(t, 8, 0, U8());
+                case 0xA5: case 0xAD: case 0xA7: case 0xAF: case 0xE7: case 0xEF:
+                    { int max = U16(); if (t is 0xA7 or 0xAF or 0xE7 or 0xEF) Bytes(5); return new TypeInfo(t, max, 0, 0); }
+                case 0x22: case 0x23: case 0x63: { int max = I32(); if (t != 0x22) Bytes(5); return new TypeInfo(t, max, 0, 0); }
+                default: throw new NotSupportedException($"type 0x{t:X2} is not supported by the SQL Server stand-in");
             }
         }
 
-        object Fixed(byte t, int n, out Col decl) { decl = DeclFor(t, n); return Value(t, n); }
-
-        static Col DeclFor(byte t, int n) => t switch
+        /// <summary>How a value of this type is sent back (an output parameter keeps the type the client declared).</summary>
+        public static Col Decl(TypeInfo ti) => ti.T switch
         {
-            0x30 or 0x34 or 0x38 or 0x7F or 0x26 => new Col(null, Kind.Int, n == 1 ? 2 : n),
+            0x1F => new Col(null, Kind.NVarChar, 4000),
+            0x30 or 0x34 or 0x38 or 0x7F or 0x26 => new Col(null, Kind.Int, ti.Max == 1 ? 2 : ti.Max),
             0x32 or 0x68 => new Col(null, Kind.Bit, 1),
-            0x3B or 0x3E or 0x6D => new Col(null, Kind.Float, n),
+            0x3B or 0x3E or 0x6D => new Col(null, Kind.Float, ti.Max),
             0x3C or 0x7A or 0x6E => new Col(null, Kind.Decimal, 17) { Precision = 19, Scale = 4 },
+            0x6A or 0x6C => new Col(null, Kind.Decimal, 17) { Precision = ti.Precision, Scale = ti.Scale },
             0x24 => new Col(null, Kind.NVarChar, 36),
+            0xA5 or 0xAD or 0x22 => new Col(null, Kind.VarBinary, ti.Max is 0xFFFF or > 8000 ? -1 : ti.Max),
+            0xA7 or 0xAF or 0x23 => new Col(null, Kind.NVarChar, ti.Max is 0xFFFF or > 4000 ? -1 : ti.Max),
+            0xE7 or 0xEF or 0x63 => new Col(null, Kind.NVarChar, ti.Max is 0xFFFF or > 8000 ? -1 : ti.Max / 2),
             _ => new Col(null, Kind.DateTime, 8),
         };
 
-        object Value(byte t, int n)
+        /// <summary>Reads one value of the type: a .NET object, null for NULL.</summary>
+        public object ReadValue(TypeInfo ti)
+        {
+            byte t = ti.T;
+            switch (t)
+            {
+                case 0x1F: return null;
+                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: { int n = U8(); return n == 0 ? null : Fixed(t, n); }
+                case 0x6A: case 0x6C:
+                    {
+                        int n = U8(); if (n == 0) return null;
+                        bool pos = U8() == 1; var mag = Bytes(n - 1); Array.Resize(ref mag, 12);
+                        return new decimal(BitConverter.ToInt32(mag, 0), BitConverter.ToInt32(mag, 4), BitConverter.ToInt32(mag, 8), !pos, ti.Scale);
+                    }
+                case 0x28: return U8() == 0 ? null : Date();
+                case 0x2A:
+                    {
+                        int n = U8(); if (n == 0) return null;
+                        long units = 0; for (int i = 0; i < n - 3; i++) units |= (long)U8() << (8 * i);
+                        for (int i = ti.Scale; i < 7; i++) units *= 10;
+                        return Date().AddTicks(units);
+                    }
+                case 0xA5: case 0xAD: case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0x22: case 0x23: case 0x63:
+                    {
+                        byte[] data;
+                        if (t is 0x22 or 0x23 or 0x63) { int n = I32(); data = n == -1 ? null : Bytes(n); }
+                        else if (ti.Max == 0xFFFF) data = Plp();
+                        else { int n = U16(); data = n == 0xFFFF ? null : Bytes(n); }
+                        if (data == null || t is 0xA5 or 0xAD or 0x22) return data;
+                        return t is 0xE7 or 0xEF or 0x63 ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+                    }
+                default: return Fixed(t, ti.Max);
+            }
+        }
+
+        /// <summary>Reads one RPC parameter's TYPE_INFO and value.</summary>
+        public object Param(out Col decl) { var ti = ReadType(); decl = Decl(ti); return ReadValue(ti); }
+
+        object Fixed(byte t, int n)
         {
             switch (t)
             {
@@ -110,7 +119,7 @@ namespace SqlServer
                     if (n == 4) { int days = U16(), mins = U16(); return new DateTime(1900, 1, 1).AddDays(days).AddMinutes(mins); }
                     { int days = I32(); uint ticks = (uint)I32(); return new DateTime(1900, 1, 1).AddDays(days).AddTicks((long)Math.Round(ticks * (10000000m / 300m))); }
                 case 0x24: return new Guid(Bytes(16)).ToString();
-                default: { long v = n == 1 ? U8() : n == 2 ? (short)U16() : n == 4 ? I32() : BitConverter.ToInt64(Bytes(8)); return n == 8 ? v : n == 1 ? (short)v : n == 2 ? (object)(short)v : (int)v; }
+                default: { long v = n == 1 ? U8() : n == 2 ? (short)U16() : n == 4 ? I32() : BitConverter.ToInt64(Bytes(8)); return n == 8 ? v : n <= 2 ? (object)(short)v : (int)v; }
             }
         }
 
@@ -272,7 +281,7 @@ namespace SqlServer
         }
 
         /// <summary>The column description for a PostgreSQL result column, from its .NET type and its values.</summary>
-        public static Col ColFor(string name, Type t, List<object[]> rows, int i)
+        public static Col ColFor(string name, Type t, List<object[]> rows, int i, int scale = -1)
         {
             if (t == typeof(int)) return new Col(name, Kind.Int, 4);
             if (t == typeof(long)) return new Col(name, Kind.Int, 8);
@@ -285,6 +294,7 @@ namespace SqlServer
             if (t == typeof(decimal))
             {
                 foreach (var r in rows) if (r[i] is decimal d) max = Math.Max(max, d.Scale);
+                if (scale >= 0) max = scale;
                 return new Col(name, Kind.Decimal, 17) { Scale = (byte)Math.Min(max, 18) };
             }
             if (t == typeof(byte[]))
