@@ -86,6 +86,11 @@ namespace SqlServer
                     for (; j < t.Length; j++) if (t[j] == '\'') { if (j + 1 < t.Length && t[j + 1] == '\'') j++; else break; }
                     sb.Append(Keep(t.Substring(start, Math.Min(j, t.Length - 1) - start + 1))); i = j;
                 }
+                else if (c == '$' && i + 1 < t.Length && t[i + 1] == '$')                     // PostgreSQL's $$ body $$
+                {
+                    int e = t.IndexOf("$$", i + 2); e = e < 0 ? t.Length : e + 2;
+                    sb.Append(Keep(t[i..e])); i = e - 1;
+                }
                 else if (c == '[' || c == '"')
                 {
                     int j = t.IndexOf(c == '[' ? ']' : '"', i + 1); if (j < 0) j = t.Length;
