@@ -6,7 +6,8 @@
 #   Database/db.sh stop    stop the stand-in and PostgreSQL
 #
 # Settings (env): DB_DIR   data dir, default <repo>/.db (cluster in $DB_DIR/data, its Unix socket in $DB_DIR,
-#                          no TCP port, logs $DB_DIR/*.log)
+#                          no TCP port, logs $DB_DIR/*.log; when user postgres cannot reach it or the path is
+#                          too long for a socket, /tmp/sqlserver-db-<hash of the path> instead)
 #                 DB_NAME  database, default Loan001 (the name a SqlClient login asks for)
 #                 SQL_PORT the stand-in's port on 127.0.0.1, default 14330
 # A private copy beside others on this machine:  SQL_PORT=14331 DB_DIR=/tmp/mydb Database/db.sh start
@@ -32,10 +33,14 @@ REPO=$(cd "$(dirname "$0")/.." && pwd)
 DB_DIR=${DB_DIR:-$REPO/.db}
 DB_NAME=${DB_NAME:-Loan001}
 SQL_PORT=${SQL_PORT:-14330}
-export PGHOST=$DB_DIR PGUSER=postgres DB_NAME SQL_PORT
 
 pgbin() { ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1; }
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+# The postgres user must reach the data dir, and a socket path has at most 107 bytes: else a dir in /tmp named after it.
+if [ ${#DB_DIR} -gt 80 ] || { [ "$(id -u)" = 0 ] && ! runuser -u postgres -- test -x "$(dirname "$DB_DIR")"; }; then
+  DB_DIR=/tmp/sqlserver-db-$(echo "$DB_DIR" | md5sum | cut -c1-12)
+fi
+export PGHOST=$DB_DIR PGUSER=postgres DB_NAME SQL_PORT
 
 stop() {
   if [ -f "$DB_DIR/sqlserver.pid" ]; then kill "$(cat "$DB_DIR/sqlserver.pid")" 2>/dev/null || true; rm -f "$DB_DIR/sqlserver.pid"; fi
