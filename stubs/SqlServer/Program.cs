@@ -44,7 +44,7 @@ namespace SqlServer
     sealed class Session
     {
         readonly TcpClient client; readonly NetworkStream ns; readonly string pgBase;
-        NpgsqlConnection pg; int packetSize = 4096; bool inTran; long tranId; string bulkTable;
+        NpgsqlConnection pg; int packetSize = 4096; bool inTran; long tranId; string bulkTable; readonly List<string> prepared = new();
 
         public Session(TcpClient c, string pgConnection) { client = c; ns = c.GetStream(); pgBase = pgConnection; }
 
@@ -164,22 +164,38 @@ namespace SqlServer
             var w = new TokenWriter();
             while (r.More)
             {
-                int len = r.U16(); string proc = len == 0xFFFF ? ProcId(r.U16()) : r.Chars(len);
+                int len = r.U16(); string proc = len != 0xFFFF ? r.Chars(len) : r.U16() switch
+                {
+                    10 => "sp_executesql", 12 => "sp_execute", 13 => "sp_prepexec", 15 => "sp_unprepare", var id => $"system procedure {id}"
+                };
                 r.U16();
                 var ps = new List<Param>();
-                while (r.More)
+                try
                 {
-                    byte next = r.U8();
-                    if (next is 0x80 or 0xFE or 0xFF) break;
-                    r.Pos--;
-                    var p = new Param { Name = r.BVarChar(), Out = (r.U8() & 1) != 0 };
-                    p.Value = r.Param(out p.Decl);
-                    ps.Add(p);
+                    while (r.More)
+                    {
+                        byte next = r.U8();
+                        if (next is 0x80 or 0xFE or 0xFF) break;
+                        r.Pos--;
+                        var p = new Param { Name = r.BVarChar(), Out = (r.U8() & 1) != 0 };
+                        p.Value = r.Param(out p.Decl);
+                        ps.Add(p);
+                    }
                 }
+                catch (NotSupportedException e) { w.Error(e.Message); w.Done(0xFE, TokenWriter.Failed, 0, 0); break; }
                 Guard(w, 0xFE, true, () =>
                 {
+                    Dictionary<string, object> Named(int skip) => ps.Skip(skip).ToDictionary(p => p.Name, p => p.Value, StringComparer.OrdinalIgnoreCase);
                     if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
-                        Text(w, Convert.ToString(ps[0].Value), ps.Skip(2).ToDictionary(p => p.Name, p => p.Value, StringComparer.OrdinalIgnoreCase), 0xFF);
+                        Text(w, Convert.ToString(ps[0].Value), Named(2), 0xFF);
+                    else if (proc == "sp_prepexec")                                      // SqlCommand.Prepare(): handle, declarations, text
+                    {
+                        prepared.Add(Convert.ToString(ps[2].Value));
+                        Text(w, prepared[^1], Named(3), 0xFF);
+                        w.ReturnStatus(0); w.ReturnValue(0, ps[0].Name, ps[0].Decl, prepared.Count);
+                    }
+                    else if (proc == "sp_execute") Text(w, prepared[Convert.ToInt32(ps[0].Value) - 1], Named(1), 0xFF);
+                    else if (proc == "sp_unprepare") { }
                     else
                     {
                         var outs = Call(w, proc, ps.Select(p => (p.Name, (string)null, p.Value)).ToList(), 0xFF);
@@ -238,8 +254,6 @@ namespace SqlServer
             });
             Send(w.Finish());
         }
-
-        static string ProcId(int id) => id == 10 ? "sp_executesql" : throw new NotSupportedException($"system procedure {id} is not supported");
 
         void Transaction(byte[] msg)
         {
