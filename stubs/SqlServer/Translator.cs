@@ -8,7 +8,7 @@
 //   COUNT(x)         -> CAST(COUNT(x) AS int) (T-SQL's COUNT is an int)
 //   T-SQL type names after AS / in CONVERT (nvarchar, datetime, bit, ...) -> PostgreSQL's
 //   BEGIN/COMMIT/ROLLBACK TRAN[SACTION] -> BEGIN/COMMIT/ROLLBACK; SET NOCOUNT/ANSI_.../FMTONLY... -> dropped
-//   EXEC[UTE] name args -> a procedure call (see Session.Call)
+//   EXEC[UTE] name args, or a batch starting with a procedure's name -> a procedure call (see Session.Call)
 //   @param (sp_executesql's parameters) -> $n
 // String '+' is answered by the operator text + text that Database/000_base.sql creates; dbo. stays (schema dbo).
 using System;
@@ -33,6 +33,7 @@ namespace SqlServer
     {
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
         static readonly Regex PlainName = new(@"^[\p{L}_][\p{L}\p{N}_]*$");
+        static readonly Regex Keyword = new(@"^(select|insert|update|delete|with|create|alter|drop|truncate|begin|commit|rollback|end|savepoint|release|set|declare|if|while|values|table|grant|revoke|do|call|copy|lock|show|explain|analyze|vacuum|comment|reset|discard|print|return|use|merge)\b|^[^\w]", I);
         static readonly Dictionary<string, string> Types = new(StringComparer.OrdinalIgnoreCase)
         {
             ["nvarchar"] = "varchar", ["nchar"] = "char", ["varchar"] = "varchar", ["char"] = "char", ["ntext"] = "text", ["datetime"] = "timestamp",
@@ -51,6 +52,8 @@ namespace SqlServer
                 if (s.Length == 0 || Regex.IsMatch(s, @"^set\s+(nocount|ansi_\w+|quoted_identifier|arithabort|xact_abort|fmtonly|no_browsetable)\b", I)) continue;
                 var st = new Stmt();
                 var m = Regex.Match(s, @"^exec(ute)?\s+([\w.]+)\s*(.*)$", I);
+                if (!m.Success && result.Count == 0 && !Keyword.IsMatch(s))         // a batch that starts with a procedure's name
+                    m = Regex.Match(s, @"^()([\w.]+)\s*(.*)$", I);
                 if (m.Success)
                 {
                     st.Proc = m.Groups[2].Value;
