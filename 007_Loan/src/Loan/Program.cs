@@ -42,8 +42,8 @@ namespace Loan
             if (Util.xCurUser_ != -1)
             {
                 CultureInfo ci = new CultureInfo("tr-TR", false);
-                CultureInfo cid = new CultureInfo("Invariant",false);
-                cid = new CultureInfo("Invariant", false);
+                CultureInfo cid = new CultureInfo("",false);
+                cid = new CultureInfo("", false);
                 Thread.CurrentThread.CurrentCulture = ci;
                 Thread.CurrentThread.CurrentUICulture = cid;
                 InputLanguage.CurrentInputLanguage = InputLanguage.FromCulture(new CultureInfo("tr-TR"));

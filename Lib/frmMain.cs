@@ -1,0 +1,79 @@
+/*
+ * The main window behind the login: the keyboard tile screen (VelmeVex KPanorama, which builds its
+ * title, header, search and user bars), the user's name, one tile group a part and one tile a form. A tile
+ * opens its form through ShowForms.GetForm(form class name) and shows it.
+ *
+ * ADDING TILES: each part adds one row a form to Tiles below, under its own part's comment:
+ *     { "<group caption>", "<tile caption>", "<form class name, e.g. Loan.frmLoanReturn>" },
+ * Rows of one group caption become one group, in the order of the rows. Only forms with a
+ * constructor without arguments can be tiles.
+ */
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using VelmeVex.Controls.UI;
+
+namespace Lib
+{
+    public partial class frmMain : Form
+    {
+        /// <summary>The tiles: group caption, tile caption, form class name (see the top of this file).</summary>
+        public static readonly string[,] Tiles =
+        {
+            // 001_Product
+
+            // 002_Restaurant
+
+            // 003_ZendaNo
+
+            // 005_DatabaseSynchronizer
+
+            // 006_Salary
+
+            // 007_Loan
+
+        };
+
+        /// <summary>Tiles a column: a group fills its columns top to bottom.</summary>
+        const int TileRows = 3;
+
+        public KPanorama Panorama;
+
+        public frmMain()
+        {
+            Panorama = new KPanorama { Dock = DockStyle.Fill, RightToLeft = RightToLeft.Yes };
+            Panorama.UserName = Login.CrdBase.UserName;
+            for (int i = 0; i < Tiles.GetLength(0); i++)
+            {
+                string group = Tiles[i, 0], form = Tiles[i, 2];
+                TileGroupElement g = Panorama.Groups.Cast<TileGroupElement>().FirstOrDefault(x => x.Text == group);
+                if (g == null)
+                {
+                    g = new TileGroupElement { Text = group };
+                    Panorama.Groups.Add(g);
+                }
+                int n = g.Items.Count;
+                RadTileElement tile = new RadTileElement { Text = Tiles[i, 1], Row = n % TileRows, Column = n / TileRows };
+                tile.Click += (s, e) => OpenForm(form);
+                g.Items.Add(tile);
+            }
+            Controls.Add(Panorama);
+            Text = Info.ApplicationName;
+            Font = new Font("Tahoma", 8.25F);
+            FormBorderStyle = FormBorderStyle.None;
+            WindowState = FormWindowState.Maximized;
+            StartPosition = FormStartPosition.CenterScreen;
+            Size = new Size(1024, 700);
+        }
+
+        /// <summary>Opens a tile's form, or brings it forward when it is open already.</summary>
+        public void OpenForm(string name)
+        {
+            Form f = ShowForms.GetForm(name, null);
+            if (f.Visible) f.Activate();
+            else f.Show(this);
+        }
+    }
+}
