@@ -17,8 +17,8 @@ using System.Windows.Forms;
 using Components;
 using FastReport;
 using FastReport.Table;
-using Lib.Info;
-using Lib.Datum;
+using static Lib.Info;
+using static Lib.Datum;
 using Lib;
 using System.Data.SqlClient;
 namespace Salary
@@ -129,18 +129,18 @@ namespace Salary
             GUI.SetPriceColumn(xSumDutyIncPriceDataGridViewTextBoxColumn, true, "جمع اضافات", GUI.W070);
             GUI.SetPriceColumn(xSalaryDutyDataGridViewTextBoxColumn, true, "دريافتي", GUI.W070);
             GUI.SetDataGridView(tSalaryDataGridView, true, Color.Aqua);
-            // Both combo columns bind to x_ and resolve it through bsPersonel's x column. One
-            // displays xCode and the other xFullName, so the grid shows an employee's code and
-            // name instead of the raw x_ value.
+            // Both combo columns bind to xPersonel_ and resolve it through bsPersonel's x column.
+            // One displays xCode and the other xFullName, so the grid shows an employee's code and
+            // name instead of the raw xPersonel_ value.
             xPersonel_.Width = GUI.W050;
-            xPersonel_.DataPropertyName = "x_";
+            xPersonel_.DataPropertyName = "xPersonel_";
             xPersonel_.DataSource = bsPersonel;
             xPersonel_.DisplayMember = "xCode";
             xPersonel_.HeaderText = "x_";
             xPersonel_.Name = "xCode";
             xPersonel_.ValueMember = "x";
             xPersonelDataGridViewTextBoxColumn.Width =GUI.W100 ;
-            xPersonelDataGridViewTextBoxColumn.DataPropertyName = "x_";
+            xPersonelDataGridViewTextBoxColumn.DataPropertyName = "xPersonel_";
             xPersonelDataGridViewTextBoxColumn.DataSource = bsPersonel;
             xPersonelDataGridViewTextBoxColumn.DisplayMember = "xFullName";
             xPersonelDataGridViewTextBoxColumn.HeaderText = "نام خانوادگی";
@@ -218,7 +218,7 @@ namespace Salary
             // After a delete the current item may be null, and then no error message is looked up.
             if (tSalaryBindingSource.Current == null)
                 return;
-            DataTable res = DataTier.GetTableData("select LastError=dbo.GetLastError(" + navigator["x"], CommandType.Text);
+            DataTable res = DataTier.GetTableData("select LastError, InformUser from dbo.GetLastError(" + navigator["x"] + ")", CommandType.Text);
             if (res.Rows.Count > 0)
             {
                 // A non-null InformUser shows the returned text as a note. Otherwise it is shown
