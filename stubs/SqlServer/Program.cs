@@ -3,6 +3,9 @@
 // Settings: port = first argument or env SQL_PORT (default 14330); PostgreSQL = env PGHOST (socket directory
 // or host), PGPORT (5432), PGUSER (postgres); a login without a database gets env DB_NAME (default Loan001).
 // Procedure calls (RPC or EXEC) become calls of PostgreSQL functions; the conventions are in Database/db.sh.
+// Not supported: encryption, MARS, cancelling a running statement (a command timeout loses the connection),
+// T-SQL control flow and variables (IF, DECLARE, SET @x), statements in one batch not separated by ';',
+// output parameters of sp_executesql, and parameter types time/datetimeoffset/sql_variant/xml/table.
 using System;
 using System.Collections.Generic;
 using System.IO;
