@@ -3,7 +3,8 @@
 // Settings: port = first argument or env SQL_PORT (default 14330); PostgreSQL = env PGHOST (socket directory
 // or host), PGPORT (5432), PGUSER (postgres); a login without a database gets env DB_NAME (default Loan001).
 // Procedure calls (RPC or EXEC) become calls of PostgreSQL functions; the conventions are in Database/db.sh.
-// Not supported: encryption, MARS, cancelling a running statement (a command timeout loses the connection),
+// Not supported: encryption, MARS, cancelling a running statement (Mono's SqlClient sends the attention only
+// after the statement ends, and a command timeout closes its connection),
 // T-SQL control flow and variables (IF, DECLARE, SET @x), statements in one batch not separated by ';',
 // output parameters of sp_executesql, and parameter types time/datetimeoffset/sql_variant/xml/table.
 using System;
@@ -341,7 +342,9 @@ namespace SqlServer
             while (rd.Read())
             {
                 var v = new object[rd.FieldCount];
-                for (int i = 0; i < v.Length; i++) v[i] = rd.IsDBNull(i) ? DBNull.Value : rd.GetFieldType(i) == typeof(string) || rd.GetFieldType(i) == typeof(object) ? rd.GetFieldValue<string>(i) : rd.GetValue(i);
+                for (int i = 0; i < v.Length; i++)
+                    v[i] = rd.GetDataTypeName(i) == "void" || rd.IsDBNull(i) ? DBNull.Value
+                        : rd.GetFieldType(i) == typeof(string) || rd.GetFieldType(i) == typeof(object) ? rd.GetFieldValue<string>(i) : rd.GetValue(i);
                 rows.Add(v);
             }
             var cols = Enumerable.Range(0, rd.FieldCount).Select(i =>
