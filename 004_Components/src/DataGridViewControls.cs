@@ -44,7 +44,7 @@ namespace Components
 
 	
 	//一般单元格
-	public class obneniaDataGridViewTextBoxCell : DataGridViewTextBoxCell
+	public class obneniaDataGridViewTextBoxCell : obneniaDataGridViewTextBoxCellBase
 	{
 		public obneniaDataGridViewTextBoxCell()
 		{
@@ -63,11 +63,12 @@ namespace Components
 			}
 		}
 
+		// The cell holds text (SetValue stores value.ToString()), so its editor's text is committed as is.
 		public override Type ValueType
 		{
 			get
 			{
-				return this.GetType();
+				return typeof(string);
 			}
 		}
 
@@ -88,6 +89,9 @@ namespace Components
 					case CMP.CellKeyPress.DigitalWithDecimalPoint:
 					case CMP.CellKeyPress.DigitalOnly:
 					case CMP.CellKeyPress.DigitalWithDecimalDevision:
+					case CMP.CellKeyPress.Integer:
+					case CMP.CellKeyPress.Numeric:
+					case CMP.CellKeyPress.CurrencyControl:
 						defstr = "0";
 						break;
 				}
@@ -168,11 +172,11 @@ namespace Components
 				int i = (int)e.KeyCode;
 				// Number-pad codes are shifted down by the D0 code, so NumPad5 (101) minus 48
 				// gives '5'.
-				if (i >= ((int)Keys.NumPad0) && i < (int)Keys.NumPad9 + 2)
+				if (i >= ((int)Keys.NumPad0) && i < (int)Keys.NumPad9 + 1)
 				{
 					s = ((char)(i - (int)Keys.D0)).ToString();
 				}
-				else if (i > ((int)(Keys.D0)) && i < ((int)(Keys.D9) + 2))
+				else if (i >= ((int)(Keys.D0)) && i < ((int)(Keys.D9) + 1))
 				{
 					s = ((char)i).ToString();
 				}
