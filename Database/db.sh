@@ -43,7 +43,12 @@ fi
 export PGHOST=$DB_DIR PGUSER=postgres DB_NAME SQL_PORT
 
 stop() {
-  if [ -f "$DB_DIR/sqlserver.pid" ]; then kill "$(cat "$DB_DIR/sqlserver.pid")" 2>/dev/null || true; rm -f "$DB_DIR/sqlserver.pid"; fi
+  if [ -f "$DB_DIR/sqlserver.pid" ]; then
+    local pid; pid=$(cat "$DB_DIR/sqlserver.pid")
+    kill "$pid" 2>/dev/null || true
+    for _ in $(seq 1 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.1; done
+    rm -f "$DB_DIR/sqlserver.pid"
+  fi
   if [ -f "$DB_DIR/data/postmaster.pid" ]; then as_pg "$(pgbin)/pg_ctl" -D "$DB_DIR/data" -m fast -w stop >/dev/null || true; fi
 }
 
@@ -53,6 +58,7 @@ start() {
   fi
   local bin; bin=$(pgbin)
   stop
+  if (exec 3<>"/dev/tcp/127.0.0.1/$SQL_PORT") 2>/dev/null; then echo "db.sh: port $SQL_PORT is taken: choose another SQL_PORT" >&2; exit 1; fi
   mkdir -p "$DB_DIR"
   [ "$(id -u)" = 0 ] && chown postgres: "$DB_DIR"
   if [ ! -f "$DB_DIR/data/PG_VERSION" ]; then
