@@ -27,7 +27,9 @@
 #   p_return_value (or return_value) gives the procedure's return value, which is 0 otherwise;
 #   RETURNS void -> nothing;  any other scalar -> a one-row, one-column result set (ExecuteScalar reads it).
 # - Types: bit -> boolean, int/bigint/smallint, numeric, float8/real, text/varchar, timestamp/date, bytea.
-# - T-SQL's string '+' works through the operator text + text in 000_base.sql.
+# - T-SQL's string '+' works through the operator text + text in 000_base.sql; the T-SQL that the stand-in
+#   rewrites (TOP, ISNULL, CONVERT, [names], GETDATE, N'', name = expr, COUNT as int, EXEC) is listed at the top
+#   of stubs/SqlServer/Translator.cs. SQL in these files is PostgreSQL and is not rewritten.
 set -euo pipefail
 REPO=$(cd "$(dirname "$0")/.." && pwd)
 DB_DIR=${DB_DIR:-$REPO/.db}
