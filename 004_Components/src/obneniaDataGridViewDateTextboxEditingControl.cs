@@ -11,7 +11,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Components.obneniaLibraries.DataDictionary;
 using TextBox = System.Windows.Forms.TextBox;
 using Telerik.WinControls.UI;
 
@@ -209,7 +208,7 @@ namespace Components
             e.Cancel = !DateValidation();
             if (e.Cancel)
                 MessageBox.Show(
-                     "توجه", "تاریخ وارد شده صحیح نمی باشد.",
+                     "تاریخ وارد شده صحیح نمی باشد.", "توجه",
                      MessageBoxButtons.OK, MessageBoxIcon.Error,
                      MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
             base.OnValidating(e);
