@@ -27,6 +27,9 @@ namespace Lib
             // 002_Restaurant
 
             // 003_ZendaNo
+            { "تقویم", "تقویم", "ZendaNo.frmCalendar" },
+            { "تقویم", "اوقات شرعی", "oghat_sharei.frmOghatSharei" },
+            { "تقویم", "احکام معاملات", "ZendaNo.frmAhkam" },
 
             // 005_DatabaseSynchronizer
 
