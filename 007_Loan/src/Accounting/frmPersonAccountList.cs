@@ -141,7 +141,8 @@ namespace Accounting
         private void tbAccountNo_TextChanged(object sender, EventArgs e)
         {
             // Each space-separated word becomes its own like term joined by AND, and the whole
-            // text is added as one more term. For "ab cd", the terms are "ab", "cd" and "ab cd".
+            // text is added as one more term. For "ab cd", the terms are "ab", "cd" and "ab cd";
+            // the leading " AND" is cut off the first.
             // Text that makes the filter expression invalid, such as a quote, throws and ends the
             // handler before the position changes.
             try{
@@ -149,12 +150,12 @@ namespace Accounting
             string tstr = "";
 
             foreach (string s in ss)
-                tstr += "CCodeName like'%" + s + "%'" + " AND ";
+                tstr += " AND CCodeName like'%" + s + "%'";
 
             tstr = tstr.Substring(4);
-            tstr = tstr + " AND CCodeName like'%" + tbAccountNo.Text + "%'" + " AND ";
+            tstr = tstr + " AND CCodeName like'%" + tbAccountNo.Text + "%'";
             string filteraddonpart = FilterAddon == "" ? "" : FilterAddon.Substring(4);
-            filteraddonpart = filteraddonpart == "" ? tstr : filteraddonpart + " AND " + tstr + " AND ";
+            filteraddonpart = filteraddonpart == "" ? tstr : filteraddonpart + " AND " + tstr;
             spPersonListBindingSource.Filter = filteraddonpart;
             }catch{return;}
                // Scans only the rows left after filtering. A null cell counts as empty text, and

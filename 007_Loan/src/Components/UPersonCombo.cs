@@ -2,7 +2,7 @@
  * Wraps a multi-column combo box, a name label and a search button into one control for choosing a
  * person. On load it fills the spPerson_Combo table through the table adapter, and the binding
  * source passes those rows to the combo. Every selection change refreshes the label from the row's
- * Name column and, unless skipped, raises SelectedIndexChange. The button, Enter on an empty
+ * FullName column and, unless skipped, raises SelectedIndexChange. The button, Enter on an empty
  * selection, and either of two key codes all open frmPersonListNew. They then refill the list and
  * select the returned ID. The BackClicked flag ties Backspace to the next selection change, so
  * that change can clear the choice.
@@ -153,7 +153,7 @@ namespace Components
                 lbPersonName.Text = "";
             }
             else if (SelectedIndex != -1)
-                lbPersonName.Text = ((Bindingsrc[SelectedIndex] as DataRowView).Row[@"Name"]).ToString();
+                lbPersonName.Text = ((Bindingsrc[SelectedIndex] as DataRowView).Row[@"FullName"]).ToString();
             else if (SelectedIndex == -1)
             {
                 SelectedIndex = -1;
@@ -178,7 +178,7 @@ namespace Components
             if (e.KeyCode == Keys.Return && ModifierKeys == Keys.None)
             {
                 if (dsRegPersonAccount.spPerson_Combo.Count > 0 && SelectedIndex > -1)
-                    lbPersonName.Text = ((Bindingsrc[SelectedIndex] as DataRowView).Row[@"Name"]).ToString();
+                    lbPersonName.Text = ((Bindingsrc[SelectedIndex] as DataRowView).Row[@"FullName"]).ToString();
                 else
                     lbPersonName.Text = "";
             }
@@ -208,14 +208,14 @@ namespace Components
 
             // Refill before selecting, so the ID the dialog returns is looked up in the freshly
             // loaded rows.
-            int x = spPerson_ComboTableAdapter.Fill(dsRegPersonAccount.spPerson_Combo, 0, -2);
+            int x = spPerson_ComboTableAdapter.Fill(dsRegPersonAccount.spPerson_Combo, WithAll ? 1 : 0, -2);
 
             BackClicked = false;
 
-            SelectedValue = ((Lib.frmBase)frm)["xPersonID_"];
+            SelectedValue = frm.xPerson_;
 
             if (dsRegPersonAccount.spPerson_Combo.Count > 0 && SelectedIndex > -1)
-                lbPersonName.Text = ((Bindingsrc[SelectedIndex] as DataRowView).Row[@"Name"]).ToString();
+                lbPersonName.Text = ((Bindingsrc[SelectedIndex] as DataRowView).Row[@"FullName"]).ToString();
             else
                 lbPersonName.Text = "";
 
@@ -310,7 +310,7 @@ namespace Components
             cmxPersonName.Col1Widht = 133;
             cmxPersonName.DataSource = Bindingsrc;
             cmxPersonName.DisplayMember = "";
-            cmxPersonName.DisplayMember2 = "Name";
+            cmxPersonName.DisplayMember2 = "FullName";
             cmxPersonName.Dock = DockStyle.Fill;
             cmxPersonName.DrawMode = DrawMode.OwnerDrawFixed;
             cmxPersonName.DropDownAlignment = MultiColumnComboBox.DropDownAlignments.Right;
@@ -328,7 +328,7 @@ namespace Components
             cmxPersonName.Size = new Size(116, 31);
             cmxPersonName.TabIndex = 0;
             cmxPersonName.Tag = "";
-            cmxPersonName.ValueMember = "";
+            cmxPersonName.ValueMember = "xPerson";
             cmxPersonName.WithEmptyRow = false;
             cmxPersonName.SelectedIndexChanged += cmxPersonName_SelectedIndexChanged;
             cmxPersonName.KeyDown += cmxPersonName_KeyDown;

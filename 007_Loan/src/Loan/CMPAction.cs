@@ -10,7 +10,7 @@ using System.Linq;
 using System.Data.SqlClient;
 using  Components;
 using FastReport;
-using Lib.Datum.Transmit;
+using static Lib.Datum;
 using FastReport.Export.RichText;
 
 namespace Loan

@@ -61,7 +61,7 @@ namespace Loan
         private System.Data.SqlClient.SqlConnection sqlConnection1;
         private Lib.obneniaNavigator obneniaNavigator1;
         private System.Data.SqlClient.SqlCommand sqlSelectCommand;
-        private ShowRemain srCreditRemain;
+        private Accounting.Hesab.ShowRemain srCreditRemain;
         private System.Windows.Forms.Label lbCreditRemain;
         private Loan.Output.ds.dsCodeList dsCodeList1;
         private CheckBox chkCode;
@@ -192,7 +192,7 @@ namespace Loan
                 , 330, Components.CMP.CellKeyPress.NoAction);
             Lib.GUI.SetDataGridView(this.calvezaDatagrid1, false, System.Drawing.SystemColors.Window);
             this.calvezaDatagrid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            Lib.GUI.SetPriceColumn(this.xRemainDataGridViewTextBoxColumn, true, "FCode", 130);
+            Lib.GUI.SetPriceColumn(this.xRemainDataGridViewTextBoxColumn, true, "Remain", 130);
         }
         protected override void Dispose(bool disposing)
         {
@@ -238,7 +238,7 @@ namespace Loan
             this.sqlSelectCommand = new System.Data.SqlClient.SqlCommand();
             this.sqlConnection1 = new System.Data.SqlClient.SqlConnection();
             this.obneniaNavigator1 = new Lib.obneniaNavigator();
-            this.srCreditRemain = new ShowRemain();
+            this.srCreditRemain = new Accounting.Hesab.ShowRemain();
             this.lbCreditRemain = new System.Windows.Forms.Label();
             this.chkCode = new System.Windows.Forms.CheckBox();
             this.chkPerson = new System.Windows.Forms.CheckBox();
@@ -348,7 +348,7 @@ namespace Loan
             // xFCodeDataGridViewTextBoxColumn
             // 
             this.xFCodeDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.NoAction;
-            this.xFCodeDataGridViewTextBoxColumn.DataPropertyName = "(none)";
+            this.xFCodeDataGridViewTextBoxColumn.DataPropertyName = "FCode";
             this.xFCodeDataGridViewTextBoxColumn.HeaderText = "FCode";
             this.xFCodeDataGridViewTextBoxColumn.Name = "xFCodeDataGridViewTextBoxColumn";
             this.xFCodeDataGridViewTextBoxColumn.Width = 150;
@@ -1039,7 +1039,7 @@ namespace Loan
             {
                 index = -1;
                 index = bsCodeList.Find("Acc", this.xCode_);
-                if (index > 0)
+                if (index >= 0)
                 {
                     this.cmxAccountNo.SelectedIndex = index;
                 }
@@ -1052,7 +1052,7 @@ namespace Loan
                 for (i = 0; i < bsCodeList.Count; i++)
                     if (_LastCode.ToString() == ((DataRowView)bsCodeList[i]).Row["Acc"].ToString())
                         index = i;
-                if (index > 0)
+                if (index >= 0)
                 {
                     this.cmxAccountNo.SelectedIndex = index;
                     i = this.calvezaDatagrid1.CurrentRow.Index;
@@ -1347,10 +1347,11 @@ namespace Loan
             // Only "frmPerson" reads as persons; every other tag reports frmCode.
             get { return Tag.ToString() == "frmPerson" ? Accounting.frmCodeListBase.CodeListType.frmPerson : Accounting.frmCodeListBase.CodeListType.frmCode; }
             // Clears filterfull while both checkboxes change, then rebuilds the filter once; any
-            // value other than frmPerson sets Tag "frmCode".
+            // value other than frmPerson and PersonLoan (persons' loan accounts) sets Tag "frmCode".
             set
             {
                 this.filterfull = false;
+                if (value == Accounting.frmCodeListBase.CodeListType.PersonLoan) value = Accounting.frmCodeListBase.CodeListType.frmPerson;
                 this.lblName.Text = value == Accounting.frmCodeListBase.CodeListType.frmPerson ? "فهرست اشخاص" : ": فهرست حساب";
                 Tag = value == Accounting.frmCodeListBase.CodeListType.frmPerson ? "frmPerson" : "frmCode";
                 this.chkPerson.Checked = value == Accounting.frmCodeListBase.CodeListType.frmPerson;

@@ -314,9 +314,9 @@ namespace Loan
         }
         private void obneniaNavigator1_BeforeDelete(object sender, CancelEventArgs e)
         {
-            // The navigator's own delete is always cancelled. A row is removed only after the user
-            // confirms and the database function returns "1" for the current Person. RemoveCurrent
-            // changes only the bound table, and no adapter update follows here.
+            // The navigator's own delete is always cancelled. A person is deleted only after the user
+            // confirms and the database function returns "0" (nothing refers to the person); the
+            // person and its accounts are deleted in the database, then the row is removed.
             e.Cancel = true;
 
             if (spPersonListBindingSource.Current == null) return;
@@ -327,8 +327,11 @@ namespace Loan
                 DataTable dg = new DataTable();
                 dg = Lib.DataTier.GetTableData("SELECT ISNULL(dbo.isrefsthasinformation (" + Navigator["Person"].ToString() + "),0)", CommandType.Text);
                 if (dg.Rows.Count > 0)
-                    if (dg.Rows[0][0].ToString() == "1")
+                    if (dg.Rows[0][0].ToString() == "0")
+                    {
+                        Lib.DataTier.Execute("exec dbo.spPerson_Delete @Person", new System.Data.SqlClient.SqlParameter("@Person", Navigator["Person"]));
                         spPersonListBindingSource.RemoveCurrent();
+                    }
             }
         }
 
@@ -376,14 +379,14 @@ namespace Loan
         private void obneniaNavigator1_BeforeEditableChange(object sender, CancelEventArgs e)
         {
             // While IsLoadingData is set, the navigator's editable change goes ahead unhandled.
-            // Otherwise the current row's PersonType and Person are cast to int, which throws if
+            // Otherwise the current row's Person and PersonType are cast to int, which throws if
             // either is null.
             if (IsLoadingData)
                 return;
 
             e.Cancel = true;
 
-            frmPerson xfrmPerson = new frmPerson((int)Navigator["PersonType"], (int)Navigator["Person"]);
+            frmPerson xfrmPerson = new frmPerson((int)Navigator["Person"], (int)Navigator["PersonType"]);
             xfrmPerson.xOpenState = Lib.frmBase.OpenState.Edit;
             DialogResult Res = xfrmPerson.ShowDialog();
 
