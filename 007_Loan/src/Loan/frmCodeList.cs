@@ -190,7 +190,7 @@ namespace Loan
             Lib.GUI.SetCustomizeColumn(this.xFCodeDataGridViewTextBoxColumn, true, "FCode", 100);
             Lib.GUI.SetCustomizeColumn(this.xFullNameDataGridViewTextBoxColumn, true, "FullName"
                 , 330, Components.CMP.CellKeyPress.NoAction);
-            Lib.GUI.SetDataGridView(this.calvezaDatagrid1, false, System.Drawing.SystemColors.Window);
+            Lib.GUI.SetDataGridView(this.calvezaDatagrid1, true, System.Drawing.SystemColors.Window);
             this.calvezaDatagrid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             Lib.GUI.SetPriceColumn(this.xRemainDataGridViewTextBoxColumn, true, "Remain", 130);
         }

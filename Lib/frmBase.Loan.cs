@@ -1,0 +1,18 @@
+/*
+ * Designer switches of the Loan part's forms: CheckSecurity (whether the user's rights on the
+ * form are checked when it opens) and AllowSetStyle (whether the user's look replaces the form's
+ * own fonts and colours). The forms of this part turn both off.
+ */
+using System.ComponentModel;
+
+namespace Lib
+{
+    public partial class frmBase
+    {
+        [DefaultValue(true)]
+        public bool CheckSecurity { get; set; } = true;
+
+        [DefaultValue(true)]
+        public bool AllowSetStyle { get; set; } = true;
+    }
+}
