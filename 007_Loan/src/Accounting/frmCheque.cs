@@ -35,9 +35,10 @@ namespace Accounting
             this.xKind_ = xKind_;
             Text = xType == ChequeType.Receive ? "ثبت چک دريافتی" : "ثبت چک پرداختی";
             ClientSize = new Size(420, 230);
-            var tl = new TableLayoutPanel { Dock = DockStyle.Top, Height = 175, ColumnCount = 2 };
+            var tl = new TableLayoutPanel { Dock = DockStyle.Top, Height = 175, ColumnCount = 2, RowCount = 5 };
             tl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
             tl.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            for (int r = 0; r < 5; r++) tl.RowStyles.Add(new RowStyle(SizeType.Absolute, 34));
             string[] captions = { "شماره چک :", "بانک :", "تاريخ سررسيد :", "تاريخ :", "مبلغ :" };
             Control[] boxes = { tbNumber, tbBank, tbDueDate, tbDate, tbPrice };
             for (int i = 0; i < boxes.Length; i++)

@@ -24,9 +24,10 @@ namespace Accounting
         {
             Text = "تعريف حساب";
             ClientSize = new Size(420, 170);
-            var tl = new TableLayoutPanel { Dock = DockStyle.Top, Height = 110, ColumnCount = 2 };
+            var tl = new TableLayoutPanel { Dock = DockStyle.Top, Height = 110, ColumnCount = 2, RowCount = 3 };
             tl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
             tl.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            for (int r = 0; r < 3; r++) tl.RowStyles.Add(new RowStyle(SizeType.Absolute, 34));
             tl.Controls.Add(new Label { Text = "حساب کل :", Anchor = AnchorStyles.Right, AutoSize = true }, 0, 0);
             tl.Controls.Add(cmxParent, 1, 0);
             tl.Controls.Add(new Label { Text = "کد حساب :", Anchor = AnchorStyles.Right, AutoSize = true }, 0, 1);

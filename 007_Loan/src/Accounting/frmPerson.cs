@@ -29,9 +29,10 @@ namespace Accounting
         {
             Text = "تعريف شخص";
             ClientSize = new Size(420, 230);
-            var tl = new TableLayoutPanel { Dock = DockStyle.Top, Height = 175, ColumnCount = 2 };
+            var tl = new TableLayoutPanel { Dock = DockStyle.Top, Height = 175, ColumnCount = 2, RowCount = 5 };
             tl.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
             tl.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            for (int r = 0; r < 5; r++) tl.RowStyles.Add(new RowStyle(SizeType.Absolute, 34));
             string[] captions = { "نوع شخص :", "نام :", "نام خانوادگی :", "نام پدر :", "کد ملی :" };
             Control[] boxes = { cmxMinorType, tbName, tbFamily, tbFatherName, tbNationalCode };
             for (int i = 0; i < boxes.Length; i++)
