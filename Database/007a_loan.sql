@@ -1,10 +1,11 @@
 -- 007 Loan, part one: the chart of accounts (codes), the persons with their accounts, the ledger
 -- rows of the accounting vouchers (tArticleDetails), the linked accounts (tLinkerCode), the
--- received cheques (tCheque) and the shortcut keys of the account list (tShortcut), with the
+-- received cheques (tCheque) and the shortcut keys of the account list, with the
 -- functions that the code list, the person list, the person chooser, a person's accounts and the
 -- ledger call (Database/db.sh: names unquoted, in dbo; a parameter @x is the argument p_x).
 -- The persons are the employees of tPersonel (006, which also gives spPerson_Combo); tPersonAcc
 -- adds what the accounting keeps of them, and the view persons shows both as the code names them.
+-- The shortcut table and the periods are the start's (001_start.sql).
 
 create table if not exists codes (
     Acc serial primary key,
@@ -65,15 +66,10 @@ create table if not exists tCheque (
     xUser_ int
 );
 
-create table if not exists tShortcut (
-    Form varchar(50) not null,
-    Ctrl int not null default 0,
-    Alt int not null default 0,
-    Shift int not null default 0,
-    Command varchar(20) not null default '',
-    Key int not null,
-    TargetForm varchar(50) not null default ''
-);
+-- The shortcut table (001_start.sql) as its readers take it: a modifier is set when its column
+-- reads "1", and Key is the key's code (System.Windows.Forms.Keys).
+alter table tShortcut alter column Ctrl type int using Ctrl::int, alter column Alt type int using Alt::int,
+    alter column Shift type int using Shift::int, alter column Key type int using Key::int;
 
 -- The accounts of frmCodeList: leaf accounts, with the parents when p_ShowParentCode, of one level
 -- or all (-1); with p_ShowCondition the remain of the period (the account and all under it) and
@@ -169,7 +165,7 @@ $$;
 -- Defines a person (an employee of tPersonel) with its own account under the persons' account
 -- (code 4), numbered after the last one there; answers the person's number and account.
 create or replace function spPerson_Insert(p_Name varchar, p_Family varchar, p_FatherName varchar default '',
-    p_NationalCode varchar default '', p_MinorType int default 1)
+    p_NationalCode varchar default '', p_MinorType int default 1, p_RegDate varchar default null)
 returns table (PersonNumber int, Acc int) language plpgsql as $$
 #variable_conflict use_column
 declare v_person int; v_acc int; v_code varchar;
@@ -177,8 +173,7 @@ begin
     select (coalesce(max(c.Code::int), 4000) + 1)::varchar into v_code from codes c join codes p on p.Acc = c.ParentAcc where p.Code = '4';
     insert into tPersonel (xCode, xName, xLastName) values (v_code, p_Name, p_Family) returning x into v_person;
     insert into codes (Code, FCode, Name, Type, ParentAcc, Level, IsParent, Person, AccountType, RegDate)
-    select v_code, p.FCode || '-' || v_code, trim(p_Name || ' ' || p_Family), 1, p.Acc, p.Level + 1, 0, v_person, 0,
-           to_char(now(), 'YYYY/MM/DD')
+    select v_code, p.FCode || '-' || v_code, trim(p_Name || ' ' || p_Family), 1, p.Acc, p.Level + 1, 0, v_person, 0, p_RegDate
     from codes p where p.Code = '4' returning codes.Acc into v_acc;
     insert into tPersonAcc (Person, Acc, MinorType, FatherName, NationalCode) values (v_person, v_acc, p_MinorType, p_FatherName, p_NationalCode);
     return query select v_person, v_acc;
@@ -231,7 +226,7 @@ select setval(pg_get_serial_sequence('codes', 'acc'), (select max(Acc) from code
 -- (3000 + number) and a loan account (2000 + number).
 insert into codes (Code, FCode, Name, Type, ParentAcc, Level, IsParent, Person, AccountType, RegDate)
 select (k.base + p.x)::varchar, k.parent || '-' || (k.base + p.x), k.prefix || p.xName || ' ' || p.xLastName, 1,
-       (select o.Acc from codes o where o.Code = k.parent), 1, 0, p.x, k.accountType, '1403/01/01'
+       (select o.Acc from codes o where o.Code = k.parent), 1, 0, p.x, k.accountType, '1405/01/01'
 from tPersonel p cross join (values (4000, '4', '', 0), (3000, '3', 'سپرده ', 1), (2000, '2', 'وام ', 2)) k(base, parent, prefix, accountType)
 on conflict do nothing;
 insert into tPersonAcc (Person, Acc)
@@ -241,18 +236,21 @@ update tPersonAcc set NationalCode = lpad((1234567890 + Person * 1111)::varchar,
 
 insert into tLinkerCode (xLnk, Acc) values (1, 2), (2, 5), (3, 4), (4, 3), (5, 3), (6, 3), (7, 3) on conflict do nothing;
 
--- Vouchers of period 1: deposits of the first two persons, a loan to the first, its first repayment.
+-- The remains of the account list are computed (Registery.SR.CalcRemain).
+insert into tSystemRecord (xKey, xValue) values ('CalcRemain', '1') on conflict do nothing;
+
+-- Vouchers of period 1 (1405): deposits of the first two persons, a loan to the first, its first repayment.
 insert into tArticleDetails (Article, Period, xDate, Acc, Comments, Debit, Credit, Kind, Ref)
 select v.article, 1, v.xdate, c.Acc, v.comments, v.debit, v.credit, 1, v.article
 from (values
-    (1, '1403/01/15', '101', 'واريز سپرده', 5000000, 0),
-    (1, '1403/01/15', '3001', 'واريز سپرده', 0, 5000000),
-    (2, '1403/01/20', '101', 'واريز سپرده', 3000000, 0),
-    (2, '1403/01/20', '3002', 'واريز سپرده', 0, 3000000),
-    (3, '1403/02/01', '2001', 'پرداخت وام', 6000000, 0),
-    (3, '1403/02/01', '101', 'پرداخت وام', 0, 6000000),
-    (4, '1403/03/01', '101', 'قسط اول وام', 500000, 0),
-    (4, '1403/03/01', '2001', 'قسط اول وام', 0, 500000)
+    (1, '1405/01/15', '101', 'واريز سپرده', 5000000, 0),
+    (1, '1405/01/15', '3001', 'واريز سپرده', 0, 5000000),
+    (2, '1405/01/20', '101', 'واريز سپرده', 3000000, 0),
+    (2, '1405/01/20', '3002', 'واريز سپرده', 0, 3000000),
+    (3, '1405/02/01', '2001', 'پرداخت وام', 6000000, 0),
+    (3, '1405/02/01', '101', 'پرداخت وام', 0, 6000000),
+    (4, '1405/03/01', '101', 'قسط اول وام', 500000, 0),
+    (4, '1405/03/01', '2001', 'قسط اول وام', 0, 500000)
 ) v(article, xdate, code, comments, debit, credit)
 join codes c on c.Code = v.code
 where not exists (select 1 from tArticleDetails);

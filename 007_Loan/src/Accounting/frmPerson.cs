@@ -94,6 +94,7 @@ namespace Accounting
                     cmd.Parameters.AddWithValue("@FatherName", tbFatherName.Text.Trim());
                     cmd.Parameters.AddWithValue("@NationalCode", tbNationalCode.Text.Trim());
                     cmd.Parameters.AddWithValue("@MinorType", cmxMinorType.SelectedIndex + 1);
+                    cmd.Parameters.AddWithValue("@RegDate", Lib.Util.xCurDate);
                     cn.Open();
                     var r = new DataTable();
                     r.Load(cmd.ExecuteReader());

@@ -1196,10 +1196,10 @@ namespace Loan
             {
                 if (this.calvezaDatagrid1.Rows.Count == 0)
                     return;
-                // cmxAccountNo follows bsCodeList, so its SelectedValue is the Acc of the current
-                // grid row.
-                this.xCode_ = (int)cmxAccountNo.SelectedValue;
-                _LastCode = (int)cmxAccountNo.SelectedValue;
+                // The current row of bsCodeList is the current grid row; its Acc is the choice
+                // (cmxAccountNo, bound to the same source, can miss a refilter under Mono).
+                this.xCode_ = (int)((DataRowView)bsCodeList.Current)["Acc"];
+                _LastCode = this.xCode_;
                 this.DialogResult = DialogResult.OK;
                 Close();
             }
