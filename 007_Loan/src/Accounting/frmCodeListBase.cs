@@ -2,7 +2,8 @@
  * The base of the account pickers (frmCodeList and its kin): an OK/Cancel dialog that hands back
  * the chosen account in xCode_ and keeps the last one chosen in _LastCode for the next picker.
  * ListType says which accounts the list shows; ShowParentCode whether the parent (virtual)
- * accounts show too. Shortcuts lists the extra keys the picker explains to the user.
+ * accounts show too. Shortcuts lists the extra keys the picker explains to the user. The picker's
+ * tables (pdats) are read when it opens.
  */
 using System.Collections.Generic;
 
@@ -24,5 +25,13 @@ namespace Accounting
         public virtual CodeListType ListType { get; set; }
 
         public virtual bool ShowParentCode { get; set; }
+
+        /// <summary>Loads the list's tables (its pdats) when the picker opens.</summary>
+        public override bool FillAction()
+        {
+            foreach (Lib.Datum.Organ o in pdats)
+                o.Fill();
+            return true;
+        }
     }
 }

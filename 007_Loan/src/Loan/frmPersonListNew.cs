@@ -63,6 +63,11 @@ namespace Loan
         /// </summary>
         static int TBasedOn = 1;  
 
+        /// <summary>Opens the list on its first person (the main window's tile).</summary>
+        public frmPersonListNew() : this(0)
+        {
+        }
+
         public frmPersonListNew(int xPerson_)
         {
             InitializeComponent();
