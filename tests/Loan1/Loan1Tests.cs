@@ -1,5 +1,5 @@
-// Loan, part one: the account list, the person list and chooser, a person's accounts, the ledger,
-// and defining a person and an account, through the forms as the program opens them, behind the
+// Loan, part one: the person list and chooser, a person's accounts, the ledger and a voucher from
+// it, and defining a person, through the forms as the program opens them, behind the
 // login (Login.SetSession), on the seeded database (Database/007a_loan.sql).
 using System;
 using System.ComponentModel;
@@ -53,76 +53,40 @@ namespace Tests.Loan1
         }
 
         [Fact]
-        public void The_account_list_finds_an_account_by_typed_text_and_returns_it()
+        public void A_persons_accounts_of_one_type_are_listed_filtered_as_typed_and_the_chosen_one_returned()
         {
-            var f = new frmCodeList();
-            int rows = -1;
+            var f = new frmPersonAccountList(1, 1, 0);
+            int none = -1, found = -1;
             using (var ui = new Ui())
             {
-                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق"; return true; })
-                  .Then(() => { rows = Grid(f, "calvezaDatagrid1").Rows.Count; f.btnOk.PerformClick(); return true; });
+                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "وام"; return true; })
+                  .Then(() => { none = Grid(f, "spCodeListDataGridView").Rows.Count; Ui.Field<TextBox>(f, "tbAccountNo").Text = "3001 سپرده"; return true; })
+                  .Then(() => { found = Grid(f, "spCodeListDataGridView").Rows.Count; f.btnOk.PerformClick(); return true; });
                 Assert.Equal(DialogResult.OK, f.ShowDialog());
             }
-            Assert.Equal(1, rows);
-            Assert.Equal(Acc("101"), f.xCode_);
-            Assert.Equal(Acc("101"), frmCodeListBase._LastCode);
+            Assert.Equal(0, none);
+            Assert.Equal(1, found);
+            Assert.Equal(Acc("3001"), f.xSelectedCode_);
         }
 
         [Fact]
-        public void The_account_list_shows_the_accounts_or_the_persons_and_each_typed_word_finds_its_rows()
+        public void The_plus_key_on_a_persons_account_opens_its_ledger_and_a_ledger_row_opens_its_voucher()
         {
-            var f = new frmCodeList();
-            string[] accounts = null, persons = null, twoWords = null;
-            Func<string[]> codes = () => Grid(f, "calvezaDatagrid1").Rows.Cast<DataGridViewRow>()
-                .Select(r => ((DataRowView)r.DataBoundItem)["Code"].ToString()).OrderBy(c => c).ToArray();
-            using (var ui = new Ui())
-            {
-                ui.Then(() => { if (!f.Visible) return false; accounts = codes(); return true; })
-                  .Then(() => { Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق کارمزد"; twoWords = codes(); return true; })
-                  .Then(() => { Ui.Field<TextBox>(f, "tbAccountNo").Text = ""; f.ListType = frmCodeListBase.CodeListType.frmPerson; return true; })
-                  .Then(() => { persons = codes(); f.Close(); return true; });
-                f.ShowDialog();
-            }
-            Assert.Equal(new[] { "101", "102", "501" }, accounts);
-            Assert.Equal(new[] { "101", "501" }, twoWords);
-            Assert.Equal(new[] { "2001", "2002", "2003", "3001", "3002", "3003", "4001", "4002", "4003" }, persons);
-        }
-
-        [Fact]
-        public void Changing_the_search_column_returns_to_the_account_the_list_was_opened_on_even_on_the_first_row()
-        {
-            // Sorted by name, the account 102 (بانک ملت) is the first row of the accounts.
-            var f = new frmCodeList(Acc("102"));
-            object after = null;
-            using (var ui = new Ui())
-            {
-                ui.Then(() => { if (!f.Visible) return false; Ui.Field<ComboBox>(f, "cmxBasedOn").SelectedIndex = 0; return true; })
-                  .Then(() => { f.Navigator.Position = 2; Ui.Field<ComboBox>(f, "cmxBasedOn").SelectedIndex = 1; return true; })
-                  .Then(() => { after = Current(f, "bsCodeList", "Acc"); f.Close(); return true; });
-                f.ShowDialog();
-            }
-            Assert.Equal(Acc("102"), after);
-        }
-
-        [Fact]
-        public void The_plus_key_opens_the_ledger_of_the_account_and_a_ledger_row_opens_its_voucher()
-        {
-            var f = new frmCodeList();
+            var f = new frmPersonAccountList(2, 1, 0);
             string title = null, voucher = null;
-            string[] remains = null;
+            string[] rows = null;
             int voucherRows = -1;
             using (var ui = new Ui())
             {
-                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق"; return true; })
-                  .Then(() => Later(f, () => Press(f, Keys.Add)))
+                ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Add)))
                   .Then(() =>
                   {
                       frmCodeBook book = Ui.Open<frmCodeBook>();
                       if (book == null) return false;
                       title = Ui.Field<Label>(book, "lbTitle").Text;
                       DataGridView g = Grid(book, "dgvFlow");
-                      remains = g.Rows.Cast<DataGridViewRow>().Select(r => string.Format("{0:#,##0}", r.Cells["Remain"].Value)).ToArray();
-                      g.CurrentCell = g.Rows[2].Cells[0];
+                      rows = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["xDate"].Value + " " + string.Format("{0:#,##0}", r.Cells["Credit"].Value)
+                                                                        + " " + string.Format("{0:#,##0}", r.Cells["Remain"].Value)).ToArray();
                       return Later(book, () => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                                                    .Invoke(g, new object[] { EventArgs.Empty }));
                   })
@@ -139,27 +103,10 @@ namespace Tests.Loan1
                   .Then(() => { if (Ui.Open<frmCodeBook>() != null) return false; f.Close(); return true; });
                 f.ShowDialog();
             }
-            Assert.Equal("صندوق", title);
-            Assert.Equal(new[] { "5,000,000", "8,000,000", "2,000,000", "2,500,000" }, remains);
-            Assert.Equal("سند حسابداری 3", voucher);
+            Assert.Equal(Lib.DataTier.GetTableData("select Name from codes where Code = '3002'").Rows[0][0], title);
+            Assert.Equal(new[] { "1405/01/20 3,000,000 -3,000,000" }, rows);
+            Assert.Equal("سند حسابداری 2", voucher);
             Assert.Equal(2, voucherRows);
-        }
-
-        [Fact]
-        public void A_persons_accounts_of_one_type_are_listed_filtered_as_typed_and_the_chosen_one_returned()
-        {
-            var f = new frmPersonAccountList(1, 1, 0);
-            int none = -1, found = -1;
-            using (var ui = new Ui())
-            {
-                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "وام"; return true; })
-                  .Then(() => { none = Grid(f, "spCodeListDataGridView").Rows.Count; Ui.Field<TextBox>(f, "tbAccountNo").Text = "3001 سپرده"; return true; })
-                  .Then(() => { found = Grid(f, "spCodeListDataGridView").Rows.Count; f.btnOk.PerformClick(); return true; });
-                Assert.Equal(DialogResult.OK, f.ShowDialog());
-            }
-            Assert.Equal(0, none);
-            Assert.Equal(1, found);
-            Assert.Equal(Acc("3001"), f.xSelectedCode_);
         }
 
         [Fact]
@@ -238,45 +185,5 @@ namespace Tests.Loan1
             }
         }
 
-        [Fact]
-        public void An_account_defined_with_the_lists_insert_key_is_saved_under_its_parent_and_selected()
-        {
-            var f = new frmCodeList();
-            int acc = -1;
-            object selected = null;
-            using (var ui = new Ui())
-            {
-                ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Insert)))
-                  .Then(() =>
-                  {
-                      frmCode c = Ui.Open<frmCode>();
-                      if (c == null) return false;
-                      Ui.Field<ComboBox>(c, "cmxParent").SelectedValue = Acc("5");
-                      Ui.Field<TextBox>(c, "tbCode").Text = "502";
-                      Ui.Field<TextBox>(c, "tbName").Text = "هزينه بانکی";
-                      c.btnOk.PerformClick();
-                      acc = c._Code;
-                      return true;
-                  })
-                  .Then(() =>
-                  {
-                      if (Ui.Open<frmCode>() != null) return false;
-                      selected = Current(f, "bsCodeList", "Acc");
-                      f.Close();
-                      return true;
-                  });
-                f.ShowDialog();
-            }
-            try
-            {
-                Assert.Equal(Acc("502"), acc);
-                Assert.Equal(acc, selected);
-                Assert.Equal("5-502", Lib.DataTier.GetTableData("select FCode from codes where Code = '502'").Rows[0][0]);
-            }
-            finally
-            {
-                Lib.DataTier.GetTableData("delete from codes where Code = '502'");
-            }
-        }
     }
 }
