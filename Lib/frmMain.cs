@@ -33,6 +33,7 @@ namespace Lib
             // 006_Salary
 
             // 007_Loan
+            { "Loan", "ليست افراد", "Loan.frmPersonListNew" },
 
         };
 

@@ -113,7 +113,7 @@ namespace Tests.Loan1
         public void The_person_chooser_picks_a_person_from_the_person_list()
         {
             var host = new Form();
-            var combo = new Components.UPersonCombo();
+            var combo = new global::Components.UPersonCombo();
             host.Controls.Add(combo);
             string name = null;
             object chosen = null;
