@@ -150,7 +150,7 @@ namespace Tests.Loan1
             int person = -1;
             using (var ui = new Ui())
             {
-                ui.Then(() => f.Visible && Later(f, () => f.Navigator.btnInsert_Click(null, EventArgs.Empty)))
+                ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Insert)))
                   .Then(() =>
                   {
                       frmPerson p = Ui.Open<frmPerson>();
