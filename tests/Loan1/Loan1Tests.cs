@@ -185,5 +185,15 @@ namespace Tests.Loan1
             }
         }
 
+        [Fact]
+        public void The_code_cache_knows_the_accounts_without_children_and_with_all_levels_the_parents_too()
+        {
+            CMPAction.UpdateCodeCombo(false);
+            Assert.True(CMPAction.CodeValidation("101"));
+            Assert.False(CMPAction.CodeValidation("1"));
+            CMPAction.UpdateCodeCombo(true);
+            Assert.True(CMPAction.CodeValidation("1"));
+            Assert.False(CMPAction.CodeValidation("9999"));
+        }
     }
 }

@@ -194,6 +194,7 @@ namespace Accounting
             this.obneniaNavigator1.BeforeEditableChange += new System.ComponentModel.CancelEventHandler(this.obneniaNavigator1_BeforeEditableChange);
             this.obneniaNavigator1.BeforeRefresh += new System.ComponentModel.CancelEventHandler(this.obneniaNavigator1_BeforeRefresh);
             this.obneniaNavigator1.BeforeDelete += new System.ComponentModel.CancelEventHandler(this.obneniaNavigator1_BeforeDelete);
+            this.obneniaNavigator1.OnView += new System.EventHandler(this.obneniaNavigator1_OnView);
             // 
             // panel1
             // 
