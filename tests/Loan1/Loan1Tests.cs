@@ -186,6 +186,46 @@ namespace Tests.Loan1
         }
 
         [Fact]
+        public void A_person_edited_from_the_person_list_opens_with_its_details_and_the_list_shows_the_new_name()
+        {
+            DataRow before = Lib.DataTier.GetTableData("select Name as xName, Family as xLastName, NationalCode from persons where PersonNumber = 3").Rows[0];
+            var f = new frmPersonListNew(3);
+            string family = null;
+            object shown = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () => f.Navigator.Editable = true))
+                  .Then(() =>
+                  {
+                      frmPerson p = Ui.Open<frmPerson>();
+                      if (p == null) return false;
+                      family = Ui.Field<TextBox>(p, "tbFamily").Text;
+                      Ui.Field<TextBox>(p, "tbFamily").Text = "حسنی";
+                      p.btnOk.PerformClick();
+                      return true;
+                  })
+                  .Then(() =>
+                  {
+                      if (Ui.Open<frmPerson>() != null) return false;
+                      shown = Current(f, "spPersonListBindingSource", "FullName");
+                      f.Close();
+                      return true;
+                  });
+                f.ShowDialog();
+            }
+            try
+            {
+                Assert.Equal(before["xLastName"], family);
+                Assert.Equal(before["xName"] + " حسنی", shown);
+            }
+            finally
+            {
+                Lib.DataTier.GetTableData("exec dbo.spPerson_Update 3, N'" + before["xName"] + "', N'" + before["xLastName"] + "', N'', N'"
+                                          + before["NationalCode"] + "', 1");
+            }
+        }
+
+        [Fact]
         public void The_code_cache_knows_the_accounts_without_children_and_with_all_levels_the_parents_too()
         {
             CMPAction.UpdateCodeCombo(false);
