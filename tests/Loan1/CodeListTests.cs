@@ -89,6 +89,24 @@ namespace Tests.Loan1
         }
 
         [Fact]
+        public void The_virtual_accounts_box_adds_the_parent_accounts_to_the_list()
+        {
+            var f = new frmCodeList();
+            string[] with = null, without = null;
+            Func<string[]> codes = () => Grid(f, "calvezaDatagrid1").Rows.Cast<DataGridViewRow>()
+                .Select(r => ((DataRowView)r.DataBoundItem)["Code"].ToString()).OrderBy(c => c).ToArray();
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { if (!f.Visible) return false; Ui.Field<CheckBox>(f, "chbShowTotalCode").Checked = true; return true; })
+                  .Then(() => { with = codes(); Ui.Field<CheckBox>(f, "chbShowTotalCode").Checked = false; return true; })
+                  .Then(() => { without = codes(); f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal(new[] { "1", "101", "102", "2", "3", "4", "5", "501" }, with);
+            Assert.Equal(new[] { "101", "102", "501" }, without);
+        }
+
+        [Fact]
         public void Changing_the_search_column_returns_to_the_account_the_list_was_opened_on_even_on_the_first_row()
         {
             // Sorted by name, the account 102 (بانک ملت) is the first row of the accounts.
