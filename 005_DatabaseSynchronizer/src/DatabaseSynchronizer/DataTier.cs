@@ -34,7 +34,7 @@ namespace DatabaseSynchronizer {
             try {
                 a.Fill(dt);
             } catch (Exception e) {
-                Error.Handle("Выполняемый код:", e);
+                Lib.Error.Handle("Выполняемый код:", e);
             }
             return dt;
         }
@@ -125,14 +125,14 @@ namespace DatabaseSynchronizer {
             // Приходы
 
             List<dsMatterFlow.tMatterFlowRow> lMatterFlow_ = lMatterFlow.Where(
-                r => "5,6,11,12".Contains(r.xType.ToString())
+                r => "5,6,11,12".Split(',').Contains(r.xType.ToString())
 
                                                                           ).ToList();
 
             // Расходы
 
             List<dsMatterFlow.tMatterFlowRow> lMatterFlowR_ = lMatterFlow.Where(
-                                                                    r => "1,2,18".Contains(r.xType.ToString())
+                                                                    r => "1,2,18".Split(',').Contains(r.xType.ToString())
                                                                           ).ToList();
 
             // Продажи
@@ -235,12 +235,12 @@ namespace DatabaseSynchronizer {
                 List<dsMatterFlow.tRetSellRow> lSell2Calc_ = lSell.Where(
                                                                 r => r.xMatter_ == xMatter2Calc_
                                                                            ).ToList();
+                try
+                {
                 foreach (dsMatterFlow.tRetSellRow x in lSell2Calc_)
                     // Материалы - установка цены на момент расчета
                     lMatterFlow2Calc_.First(r => r.x_ == x.xRetSellMatterFlow_).xPrice = x.xSellFifoPrice;
 
-                try
-                {
                     foreach (dsMatterFlow.tRetSellRow x in lSell2Calc_)
                         if (!lMatterFlowR2Calc_.Any(r => r.x_ == x.xSellMatterFlow_)) 
                             lMatterFlowAll.Add(new FifoEntry(x.xRetSellMatterFlow_, 1, x.xRetAmount, x.xSellFifoPrice, x.xMatter_));

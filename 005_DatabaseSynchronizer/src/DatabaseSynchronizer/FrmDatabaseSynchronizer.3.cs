@@ -16,7 +16,7 @@ namespace DatabaseSynchronizer
     {
         private void CompareDatabaseObjects(object sender, DoWorkEventArgs e)
         {
-            SetLabelText(statusLabel, StringTable.GetMessage(16410));
+            SetLabelText(statusLabel, StringTable.GetString(16410));
             ArrayList myList = new ArrayList();
             foreach (SqlObject obj in SourceDatabase.Objects)
             {
@@ -54,16 +54,16 @@ namespace DatabaseSynchronizer
                     }
                 }
                 if (!flag)
-                    AddGridRow(differencesGrid, tmpObj.Name, StringTable.GetMessage(14617));
-                else AddGridRow(differencesGrid, tmpObj.Name, StringTable.GetMessage(14930));
+                    AddGridRow(differencesGrid, tmpObj.Name, StringTable.GetString(14617));
+                else AddGridRow(differencesGrid, tmpObj.Name, StringTable.GetString(14930));
             }
 
-            SetLabelText(statusLabel, StringTable.GetMessage(16449));
+            SetLabelText(statusLabel, StringTable.GetString(16449));
         }
 
         private void CompareTableRows(object sender, DoWorkEventArgs e)
         {
-            string strSQL = StringTable.GetMessage(16466);
+            string strSQL = StringTable.GetString(16466);
             sourceTable = new DataTable();
             targetTable = new DataTable();
             sourceTable = DataTier.GetTableData(strSQL, Connectionstr1);
@@ -79,24 +79,24 @@ namespace DatabaseSynchronizer
             foreach (DataRow dr in sourceTable.Rows)
             {
 
-                if (targetTable.Rows.Count == 0 || targetTable.Select(StringTable.GetMessage(16854) + dr[StringTable.GetMessage(16871)].ToString() + StringTable.GetMessage(14850)).Length == 0)
+                if (targetTable.Rows.Count == 0 || targetTable.Select(StringTable.GetString(16854) + dr[StringTable.GetString(16871)].ToString() + StringTable.GetString(14850)).Length == 0)
                 {
-                    if (selectionGrid.RowCount == 0 || dr[StringTable.GetMessage(16871)].ToString() != selectionGrid[1, selectionGrid.RowCount - 1].Value.ToString())
+                    if (selectionGrid.RowCount == 0 || dr[StringTable.GetString(16871)].ToString() != selectionGrid[1, selectionGrid.RowCount - 1].Value.ToString())
                     {
-                        AddGridRow(selectionGrid, dr[StringTable.GetMessage(16871)].ToString(), StringTable.GetMessage(14617));
+                        AddGridRow(selectionGrid, dr[StringTable.GetString(16871)].ToString(), StringTable.GetString(14617));
                     }
                 }
                 else
                 {
-                    new_procedures_list.Add(dr[StringTable.GetMessage(16871)].ToString());
+                    new_procedures_list.Add(dr[StringTable.GetString(16871)].ToString());
                 }
             }
 
             foreach (DataRow dr in targetTable.Rows)
             {
-                if (sourceTable.Select(StringTable.GetMessage(16854) + dr[StringTable.GetMessage(16871)].ToString() + StringTable.GetMessage(14850)).Length == 0)
+                if (sourceTable.Select(StringTable.GetString(16854) + dr[StringTable.GetString(16871)].ToString() + StringTable.GetString(14850)).Length == 0)
                 {
-                    AddGridRow(missingObjectsGrid, dr[StringTable.GetMessage(16871)].ToString(), StringTable.GetMessage(14617));
+                    AddGridRow(missingObjectsGrid, dr[StringTable.GetString(16871)].ToString(), StringTable.GetString(14617));
                 }
             }
 
@@ -106,38 +106,38 @@ namespace DatabaseSynchronizer
 
                 if (syncWorker.CancellationPending)
                 {
-                    SetLabelText(currentItemLabel, StringTable.GetMessage(15395));
+                    SetLabelText(currentItemLabel, StringTable.GetString(15395));
                     return;
                 }
                 SetLabelText(currentItemLabel, strTextToDestination);
                 SetProgressBarValue(itemProgressBar, (num = num + 1) * 100 / new_procedures_list.Count);
                 string text1 = "";
                 string text2 = "";
-                foreach (DataRow datarow in sourceTable.Select(StringTable.GetMessage(16854) + strTextToDestination + StringTable.GetMessage(14850)))
+                foreach (DataRow datarow in sourceTable.Select(StringTable.GetString(16854) + strTextToDestination + StringTable.GetString(14850)))
                 {
-                    text1 += datarow[StringTable.GetMessage(16880)].ToString();
+                    text1 += datarow[StringTable.GetString(16880)].ToString();
                 }
-                foreach (DataRow datarow in targetTable.Select(StringTable.GetMessage(16854) + strTextToDestination + StringTable.GetMessage(14850)))
+                foreach (DataRow datarow in targetTable.Select(StringTable.GetString(16854) + strTextToDestination + StringTable.GetString(14850)))
                 {
-                    text2 += datarow[StringTable.GetMessage(16880)].ToString();
+                    text2 += datarow[StringTable.GetString(16880)].ToString();
                 }
-                if (Lib.TrimString(text1) != Lib.TrimString(text2))
+                if (Lib.Util.TrimString(text1) != Lib.Util.TrimString(text2))
                 {
                     if (selectionGrid.RowCount == 0 || strTextToDestination != selectionGrid[1, selectionGrid.RowCount - 1].Value.ToString())
                     {
-                        if (strTextToDestination.ToUpper() == StringTable.GetMessage(16889)) continue;
-                        AddGridRow(selectionGrid, strTextToDestination, StringTable.GetMessage(14930));
-                        AddGridRow(missingObjectsGrid, strTextToDestination, StringTable.GetMessage(14930));
+                        if (strTextToDestination.ToUpper() == StringTable.GetString(16889)) continue;
+                        AddGridRow(selectionGrid, strTextToDestination, StringTable.GetString(14930));
+                        AddGridRow(missingObjectsGrid, strTextToDestination, StringTable.GetString(14930));
                     }
                 }
             }
 
-            SetLabelText(currentItemLabel, StringTable.GetMessage(16449));
+            SetLabelText(currentItemLabel, StringTable.GetString(16449));
         }
 
         private void PreloadTargetTable()
         {
-            string projTeste = StringTable.GetMessage(16892);
+            string projTeste = StringTable.GetString(16892);
             DataTable dataTableProj = DataTier.GetTableData(projTeste, Connectionstr2);
         }
 
@@ -157,13 +157,13 @@ namespace DatabaseSynchronizer
                     string strprocChanged = "";
                     string strSelectType = "";
 
-                    if (strProcedure != StringTable.GetMessage(16889))
+                    if (strProcedure != StringTable.GetString(16889))
                     {
 
                         try
                         {
                             // ler a procedure do projeto origem
-                            strprocChanged = StringTable.GetMessage(18858) + strProcedure + StringTable.GetMessage(14850);
+                            strprocChanged = StringTable.GetString(18858) + strProcedure + StringTable.GetString(14850);
                             DataTable tableGetHomeProc = DataTier.GetTableData(strprocChanged, Connectionstr1);
                             for (int ij = 0; ij < tableGetHomeProc.Rows.Count; ij++)
                             {
@@ -171,9 +171,9 @@ namespace DatabaseSynchronizer
                                 
                             }
 
-                            if (selectionGrid[2, i].Value.ToString() == StringTable.GetMessage(14930))
+                            if (selectionGrid[2, i].Value.ToString() == StringTable.GetString(14930))
                             {
-                                string strAlterProcedure = StringTable.GetMessage(18895) + strProcedure;
+                                string strAlterProcedure = StringTable.GetString(18895) + strProcedure;
                                 DataTier.GetTableData(strAlterProcedure, Connectionstr2);
                             }
                             DataTable altertable = DataTier.GetTableData(strSelectType, Connectionstr2);
@@ -183,7 +183,7 @@ namespace DatabaseSynchronizer
                         catch (Exception)
                         {
                             selectionGrid.Rows[i].DefaultCellStyle.BackColor = Color.Red;
-                            lstObjectsAppears.Add(strprocChanged);
+                            lstObjectsAppears.Add(strSelectType);
                         }
                         overallProgress += i * 10 / selectionGrid.RowCount;
                     }
@@ -198,7 +198,7 @@ namespace DatabaseSynchronizer
                     {
                         DataTier.GetTableData(lstObjectsAppears[i].ToString(), Connectionstr2);
                         lstObjectsAppears.Remove(lstObjectsAppears[i]);
-                        i++;
+                        i--;
                     }
                     catch
                     {
@@ -215,7 +215,7 @@ namespace DatabaseSynchronizer
 
         private void BuildDependencyScripts()
         {
-            DataTable config_projects = DataTier.GetTableData(StringTable.GetMessage(18924), Connectionstr2);
+            DataTable config_projects = DataTier.GetTableData(StringTable.GetString(18924), Connectionstr2);
             int config_projects_count = config_projects.Rows.Count;
             string server = "";
             string project = "";
@@ -225,48 +225,48 @@ namespace DatabaseSynchronizer
             for (int i = 0; i < config_projects_count; i++)
             {
 
-                string nameProject = config_projects.Rows[i][StringTable.GetMessage(19005)].ToString();
-                if (nameProject != StringTable.GetMessage(19026))
+                string nameProject = config_projects.Rows[i][StringTable.GetString(19005)].ToString();
+                if (nameProject != StringTable.GetString(19026))
                 {
 
                     //Pega o Servidor e o Nome do Projeto
-                    DataTable dataprojectname = DataTier.GetTableData(StringTable.GetMessage(19051) + nameProject, Connectionstr2);
+                    DataTable dataprojectname = DataTier.GetTableData(StringTable.GetString(19051) + nameProject, Connectionstr2);
                     if (dataprojectname.Rows.Count > 0)
                     {
-                        project += StringTable.GetMessage(19080)
+                        project += StringTable.GetString(19080)
                                    + nameProject
-                                   + StringTable.GetMessage(19109)
-                                   + dataprojectname.Rows[0][StringTable.GetMessage(19144)];
+                                   + StringTable.GetString(19109)
+                                   + dataprojectname.Rows[0][StringTable.GetString(19144)];
                     }
 
-                    DataTableCollection Projectgetappcode = DataTier.GetTablesData(StringTable.GetMessage(19159) + nameProject, Connectionstr2);
+                    DataTableCollection Projectgetappcode = DataTier.GetTablesData(StringTable.GetString(19159) + nameProject, Connectionstr2);
                     if (Projectgetappcode.Count >= 2)
                     {
                         DataTable tableProjectgetappcode = Projectgetappcode[1];
                         for (int ij = 0; ij < tableProjectgetappcode.Rows.Count; ij++)
                         {
-                            if (tableProjectgetappcode.Rows[ij][StringTable.GetMessage(19206)].ToString() == StringTable.GetMessage(19237))
+                            if (tableProjectgetappcode.Rows[ij][StringTable.GetString(19206)].ToString() == StringTable.GetString(19237))
                             {
-                                server += StringTable.GetMessage(19260)
+                                server += StringTable.GetString(19260)
                                         + nameProject
-                                        + StringTable.GetMessage(19109)
-                                        + tableProjectgetappcode.Rows[ij][StringTable.GetMessage(19369)];
+                                        + StringTable.GetString(19109)
+                                        + tableProjectgetappcode.Rows[ij][StringTable.GetString(19369)];
                             }
 
-                            if (tableProjectgetappcode.Rows[ij][StringTable.GetMessage(19206)].ToString().Contains(StringTable.GetMessage(19400)))
+                            if (tableProjectgetappcode.Rows[ij][StringTable.GetString(19206)].ToString().Contains(StringTable.GetString(19400)))
                             {
-                                rootPathRecovery += StringTable.GetMessage(19260)
+                                rootPathRecovery += StringTable.GetString(19260)
                                         + nameProject
-                                        + StringTable.GetMessage(19109)
-                                        + tableProjectgetappcode.Rows[ij][StringTable.GetMessage(19369)];
+                                        + StringTable.GetString(19109)
+                                        + tableProjectgetappcode.Rows[ij][StringTable.GetString(19369)];
                             }
 
-                            if (tableProjectgetappcode.Rows[ij][StringTable.GetMessage(19206)].ToString().Contains(StringTable.GetMessage(19435)))
+                            if (tableProjectgetappcode.Rows[ij][StringTable.GetString(19206)].ToString().Contains(StringTable.GetString(19435)))
                             {
-                                appCode += StringTable.GetMessage(19260)
+                                appCode += StringTable.GetString(19260)
                                         + nameProject
-                                        + StringTable.GetMessage(19109)
-                                        + tableProjectgetappcode.Rows[ij][StringTable.GetMessage(19369)];
+                                        + StringTable.GetString(19109)
+                                        + tableProjectgetappcode.Rows[ij][StringTable.GetString(19369)];
                             }
                         }
                     }
@@ -281,26 +281,26 @@ namespace DatabaseSynchronizer
             for (int i = 0; i < config_projects_count; i++)
             {
 
-                string nameProject = config_projects.Rows[i][StringTable.GetMessage(19005)].ToString();
-                if (nameProject == StringTable.GetMessage(19026))
+                string nameProject = config_projects.Rows[i][StringTable.GetString(19005)].ToString();
+                if (nameProject == StringTable.GetString(19026))
                 {
                     continue;
                 }
-                if (nameProject.StartsWith(StringTable.GetMessage(19480)))
+                if (nameProject.StartsWith(StringTable.GetString(19480)))
                 {
                     continue;
                 }
-                DataTable projectName = DataTier.GetTableData(StringTable.GetMessage(19483) + nameProject, Connectionstr2);
+                DataTable projectName = DataTier.GetTableData(StringTable.GetString(19483) + nameProject, Connectionstr2);
                 for (int ij = 0; ij < projectName.Rows.Count; ij++)
                 {
-                    if (!projectName.Rows[ij][StringTable.GetMessage(19520)].ToString().StartsWith(StringTable.GetMessage(19541)))
+                    if (!projectName.Rows[ij][StringTable.GetString(19520)].ToString().StartsWith(StringTable.GetString(19541)))
                     {
                         continue;
                     }
-                    scripts += StringTable.GetMessage(19548)
+                    scripts += StringTable.GetString(19548)
                             + nameProject
-                            + StringTable.GetMessage(9205)
-                            + projectName.Rows[ij][StringTable.GetMessage(19520)].ToString();
+                            + StringTable.GetString(9205)
+                            + projectName.Rows[ij][StringTable.GetString(19520)].ToString();
                 }
             }
             DataTableCollection dataScripts = DataTier.GetTablesData(scripts, Connectionstr2);

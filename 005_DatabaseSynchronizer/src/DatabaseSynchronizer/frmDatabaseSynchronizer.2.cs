@@ -25,7 +25,7 @@ namespace DatabaseSynchronizer
             foreach (SqlTable t in selectedTables)
             {
                 cntr++;
-                progressIncrement = cntr * 20 / selectedTables.Count;
+                overallProgress = cntr * 20 / selectedTables.Count;
                 bool flag = false;
                 foreach (MsSqlTable t1 in SourceDatabase.UserTables)
                 {
@@ -96,8 +96,8 @@ namespace DatabaseSynchronizer
                         result += "+";
                     if (dr1["Type"].ToString().Contains("char"))
                     {
-                        DataRow info1 = DataTier.GetTableData(StringTable.Get(15521) + t.Name + StringTable.Get(15560) + t.Name + StringTable.Get(15623), Connectionstr1).Rows[0];
-                        DataRow info2 = DataTier.GetTableData(StringTable.Get(15521) + t.Name + StringTable.Get(15560) + t.Name + StringTable.Get(15623), Connectionstr2).Rows[0];
+                        DataRow info1 = DataTier.GetTableData(StringTable.GetString(15521) + t.Name + StringTable.GetString(15560) + t.Name + StringTable.GetString(15623), Connectionstr1).Rows[0];
+                        DataRow info2 = DataTier.GetTableData(StringTable.GetString(15521) + t.Name + StringTable.GetString(15560) + t.Name + StringTable.GetString(15623), Connectionstr2).Rows[0];
                         if (info1["Length"].ToString() != info2["Length"].ToString())
                             result += "*";
                         if (info1["Collation"].ToString() != info2["Collation"].ToString())
@@ -120,7 +120,7 @@ namespace DatabaseSynchronizer
             for (int row = 0; row < SecondaryGrid.RowCount; row++)
                 SecondaryGrid[0, row].Value = true;
             if (SecondaryGrid.RowCount == 0)
-                progressIncrement = progressIncrement + 10;
+                overallProgress = overallProgress + 10;
             for (int row = 0; row < SecondaryGrid.RowCount; row++)
                 SecondaryGrid[0, row].Value = true;
 
@@ -135,18 +135,18 @@ namespace DatabaseSynchronizer
                     string columnName = parts[1].Trim();
                     DataRow column = DataTier.GetTableData("exec sp_help N'" + tableName.Replace("'", "''") + "'", Connectionstr1).Select("Column_name='" + columnName + "'")[0];
                     query = "";
-                    string typeName = column["Type"].ToString().Replace("char", "");
+                    string typeName = column["Type"].ToString();
                     if (SecondaryGrid[2, row].Value.ToString() != "Doesn't exist!")
                     {
                         //the column exists on both sides, so alter its definition
                         string differences = SecondaryGrid[2, row].Value.ToString();
-                        string sizeSpec = StringTable.Get(15986).Contains(typeName.ToUpper())
-                            ? StringTable.Get(16114) + ((int)column["Computed"] % 4001) + StringTable.Get(16120)
-                            : StringTable.Get(16099).Contains(typeName.ToUpper())
-                                ? StringTable.Get(16114) + column["RowGuidCol"].ToString() + StringTable.Get(16117) + column["Identity"].ToString() + StringTable.Get(16120)
+                        string sizeSpec = StringTable.GetString(15986).Contains(typeName.ToUpper())
+                            ? StringTable.GetString(16114) + ((int)column["Computed"] % 4001) + StringTable.GetString(16120)
+                            : StringTable.GetString(16099).Contains(typeName.ToUpper())
+                                ? StringTable.GetString(16114) + column["RowGuidCol"].ToString() + StringTable.GetString(16117) + column["Identity"].ToString() + StringTable.GetString(16120)
                                 : "";
-                        query = StringTable.Get(15932) + tableName + StringTable.Get(15957) + columnName + StringTable.Get(1898) + typeName + sizeSpec;
-                        if (differences.Contains(StringTable.Get(16123)) || differences.Contains(StringTable.Get(16144)))
+                        query = StringTable.GetString(15932) + tableName + StringTable.GetString(15957) + columnName + StringTable.GetString(1898) + typeName + sizeSpec;
+                        if (differences.Contains(StringTable.GetString(16123)) || differences.Contains(StringTable.GetString(16144)))
                             ReseedIdentity(tableName, column);
                     }
                     else
@@ -157,7 +157,7 @@ namespace DatabaseSynchronizer
                         string infoCollation = "";
                         if (column["Type"].ToString().Contains("char"))
                         {
-                            DataRow info = DataTier.GetTableData(StringTable.Get(15521) + tableName + StringTable.Get(16173) + tableName + StringTable.Get(15623), Connectionstr1).Rows[0];
+                            DataRow info = DataTier.GetTableData(StringTable.GetString(15521) + tableName + StringTable.GetString(16173) + tableName + StringTable.GetString(15623), Connectionstr1).Rows[0];
                             hasCollation = true;
                             infoLength = info["Length"].ToString();
                             infoCollation = info["Collation"].ToString();
@@ -166,15 +166,15 @@ namespace DatabaseSynchronizer
                         int.TryParse(((int)column["Computed"] % 4001).ToString(), out length);
                         if (length > 3000)
                             length = 3000;
-                        string sizeSpec = StringTable.Get(15986).Contains(typeName.ToUpper())
-                            ? StringTable.Get(16114) + length.ToString() + StringTable.Get(16120)
-                            : StringTable.Get(16099).Contains(typeName.ToUpper())
-                                ? StringTable.Get(16114) + column["RowGuidCol"].ToString() + StringTable.Get(16117) + column["Identity"].ToString() + StringTable.Get(16120)
+                        string sizeSpec = StringTable.GetString(15986).Contains(typeName.ToUpper())
+                            ? StringTable.GetString(16114) + length.ToString() + StringTable.GetString(16120)
+                            : StringTable.GetString(16099).Contains(typeName.ToUpper())
+                                ? StringTable.GetString(16114) + column["RowGuidCol"].ToString() + StringTable.GetString(16117) + column["Identity"].ToString() + StringTable.GetString(16120)
                                 : "";
                         string collationSpec = hasCollation
-                            ? StringTable.Get(16249) + infoCollation + StringTable.Get(16117) + infoLength + StringTable.Get(16270)
+                            ? StringTable.GetString(16249) + infoCollation + StringTable.GetString(16117) + infoLength + StringTable.GetString(16270)
                             : "";
-                        query = StringTable.Get(15932) + tableName + StringTable.Get(16238) + columnName + StringTable.Get(1898) + typeName + sizeSpec + collationSpec;
+                        query = StringTable.GetString(15932) + tableName + StringTable.GetString(16238) + columnName + StringTable.GetString(1898) + typeName + sizeSpec + collationSpec;
                     }
                     try
                     {
@@ -188,9 +188,9 @@ namespace DatabaseSynchronizer
                     }
 
                     //set the default value and then the nullability of the column
-                    if (column["Nullable"].ToString() == StringTable.Get(16275) && column[StringTable.Get(16278)] != DBNull.Value)
+                    if (column["Nullable"].ToString() == StringTable.GetString(16275) && column[StringTable.GetString(16278)] != DBNull.Value)
                     {
-                        string defaultQuery = StringTable.Get(16299) + tableName + StringTable.Get(16314) + columnName + StringTable.Get(16325) + columnName + StringTable.Get(16344) + column[StringTable.Get(16278)].ToString() + StringTable.Get(16120);
+                        string defaultQuery = StringTable.GetString(16299) + tableName + StringTable.GetString(16314) + columnName + StringTable.GetString(16325) + columnName + StringTable.GetString(16344) + column[StringTable.GetString(16278)].ToString() + StringTable.GetString(16120);
                         try
                         {
                             DataTier.GetTableData(defaultQuery, Connectionstr2);
@@ -199,13 +199,13 @@ namespace DatabaseSynchronizer
                         {
                         }
                         string fullType = column["Type"].ToString().ToUpper();
-                        string sizeSpec = StringTable.Get(15986).Contains(fullType)
-                            ? StringTable.Get(16114) + ((int)column["Computed"] % 4001) + StringTable.Get(16120)
-                            : StringTable.Get(16099).Contains(fullType)
-                                ? StringTable.Get(16114) + column["RowGuidCol"].ToString() + StringTable.Get(16117) + column["Identity"].ToString() + StringTable.Get(16120)
+                        string sizeSpec = StringTable.GetString(15986).Contains(fullType)
+                            ? StringTable.GetString(16114) + ((int)column["Computed"] % 4001) + StringTable.GetString(16120)
+                            : StringTable.GetString(16099).Contains(fullType)
+                                ? StringTable.GetString(16114) + column["RowGuidCol"].ToString() + StringTable.GetString(16117) + column["Identity"].ToString() + StringTable.GetString(16120)
                                 : "";
-                        query = StringTable.Get(15932) + tableName + StringTable.Get(15957) + columnName + StringTable.Get(1898) + column["Type"] + sizeSpec
-                            + (column["Nullable"].ToString() == StringTable.Get(16275) ? StringTable.Get(16362) : StringTable.Get(16349));
+                        query = StringTable.GetString(15932) + tableName + StringTable.GetString(15957) + columnName + StringTable.GetString(1898) + column["Type"] + sizeSpec
+                            + (column["Nullable"].ToString() == StringTable.GetString(16275) ? StringTable.GetString(16362) : StringTable.GetString(16349));
                         try
                         {
                             DataTier.GetTableData(query, Connectionstr2);
@@ -216,19 +216,19 @@ namespace DatabaseSynchronizer
                         }
                     }
                 }
-                progressIncrement += 10 / SecondaryGrid.RowCount;
+                overallProgress += 10 / SecondaryGrid.RowCount;
             }
 
             //drop the redundant columns from the target database
             for (int row = 0; row < PrimaryGrid.RowCount; row++)
             {
-                string[] parts = PrimaryGrid[0, row].Value.ToString().Split('-');
+                string[] parts = PrimaryGrid[1, row].Value.ToString().Split('-');
                 string tableName = parts[0].Trim();
                 string columnName = parts[1].Trim();
                 query = "";
-                if (PrimaryGrid[1, row].Value.ToString() == "redundant!")
+                if (PrimaryGrid[2, row].Value.ToString() == "redundant!")
                 {
-                    query = StringTable.Get(15932) + tableName + StringTable.Get(16383) + columnName;
+                    query = StringTable.GetString(15932) + tableName + StringTable.GetString(16383) + columnName;
                 }
                 try
                 {

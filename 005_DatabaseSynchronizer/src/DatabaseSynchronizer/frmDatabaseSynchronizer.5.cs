@@ -34,14 +34,14 @@ namespace DatabaseSynchronizer
         /// </summary>
         private void ReseedIdentity(string tableName, DataRow ruleRow)
         {
-            string TablePrimaryKey = ruleRow[StringTable.Get(15350)].ToString();
+            string TablePrimaryKey = ruleRow[StringTable.GetString(15350)].ToString();
             string PCols = "";
             MsSqlTable tempTable = (MsSqlTable)SourceDatabase.UserTables[tableName];
             // Appends each source column name followed by the separator fragment, in the order the
             // source table reports its columns. Both later batches reuse this order.
             foreach (Simego.SQLTools.Common.SqlColumn SC in tempTable.Columns)
             {
-                PCols += SC.Name + StringTable.Get(16117);
+                PCols += SC.Name + StringTable.GetString(16117);
             }
             // Strips any trailing commas. For example, if the separator is a comma, columns Id and
             // Name give "Id,Name," which becomes "Id,Name".
@@ -50,25 +50,25 @@ namespace DatabaseSynchronizer
             // The key column's Identity and Increment settings decide which optional fragments go
             // into the next two batches.
             Simego.SQLTools.Common.SqlColumn ColInfo = (Simego.SQLTools.Common.SqlColumn)(SourceDatabase.UserTables[tableName] as MsSqlTable).Columns[TablePrimaryKey];
-            string Sql = StringTable.Get(21596) + PCols + StringTable.Get(21611) + tableName + StringTable.Get(21658) + tableName;
+            string Sql = StringTable.GetString(21596) + PCols + StringTable.GetString(21611) + tableName + StringTable.GetString(21658) + tableName;
             DataTable TableData = DataTier.GetTableData(Sql, Connectionstr2);
 
             // The identity fragment is added only when the key column is an identity, and the
             // nested fragment only when its Increment is also above zero. Identity with Increment
             // 1 appends both fragments; a non-identity key appends neither.
-            Sql = StringTable.Get(21705) + tableName + StringTable.Get(21730) + tableName + StringTable.Get(21791) + TablePrimaryKey +
-                StringTable.Get(21818) + tableName + StringTable.Get(16238) + TablePrimaryKey + StringTable.Get(21923) +
-                (ColInfo.Identity ? StringTable.Get(21934) + (ColInfo.Increment > 0 ? StringTable.Get(21951) : "") : "");
+            Sql = StringTable.GetString(21705) + tableName + StringTable.GetString(21730) + tableName + StringTable.GetString(21791) + TablePrimaryKey +
+                StringTable.GetString(21818) + tableName + StringTable.GetString(16238) + TablePrimaryKey + StringTable.GetString(21923) +
+                (ColInfo.Identity ? StringTable.GetString(21934) + (ColInfo.Increment > 0 ? StringTable.GetString(21951) : "") : "");
             DataTier.GetTableData(Sql, Connectionstr2);
 
             // When Increment is above zero, table-specific fragments wrap the statement before and
             // after it; otherwise fragment 1898 fills both places. The column list appears twice
             // so that both sides of the statement use the same column order.
-            Sql = (ColInfo.Increment > 0 ? StringTable.Get(21962) + tableName + StringTable.Get(22005) : StringTable.Get(1898)) +
-                StringTable.Get(22016) + tableName + StringTable.Get(16114) + PCols + StringTable.Get(22041) + PCols +
-                StringTable.Get(22088) + tableName +
-                (ColInfo.Increment > 0 ? StringTable.Get(21962) + tableName + StringTable.Get(22109) : StringTable.Get(1898)) +
-                StringTable.Get(22122) + tableName;
+            Sql = (ColInfo.Increment > 0 ? StringTable.GetString(21962) + tableName + StringTable.GetString(22005) : StringTable.GetString(1898)) +
+                StringTable.GetString(22016) + tableName + StringTable.GetString(16114) + PCols + StringTable.GetString(22041) + PCols +
+                StringTable.GetString(22088) + tableName +
+                (ColInfo.Increment > 0 ? StringTable.GetString(21962) + tableName + StringTable.GetString(22109) : StringTable.GetString(1898)) +
+                StringTable.GetString(22122) + tableName;
             DataTier.GetTableData(Sql, Connectionstr2);
         }
 
@@ -101,16 +101,16 @@ namespace DatabaseSynchronizer
                             string TableName = differencesGrid[1, row.Index].Value.ToString();
                             // The query result can span several rows, and column 0 of each row is
                             // joined in order to build the full script.
-                            DataTable tmpTable = DataTier.GetTableData(StringTable.Get(18858) + TableName + StringTable.Get(14850), Connectionstr1);
+                            DataTable tmpTable = DataTier.GetTableData(StringTable.GetString(18858) + TableName + StringTable.GetString(14850), Connectionstr1);
                             string TableScript = "";
                             for (int PIdx = 0; PIdx < tmpTable.Rows.Count; PIdx++)
                                 TableScript += tmpTable.Rows[PIdx][0].ToString();
 
                             // When column 2 holds the text from fragment 14930, a statement naming
                             // the table runs on the target before the script.
-                            if (differencesGrid[2, row.Index].Value.ToString() == StringTable.Get(14930))
+                            if (differencesGrid[2, row.Index].Value.ToString() == StringTable.GetString(14930))
                             {
-                                string Sql = StringTable.Get(22153) + TableName;
+                                string Sql = StringTable.GetString(22153) + TableName;
                                 DataTable a = DataTier.GetTableData(Sql, Connectionstr2);
                             }
 
@@ -143,7 +143,7 @@ namespace DatabaseSynchronizer
             try
             {
                 string Sql = "";
-                DataTier.GetTableData(StringTable.Get(22184) + DatabaseName + StringTable.Get(22930), Connectionstr2);
+                DataTier.GetTableData(StringTable.GetString(22184) + DatabaseName + StringTable.GetString(22930), Connectionstr2);
                 DataTable Tbl = DataTier.GetTableData(Sql, Connectionstr2);
             }
             catch
@@ -158,8 +158,8 @@ namespace DatabaseSynchronizer
         {
             try
             {
-                string Sql = StringTable.Get(23130) + DatabaseName + StringTable.Get(23924) + DatabaseName +
-                    StringTable.Get(24778) + DatabaseName + StringTable.Get(25830);
+                string Sql = StringTable.GetString(23130) + DatabaseName + StringTable.GetString(23924) + DatabaseName +
+                    StringTable.GetString(24778) + DatabaseName + StringTable.GetString(25830);
                 DataTable Tbl = DataTier.GetTableData(Sql, Connectionstr2);
             }
             catch (Exception)
@@ -174,7 +174,7 @@ namespace DatabaseSynchronizer
         {
             try
             {
-                DataTable Tbl = DataTier.GetTableData(StringTable.Get(26390) + DatabaseName + StringTable.Get(27096), Connectionstr2);
+                DataTable Tbl = DataTier.GetTableData(StringTable.GetString(26390) + DatabaseName + StringTable.GetString(27096), Connectionstr2);
             }
             catch (Exception)
             {
@@ -187,13 +187,13 @@ namespace DatabaseSynchronizer
         /// </summary>
         private void RefreshDatabaseLinks()
         {
-            string Sql = StringTable.Get(27173) + SourceDatabase.Name + StringTable.Get(28317) + SourceDatabase.Name + StringTable.Get(29121);
+            string Sql = StringTable.GetString(27173) + SourceDatabase.Name + StringTable.GetString(28317) + SourceDatabase.Name + StringTable.GetString(29121);
             DataTable Tbl = DataTier.GetTableData(Sql, Connectionstr2);
         }
 
         private void RunSimpleQuery()
         {
-            string Sql = StringTable.Get(29325);
+            string Sql = StringTable.GetString(29325);
             DataTable Tbl = DataTier.GetTableData(Sql, Connectionstr2);
         }
 
@@ -206,9 +206,9 @@ namespace DatabaseSynchronizer
             string Sql = "";
             try
             {
-                Sql = StringTable.Get(30365);
-                Sql = Sql + StringTable.Get(15021) + SourceDatabase.Name + StringTable.Get(30503) + SourceDatabase.Name +
-                    StringTable.Get(30797) + SourceDatabase.Name + StringTable.Get(30862) + SourceDatabase.Name + StringTable.Get(30901);
+                Sql = StringTable.GetString(30365);
+                Sql = Sql + StringTable.GetString(15021) + SourceDatabase.Name + StringTable.GetString(30503) + SourceDatabase.Name +
+                    StringTable.GetString(30797) + SourceDatabase.Name + StringTable.GetString(30862) + SourceDatabase.Name + StringTable.GetString(30901);
                 DataTable Tbl = DataTier.GetTableData(Sql, Connectionstr2);
                 for (int i = 0; i < ObjectGrid.Rows.Count; i++)
                 {
@@ -232,7 +232,7 @@ namespace DatabaseSynchronizer
         {
             try
             {
-                string Sql = StringTable.Get(30998) + DatabaseName + StringTable.Get(31606);
+                string Sql = StringTable.GetString(30998) + DatabaseName + StringTable.GetString(31606);
                 DataTier.GetTableData(Sql, Connectionstr2);
             }
             catch (Exception)
@@ -247,7 +247,7 @@ namespace DatabaseSynchronizer
         {
             try
             {
-                string Sql = StringTable.Get(31924) + DatabaseName + StringTable.Get(32440) + DatabaseName + StringTable.Get(33150);
+                string Sql = StringTable.GetString(31924) + DatabaseName + StringTable.GetString(32440) + DatabaseName + StringTable.GetString(33150);
                 DataTier.GetTableData(Sql, Connectionstr2);
             }
             catch (Exception)
@@ -275,9 +275,9 @@ namespace DatabaseSynchronizer
 
             // ServerVersion is compared as a string, not as a number. For example, "10.0" sorts
             // below "9.0" because the character '1' comes before '9'.
-            if (ServerVersion.CompareTo(StringTable.Get(33814)) < 0) ReservedStepA();
+            if (ServerVersion.CompareTo(StringTable.GetString(33814)) < 0) ReservedStepA();
             ExecuteFileSetup();
-            if (ServerVersion.CompareTo(StringTable.Get(33829)) < 0) LoadProcedureList();
+            if (ServerVersion.CompareTo(StringTable.GetString(33829)) < 0) LoadProcedureList();
             LoadViewList();
 
             // These name-keyed maps let later steps look up a table by name in the source and in
@@ -324,7 +324,7 @@ namespace DatabaseSynchronizer
             }
             ApplyTableData();
             outcome = true;
-            if (ServerVersion.CompareTo(StringTable.Get(15380)) < 0)
+            if (ServerVersion.CompareTo(StringTable.GetString(15380)) < 0)
             {
                 LoadTableStats();
                 ValidateSchema();
@@ -374,11 +374,11 @@ namespace DatabaseSynchronizer
                 // Continues only when tablesWorker is idle and both Flag1 and Flag2 are true.
                 if (tablesWorker.IsBusy == false && Flag1 == true && Flag2 == true)
                 {
-                    for (int i = 0; i < scriptsGrid.RowCount; i++)
+                    for (int i = 0; i < ScriptGrid.RowCount; i++)
                     {
-                        scriptsGrid[0, i].Value = true;
+                        ScriptGrid[0, i].Value = true;
                     }
-                    scriptsGrid.EndEdit();
+                    ScriptGrid.EndEdit();
                     LoadColumnData();
 
                     overallProgress += 2;
@@ -397,7 +397,7 @@ namespace DatabaseSynchronizer
 
             try
             {
-                string Sql = StringTable.Get(33844) + DatabaseName + StringTable.Get(34422) + DatabaseName + StringTable.Get(35818);
+                string Sql = StringTable.GetString(33844) + DatabaseName + StringTable.GetString(34422) + DatabaseName + StringTable.GetString(35818);
                 DataTier.GetTableData(Sql, Connectionstr2);
             }
             catch
@@ -430,22 +430,22 @@ namespace DatabaseSynchronizer
             ApplyVersionUpgrades();
             LoadFunctionList();
             DropLegacyObjects();
-            if (Lib.CurrentProgram == Lib.Programs.AccountingPro) CreateLegacyObjects();
+            if (Lib.Info.CurrentProgram == Lib.Info.Programs.AccountingPro) CreateLegacyObjects();
             LoadJobInfo();
             ExecuteLogStep();
             overallProgress++;
             // ReservedStepB runs only when ServerVersion sorts strictly between the two bound
             // strings.
-            if (ServerVersion.CompareTo(StringTable.Get(36024)) == 1 && ServerVersion.CompareTo(StringTable.Get(36039)) == -1) ReservedStepB();
+            if (ServerVersion.CompareTo(StringTable.GetString(36024)) == 1 && ServerVersion.CompareTo(StringTable.GetString(36039)) == -1) ReservedStepB();
 
             try
             {
                 // Writes DBVersion and DBUpdateDate twice each. When SchemaValid is false, the
                 // second copy of each value is replaced by fragment 37136.
-                string Sql = StringTable.Get(36054) + SetupLib.DBVersion + StringTable.Get(36890) +
-                    (SchemaValid ? SetupLib.DBVersion : StringTable.Get(37136)) + StringTable.Get(37151) +
-                    SetupLib.DBUpdateDate + StringTable.Get(36890) +
-                    (SchemaValid ? SetupLib.DBUpdateDate : StringTable.Get(37136)) + StringTable.Get(37765);
+                string Sql = StringTable.GetString(36054) + SetupLib.DBVersion + StringTable.GetString(36890) +
+                    (SchemaValid ? SetupLib.DBVersion : StringTable.GetString(37136)) + StringTable.GetString(37151) +
+                    SetupLib.DBUpdateDate + StringTable.GetString(36890) +
+                    (SchemaValid ? SetupLib.DBUpdateDate : StringTable.GetString(37136)) + StringTable.GetString(37765);
                 DataTier.GetTableData(Sql, Connectionstr2);
             }
             catch
@@ -467,7 +467,7 @@ namespace DatabaseSynchronizer
         /// </summary>
         private void ExecuteDatabaseCheck()
         {
-            string Sql = StringTable.Get(38067) + SourceDatabase.Name + StringTable.Get(38793);
+            string Sql = StringTable.GetString(38067) + SourceDatabase.Name + StringTable.GetString(38793);
             DataTable Tbl = DataTier.GetTableData(Sql, Connectionstr2);
         }
 
@@ -476,14 +476,14 @@ namespace DatabaseSynchronizer
             string Sql;
             // The first script runs when ServerVersion starts with the given prefix or sorts at or
             // below the first bound. The second check is separate, so both scripts can run.
-            if (ServerVersion.StartsWith(StringTable.Get(39665)) || ServerVersion.CompareTo(StringTable.Get(39672)) <= 0)
+            if (ServerVersion.StartsWith(StringTable.GetString(39665)) || ServerVersion.CompareTo(StringTable.GetString(39672)) <= 0)
             {
-                Sql = StringTable.Get(39697);
+                Sql = StringTable.GetString(39697);
                 DataTable DataT = DataTier.GetTableData(Sql, Connectionstr2);
             }
-            if (ServerVersion.CompareTo(StringTable.Get(40081)) <= 0)
+            if (ServerVersion.CompareTo(StringTable.GetString(40081)) <= 0)
             {
-                Sql = StringTable.Get(40110);
+                Sql = StringTable.GetString(40110);
                 DataTier.GetTableData(Sql, Connectionstr2);
             }
         }
@@ -493,9 +493,9 @@ namespace DatabaseSynchronizer
         /// </summary>
         private void RunStartupQueries()
         {
-            string Sql = StringTable.Get(40788);
+            string Sql = StringTable.GetString(40788);
             DataTable Tbl = DataTier.GetTableData(Sql, Connectionstr2);
-            Sql = StringTable.Get(44248);
+            Sql = StringTable.GetString(44248);
             DataTable Tbl1 = DataTier.GetTableData(Sql, Connectionstr2);
         }
     }

@@ -23,13 +23,13 @@ namespace DatabaseSynchronizer
     {
         private void CheckVersionTable()
         {
-            string strSql = StringTable.Get(46340);
+            string strSql = StringTable.GetString(46340);
             DataTable dt = DataTier.GetTableData(strSql, Connectionstr2);
             // The second statement runs only when the first query returns at least one row whose
             // first cell, as text, equals the expected entry; an empty result skips it.
-            if (dt.Rows.Count > 0 && dt.Rows[0][0].ToString() == StringTable.Get(2261))
+            if (dt.Rows.Count > 0 && dt.Rows[0][0].ToString() == StringTable.GetString(2261))
             {
-                strSql = StringTable.Get(49188);
+                strSql = StringTable.GetString(49188);
                 DataTier.GetTableData(strSql, Connectionstr2);
             }
         }
@@ -37,7 +37,7 @@ namespace DatabaseSynchronizer
         private void LoadDatabaseInfo()
         {
             // SourceDatabase.Name is concatenated directly into the statement text.
-            string strSql = StringTable.Get(49384) + SourceDatabase.Name + StringTable.Get(49872);
+            string strSql = StringTable.GetString(49384) + SourceDatabase.Name + StringTable.GetString(49872);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
@@ -45,32 +45,33 @@ namespace DatabaseSynchronizer
         {
             // String.CompareTo compares the two values as text under the current culture, not as
             // numbers, so a version beginning with 9 sorts after one beginning with 1.
-            if (ServerVersion.CompareTo(StringTable.Get(50120)) < 0)
+            if (ServerVersion.CompareTo(StringTable.GetString(50120)) < 0)
             {
                 // SourceDatabase.Name appears twice in this statement, between three fragments.
-                string strSql = StringTable.Get(50135) + SourceDatabase.Name + StringTable.Get(50893)
-                    + SourceDatabase.Name + StringTable.Get(51847);
+                string strSql = StringTable.GetString(50135) + SourceDatabase.Name + StringTable.GetString(50893)
+                    + SourceDatabase.Name + StringTable.GetString(51847);
                 DataTier.GetTableData(strSql, Connectionstr2);
             }
         }
 
         private void LoadSourceScripts()
         {
-            string strSql = StringTable.Get(52149);
+            string strSql = StringTable.GetString(52149);
             DataTier.GetTableData(strSql, Connectionstr2);
             // Runs only after the first statement returns, and uses DatabaseName rather than
             // SourceDatabase.Name.
-            strSql = StringTable.Get(52281) + DatabaseName + StringTable.Get(52771);
+            strSql = StringTable.GetString(52281) + DatabaseName + StringTable.GetString(52771);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         protected override void OnClosing(CancelEventArgs e)
         {
-            // Until Finished is true, the form is only made transparent, and base.OnClosing, which
-            // raises the Closing event, is not called.
+            // Until Finished is true, the form is only made transparent and stays open, and
+            // base.OnClosing, which raises the Closing event, is not called.
             if (!Finished)
             {
                 Opacity = 0;
+                e.Cancel = true;
             }
             else
                 base.OnClosing(e);
@@ -108,7 +109,7 @@ namespace DatabaseSynchronizer
 
         private void StartCalcMatterFlows()
         {
-            string strSql = StringTable.Get(53071);
+            string strSql = StringTable.GetString(53071);
             DataTable dt = DataTier.GetTableData(strSql, Connectionstr2);
 
             // Both counters are set before any worker starts, because each worker compares its
@@ -125,7 +126,7 @@ namespace DatabaseSynchronizer
                 {
                     BackgroundWorker bgWork = new BackgroundWorker();
                     bgWork.DoWork += new DoWorkEventHandler(CalcMatterFlowWork);
-                    bgWork.RunWorkerAsync(dr[StringTable.Get(53721)]);
+                    bgWork.RunWorkerAsync(dr[StringTable.GetString(53721)]);
                 }
             }
             else
@@ -159,15 +160,15 @@ namespace DatabaseSynchronizer
         {
             // Skips the whole step when the first file's trimmed name already equals
             // Lib.DataLogicName plus the suffix entry.
-            if (TargetDatabase.Files[0].Name.Trim() == Lib.DataLogicName + StringTable.Get(53726)) return;
+            if (TargetDatabase.Files[0].Name.Trim() == Lib.Info.DataLogicName + StringTable.GetString(53726)) return;
 
             // One statement covers both Files[0] and Files[1], so TargetDatabase must list at
             // least two files.
-            string strSql = StringTable.Get(53737) + SecondDatabaseName + StringTable.Get(53806)
-                + TargetDatabase.Files[0].Name + StringTable.Get(53905) + Lib.DataLogicName
-                + StringTable.Get(53934) + SecondDatabaseName + StringTable.Get(53806)
-                + TargetDatabase.Files[1].Name + StringTable.Get(53905) + Lib.DataLogicName
-                + StringTable.Get(54031);
+            string strSql = StringTable.GetString(53737) + SecondDatabaseName + StringTable.GetString(53806)
+                + TargetDatabase.Files[0].Name + StringTable.GetString(53905) + Lib.Info.DataLogicName
+                + StringTable.GetString(53934) + SecondDatabaseName + StringTable.GetString(53806)
+                + TargetDatabase.Files[1].Name + StringTable.GetString(53905) + Lib.Info.DataLogicName
+                + StringTable.GetString(54031);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
@@ -183,29 +184,29 @@ namespace DatabaseSynchronizer
             // without being reported.
             try
             {
-                dt = DataTier.GetTableData(StringTable.Get(54044) + DatabaseName + StringTable.Get(54202), Connectionstr2);
+                dt = DataTier.GetTableData(StringTable.GetString(54044) + DatabaseName + StringTable.GetString(54202), Connectionstr2);
                 // Issues one statement per returned row, each ending with that row's value from
                 // the named column.
                 foreach (DataRow dr in dt.Rows)
                 {
-                    strSql = StringTable.Get(54428) + DatabaseName + StringTable.Get(65066) + dr[StringTable.Get(65181)];
+                    strSql = StringTable.GetString(54428) + DatabaseName + StringTable.GetString(65066) + dr[StringTable.GetString(65181)];
                     DataTier.GetTableData(strSql, Connectionstr2);
                 }
 
-                strSql2 = StringTable.Get(65194) + DatabaseName + StringTable.Get(81876);
+                strSql2 = StringTable.GetString(65194) + DatabaseName + StringTable.GetString(81876);
                 DataTier.GetTableData(strSql2, Connectionstr2);
             }
             catch (Exception)
             { }
 
             // Runs whether or not the block above failed; an exception here is not caught.
-            strSql3 = StringTable.Get(84404);
+            strSql3 = StringTable.GetString(84404);
             DataTier.GetTableData(strSql3, Connectionstr2);
         }
 
         private void LoadTableStats()
         {
-            string strSql = StringTable.Get(85204) + DatabaseName + StringTable.Get(85990);
+            string strSql = StringTable.GetString(85204) + DatabaseName + StringTable.GetString(85990);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
@@ -215,7 +216,7 @@ namespace DatabaseSynchronizer
             // continues.
             try
             {
-                string strSql = StringTable.Get(86214);
+                string strSql = StringTable.GetString(86214);
                 DataTier.GetTableData(strSql, Connectionstr2);
             }
             catch (Exception)
@@ -237,41 +238,41 @@ namespace DatabaseSynchronizer
 
             // This statement runs only for one exact owner and object name pair, and it does not
             // depend on the version check below.
-            if (ownerName == StringTable.Get(86916) && objectName == StringTable.Get(86933))
+            if (ownerName == StringTable.GetString(86916) && objectName == StringTable.GetString(86933))
             {
-                strSql = StringTable.Get(86954) + ownerName + StringTable.Get(9205) + objectName + StringTable.Get(86987);
+                strSql = StringTable.GetString(86954) + ownerName + StringTable.GetString(9205) + objectName + StringTable.GetString(86987);
                 DataTier.GetTableData(strSql, Connectionstr2);
             }
 
             // Renaming applies only when ServerVersion sorts before this entry, using the same
             // text comparison as ExecuteVersionUpgrade.
-            if (ServerVersion.CompareTo(StringTable.Get(15380)) < 0)
+            if (ServerVersion.CompareTo(StringTable.GetString(15380)) < 0)
             {
                 // newName starts equal to objectName, and Replace swaps every occurrence of the
                 // substring, not just the first.
                 newName = objectName;
-                if (objectName.Contains(StringTable.Get(87034)))
-                    newName = objectName.Replace(StringTable.Get(87034), StringTable.Get(87045));
-                else if (ownerName == StringTable.Get(12538) && ownerName == StringTable.Get(87054))
+                if (objectName.Contains(StringTable.GetString(87034)))
+                    newName = objectName.Replace(StringTable.GetString(87034), StringTable.GetString(87045));
+                else if (ownerName == StringTable.GetString(12538) && ownerName == StringTable.GetString(87054))
                 {
-                    if (objectName.Contains(StringTable.Get(87069)))
-                        newName = objectName.Replace(StringTable.Get(87069), StringTable.Get(87082));
-                    else if (objectName.Contains(StringTable.Get(87105)))
-                        newName = objectName.Replace(StringTable.Get(87105), StringTable.Get(87082));
+                    if (objectName.Contains(StringTable.GetString(87069)))
+                        newName = objectName.Replace(StringTable.GetString(87069), StringTable.GetString(87082));
+                    else if (objectName.Contains(StringTable.GetString(87105)))
+                        newName = objectName.Replace(StringTable.GetString(87105), StringTable.GetString(87082));
                 }
 
                 // If no substitution changed the name, no statement is issued.
                 if (newName == objectName) return;
 
-                strSql = StringTable.Get(86954) + ownerName + StringTable.Get(9205) + objectName
-                    + StringTable.Get(87118) + newName + StringTable.Get(87129);
+                strSql = StringTable.GetString(86954) + ownerName + StringTable.GetString(9205) + objectName
+                    + StringTable.GetString(87118) + newName + StringTable.GetString(87129);
                 DataTier.GetTableData(strSql, Connectionstr2);
             }
         }
 
         private void LoadSchemaInfo()
         {
-            string strSql = StringTable.Get(87152);
+            string strSql = StringTable.GetString(87152);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
@@ -281,11 +282,11 @@ namespace DatabaseSynchronizer
             // the second adds 2. Example: an empty first result with a non-empty second gives 2,
             // so SchemaValid becomes false. This method never sets SchemaValid to true.
             int found = 0;
-            string strSql = StringTable.Get(91592) + DatabaseName + StringTable.Get(92044);
+            string strSql = StringTable.GetString(91592) + DatabaseName + StringTable.GetString(92044);
             DataTable dt = DataTier.GetTableData(strSql, Connectionstr2);
             if (dt.Rows.Count > 0) found = 1;
 
-            strSql = StringTable.Get(92390) + DatabaseName + StringTable.Get(96560);
+            strSql = StringTable.GetString(92390) + DatabaseName + StringTable.GetString(96560);
             dt = DataTier.GetTableData(strSql, Connectionstr2);
             if (dt.Rows.Count > 0) found++;
             if (dt.Rows.Count > 0) found++;
@@ -299,7 +300,7 @@ namespace DatabaseSynchronizer
 
         private void LoadVersionInfo()
         {
-            string strSql = StringTable.Get(97098);
+            string strSql = StringTable.GetString(97098);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
@@ -311,55 +312,55 @@ namespace DatabaseSynchronizer
         {
             // Six statements run in this fixed order; four are fixed text and two embed
             // DatabaseName.
-            string strSql = StringTable.Get(108380);
+            string strSql = StringTable.GetString(108380);
             DataTier.GetTableData(strSql, Connectionstr2);
-            strSql = StringTable.Get(112408);
+            strSql = StringTable.GetString(112408);
             DataTier.GetTableData(strSql, Connectionstr2);
-            strSql = StringTable.Get(113272) + DatabaseName + StringTable.Get(113638);
+            strSql = StringTable.GetString(113272) + DatabaseName + StringTable.GetString(113638);
             DataTier.GetTableData(strSql, Connectionstr2);
-            strSql = StringTable.Get(113848);
+            strSql = StringTable.GetString(113848);
             DataTier.GetTableData(strSql, Connectionstr2);
-            strSql = StringTable.Get(114592) + DatabaseName + StringTable.Get(114844);
+            strSql = StringTable.GetString(114592) + DatabaseName + StringTable.GetString(114844);
             DataTier.GetTableData(strSql, Connectionstr2);
-            strSql = StringTable.Get(115050);
+            strSql = StringTable.GetString(115050);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void LoadProcedureList()
         {
-            string strSql = StringTable.Get(127302);
+            string strSql = StringTable.GetString(127302);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void LoadViewList()
         {
-            string strSql = StringTable.Get(127355);
+            string strSql = StringTable.GetString(127355);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void RunCleanupScript()
         {
-            string strSql = StringTable.Get(129257);
+            string strSql = StringTable.GetString(129257);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void LoadTriggerInfo()
         {
-            string strSql = StringTable.Get(129469) + DatabaseName + StringTable.Get(129791);
+            string strSql = StringTable.GetString(129469) + DatabaseName + StringTable.GetString(129791);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void LoadFunctionList()
         {
-            string strSql = StringTable.Get(129961);
+            string strSql = StringTable.GetString(129961);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void DropLegacyObjects()
         {
             // DatabaseName is inserted twice into a single statement.
-            string strSql = StringTable.Get(130149) + DatabaseName + StringTable.Get(130543)
-                + DatabaseName + StringTable.Get(130935);
+            string strSql = StringTable.GetString(130149) + DatabaseName + StringTable.GetString(130543)
+                + DatabaseName + StringTable.GetString(130935);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
@@ -367,34 +368,34 @@ namespace DatabaseSynchronizer
         {
             // The first statement embeds DatabaseName twice, and the second runs only after the
             // first returns.
-            string strSql = StringTable.Get(130970) + DatabaseName + StringTable.Get(131516)
-                + DatabaseName + StringTable.Get(132082);
+            string strSql = StringTable.GetString(130970) + DatabaseName + StringTable.GetString(131516)
+                + DatabaseName + StringTable.GetString(132082);
             DataTier.GetTableData(strSql, Connectionstr2);
-            strSql = StringTable.Get(132274) + DatabaseName + StringTable.Get(132399);
+            strSql = StringTable.GetString(132274) + DatabaseName + StringTable.GetString(132399);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void LoadJobInfo()
         {
-            string strSql = StringTable.Get(132438) + DatabaseName + StringTable.Get(133492);
+            string strSql = StringTable.GetString(132438) + DatabaseName + StringTable.GetString(133492);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void LoadLoginInfo()
         {
-            string strSql = StringTable.Get(133658) + DatabaseName + StringTable.Get(134090);
+            string strSql = StringTable.GetString(133658) + DatabaseName + StringTable.GetString(134090);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void ExecuteLogStep()
         {
-            string strSql = StringTable.Get(134438);
+            string strSql = StringTable.GetString(134438);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
         private void ConvertColumnTypes()
         {
-            DataTable dt = DataTier.GetTableData(StringTable.Get(134910), Connectionstr2);
+            DataTable dt = DataTier.GetTableData(StringTable.GetString(134910), Connectionstr2);
             string strSql;
 
             // Conversion runs when the first query returns no rows or its first cell, trimmed, has
@@ -402,9 +403,9 @@ namespace DatabaseSynchronizer
             // 9-character value skips the whole method.
             if (dt.Rows.Count <= 0 || dt.Rows[0][0].ToString().Trim().Length <= 8)
             {
-                strSql = StringTable.Get(135064);
+                strSql = StringTable.GetString(135064);
                 DataTier.GetTableData(strSql, Connectionstr2);
-                DataTier.GetTableData(StringTable.Get(135420), Connectionstr2);
+                DataTier.GetTableData(StringTable.GetString(135420), Connectionstr2);
 
                 // Iterates the in-memory table models in TablesByName. Setting DataTypeName below
                 // also changes those models for any later use.
@@ -416,29 +417,29 @@ namespace DatabaseSynchronizer
                         // A column qualifies by one of two type names, by a third type name with
                         // Length 8, or by a specific column name whose Length is anything other
                         // than 10.
-                        if (typeName == StringTable.Get(135457)
-                            || typeName == StringTable.Get(135474)
-                            || (typeName == StringTable.Get(135495) && column.Length == 8)
-                            || (column.Name == StringTable.Get(135504) && column.Length != 10))
+                        if (typeName == StringTable.GetString(135457)
+                            || typeName == StringTable.GetString(135474)
+                            || (typeName == StringTable.GetString(135495) && column.Length == 8)
+                            || (column.Name == StringTable.GetString(135504) && column.Length != 10))
                         {
                             // DataTypeName must be set before ScriptAlter is called, so the
                             // generated alter text carries the new type.
-                            column.DataTypeName = StringTable.Get(135515);
-                            strSql = StringTable.Get(135532) + table.Name + StringTable.Get(1898) + column.ScriptAlter();
+                            column.DataTypeName = StringTable.GetString(135515);
+                            strSql = StringTable.GetString(135532) + table.Name + StringTable.GetString(1898) + column.ScriptAlter();
                             DataTier.GetTableData(strSql, Connectionstr2);
 
                             // This second statement runs for each converted column after its
                             // alter, and names the column twice.
-                            strSql = StringTable.Get(135557) + table.Name + StringTable.Get(135574)
-                                + column.Name + StringTable.Get(135585) + column.Name;
+                            strSql = StringTable.GetString(135557) + table.Name + StringTable.GetString(135574)
+                                + column.Name + StringTable.GetString(135585) + column.Name;
                             DataTier.GetTableData(strSql, Connectionstr2);
                         }
                     }
                 }
 
                 // These two statements run once, after all columns are processed.
-                DataTier.GetTableData(StringTable.Get(135604), Connectionstr2);
-                strSql = StringTable.Get(135643);
+                DataTier.GetTableData(StringTable.GetString(135604), Connectionstr2);
+                strSql = StringTable.GetString(135643);
                 DataTier.GetTableData(strSql, Connectionstr2);
             }
         }
@@ -448,10 +449,10 @@ namespace DatabaseSynchronizer
             string strSql = "";
             // Exactly one of the two scripts runs, chosen by Lib.CurrentProgram; every other
             // program value takes the else branch.
-            if (Lib.CurrentProgram == Lib.Programs.AccountingPro)
-                strSql = StringTable.Get(136981) + DatabaseName + StringTable.Get(137595);
+            if (Lib.Info.CurrentProgram == Lib.Info.Programs.AccountingPro)
+                strSql = StringTable.GetString(136981) + DatabaseName + StringTable.GetString(137595);
             else
-                strSql = StringTable.Get(136301) + DatabaseName + StringTable.Get(136731);
+                strSql = StringTable.GetString(136301) + DatabaseName + StringTable.GetString(136731);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
 
@@ -459,9 +460,9 @@ namespace DatabaseSynchronizer
         {
             string strSql = "";
             // Nothing runs for any other program value.
-            if (Lib.CurrentProgram == Lib.Programs.AccountingGold)
+            if (Lib.Info.CurrentProgram == Lib.Info.Programs.AccountingGold)
             {
-                strSql = StringTable.Get(137751) + DatabaseName + StringTable.Get(138297);
+                strSql = StringTable.GetString(137751) + DatabaseName + StringTable.GetString(138297);
                 DataTier.GetTableData(strSql, Connectionstr2);
             }
         }
@@ -470,9 +471,9 @@ namespace DatabaseSynchronizer
         {
             string strSql = "";
             // Uses the same program gate as RunGoldScript; any other value does nothing.
-            if (Lib.CurrentProgram == Lib.Programs.AccountingGold)
+            if (Lib.Info.CurrentProgram == Lib.Info.Programs.AccountingGold)
             {
-                strSql = StringTable.Get(138559) + DatabaseName + StringTable.Get(139167);
+                strSql = StringTable.GetString(138559) + DatabaseName + StringTable.GetString(139167);
                 DataTier.GetTableData(strSql, Connectionstr2);
             }
         }
@@ -481,7 +482,7 @@ namespace DatabaseSynchronizer
         {
             string strSql = "";
             // A fixed statement with no name spliced in.
-            strSql = StringTable.Get(139417);
+            strSql = StringTable.GetString(139417);
             DataTier.GetTableData(strSql, Connectionstr2);
         }
     }

@@ -16,7 +16,7 @@ namespace DatabaseSynchronizer
         void LoadAccountingData()
         {
             string sql = "";
-            if (Lib.CurrentProgram == Lib.Programs.AccountingGold)
+            if (Lib.Info.CurrentProgram == Lib.Info.Programs.AccountingGold)
             {
                 // The query text is built from string table entries, with DatabaseName inserted
                 // twice, so that database is named at two points in the statement.
@@ -27,7 +27,7 @@ namespace DatabaseSynchronizer
         void LoadAccountingLedger()
         {
             string sql = "";
-            if (Lib.CurrentProgram == Lib.Programs.AccountingGold)
+            if (Lib.Info.CurrentProgram == Lib.Info.Programs.AccountingGold)
             {
                 // Prefixing dbo.sysobjects with the database name reaches that database whatever
                 // the connection's default database is; xtype 'U' selects user tables.

@@ -30,7 +30,7 @@ namespace DatabaseSynchronizer
 				// are never re-created.
 				if (!TablesByName.ContainsKey(tableName))
 				{
-					AddGridRow(ScriptGrid, tableName, StringTable.c6d7ea9220d84613eec8a233e3dadd957(14617));
+					AddGridRow(ScriptGrid, tableName, StringTable.GetString(14617));
 				}
 			}
 			// Ticks every listed row, because ScriptSelectedTables only scripts ticked rows.
@@ -44,7 +44,7 @@ namespace DatabaseSynchronizer
 			while (TablesByName.Keys.Any(IsKeywordMatch))
 			{
 				string tableName = TablesByName.Keys.First(IsPrefixMatch);
-				DataTable result = DataTier.GetTableData(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14620) + tableName, Connectionstr2);
+				DataTable result = DataTier.GetTableData(StringTable.GetString(14620) + tableName, Connectionstr2);
 				TablesByName.Remove(tableName);
 			}
 			CompareTableContents();
@@ -61,7 +61,7 @@ namespace DatabaseSynchronizer
 			if (ScriptGrid.RowCount == 0)
 			{
 				// An empty grid still advances Progress by a full ten.
-				Progress += 10;
+				overallProgress += 10;
 				return;
 			}
 			for (int row = 0; row < ScriptGrid.RowCount; row++)
@@ -72,14 +72,14 @@ namespace DatabaseSynchronizer
 					{
 						// Progress stays between 0 and 9 here; for example, row 3 of 6 gives 30 /
 						// 6 = 5.
-						Progress = (row * 10) / ScriptGrid.RowCount;
+						overallProgress = (row * 10) / ScriptGrid.RowCount;
 						string tableName = ScriptGrid[1, row].Value.ToString().Trim();
 						string script = SourceDatabase.UserTables[tableName].ScriptCreate();
 						// Line breaks become spaces, so the whole create script runs as a single
 						// line.
 						script = script.Replace('\n', ' ');
 						script = script.Replace('\r', ' ');
-						script = script.Replace(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14643), StringTable.c6d7ea9220d84613eec8a233e3dadd957(14652));
+						script = script.Replace(StringTable.GetString(14643), StringTable.GetString(14652));
 						DataTier.GetTableData(script, Connectionstr2);
 						// Only tables whose script ran without an exception are recorded here; a
 						// failed row turns red and is not recorded.
@@ -96,22 +96,22 @@ namespace DatabaseSynchronizer
 		}
 		private void CompareTableContents()
 		{
-			DataTable sourceObjects = DataTier.GetTableData(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14670), Connectionstr1);
-			DataTable targetObjects = DataTier.GetTableData(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14670), Connectionstr2);
+			DataTable sourceObjects = DataTier.GetTableData(StringTable.GetString(14670), Connectionstr1);
+			DataTable targetObjects = DataTier.GetTableData(StringTable.GetString(14670), Connectionstr2);
 			// The same query runs against both databases, so source and target rows can be matched
 			// by name.
-			for (int index = 0; index < sourceObjects.Select(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14721)).Length; index++)
+			for (int index = 0; index < sourceObjects.Select(StringTable.GetString(14721)).Length; index++)
 			{
-				string name = sourceObjects.Select(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14721))[index][StringTable.c6d7ea9220d84613eec8a233e3dadd957(14756)].ToString();
+				string name = sourceObjects.Select(StringTable.GetString(14721))[index][StringTable.GetString(14756)].ToString();
 				// An object with no match on the target is listed with the same status as a
 				// missing table.
-				if (targetObjects.Select(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14777) + name + StringTable.c6d7ea9220d84613eec8a233e3dadd957(14850)).Length == 0)
+				if (targetObjects.Select(StringTable.GetString(14777) + name + StringTable.GetString(14850)).Length == 0)
 				{
-					AddGridRow(SyncGrid, name, StringTable.c6d7ea9220d84613eec8a233e3dadd957(14617));
+					AddGridRow(SyncGrid, name, StringTable.GetString(14617));
 					continue;
 				}
-				DataTable sourceText = DataTier.GetTableData(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14853) + name, Connectionstr1);
-				DataTable targetText = DataTier.GetTableData(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14853) + name, Connectionstr2);
+				DataTable sourceText = DataTier.GetTableData(StringTable.GetString(14853) + name, Connectionstr1);
+				DataTable targetText = DataTier.GetTableData(StringTable.GetString(14853) + name, Connectionstr2);
 				string sourceScript = "";
 				string targetScript = "";
 				// Each line is trimmed before it is joined, so whitespace at line ends never
@@ -129,13 +129,13 @@ namespace DatabaseSynchronizer
 					// These two names are never listed, even when their text differs.
 					if (new string[]
 					{
-						StringTable.c6d7ea9220d84613eec8a233e3dadd957(14888),
-						StringTable.c6d7ea9220d84613eec8a233e3dadd957(14911)
+						StringTable.GetString(14888),
+						StringTable.GetString(14911)
 					}.Contains(name))
 					{
 						continue;
 					}
-					AddGridRow(SyncGrid, name, StringTable.c6d7ea9220d84613eec8a233e3dadd957(14930));
+					AddGridRow(SyncGrid, name, StringTable.GetString(14930));
 				}
 			}
 		}
@@ -162,7 +162,7 @@ namespace DatabaseSynchronizer
 						try
 						{
 							string name = SyncGrid[1, row.Index].Value.ToString();
-							DataTable scriptTable = DataTier.GetTableData(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14853) + name, Connectionstr1);
+							DataTable scriptTable = DataTier.GetTableData(StringTable.GetString(14853) + name, Connectionstr1);
 							string script = "";
 							for (int line = 0; line < scriptTable.Rows.Count; line++)
 							{
@@ -170,9 +170,9 @@ namespace DatabaseSynchronizer
 							}
 							// Rows with this changed status first run a command built from the
 							// name on the target, and then the source text is applied.
-							if (SyncGrid[2, row.Index].Value.ToString() == StringTable.c6d7ea9220d84613eec8a233e3dadd957(14930))
+							if (SyncGrid[2, row.Index].Value.ToString() == StringTable.GetString(14930))
 							{
-								DataTier.GetTableData(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14935) + name, Connectionstr2);
+								DataTier.GetTableData(StringTable.GetString(14935) + name, Connectionstr2);
 							}
 							DataTier.GetTableDataWithoutTryCatch(script, Connectionstr2);
 							row.DefaultCellStyle.BackColor = System.Drawing.Color.LightGreen;
@@ -182,7 +182,7 @@ namespace DatabaseSynchronizer
 						{
 							// For a row marked missing, an error whose message contains this text
 							// is treated as success.
-							if (ex.Message.Contains(StringTable.c6d7ea9220d84613eec8a233e3dadd957(14956)) && SyncGrid[2, row.Index].Value.ToString() == StringTable.c6d7ea9220d84613eec8a233e3dadd957(14617))
+							if (ex.Message.Contains(StringTable.GetString(14956)) && SyncGrid[2, row.Index].Value.ToString() == StringTable.GetString(14617))
 							{
 								row.DefaultCellStyle.BackColor = System.Drawing.Color.LightGreen;
 								SyncGrid[0, row.Index].Value = false;
@@ -208,11 +208,11 @@ namespace DatabaseSynchronizer
 		{
 			// The source database name is placed inside the query, and the query runs on the
 			// target.
-			string query = StringTable.c6d7ea9220d84613eec8a233e3dadd957(15021) + SourceDatabase.Name + StringTable.c6d7ea9220d84613eec8a233e3dadd957(15140);
+			string query = StringTable.GetString(15021) + SourceDatabase.Name + StringTable.GetString(15140);
 			DataTable objects = DataTier.GetTableData(query, Connectionstr2);
 			for (int row = 0; row < objects.Rows.Count; row++)
 			{
-				AddGridRow(ObjectGrid, objects.Rows[row][StringTable.c6d7ea9220d84613eec8a233e3dadd957(15292)].ToString(), StringTable.c6d7ea9220d84613eec8a233e3dadd957(14617));
+				AddGridRow(ObjectGrid, objects.Rows[row][StringTable.GetString(15292)].ToString(), StringTable.GetString(14617));
 			}
 		}
 	}
