@@ -1,14 +1,16 @@
 /*
- * The form's state and helpers that the other parts use: the inputs its caller sets (server, the
- * two database names and connection strings, the server version), the Simego objects and table
- * maps that OnFormLoad fills, the stage flags and counters, the helpers that write grid rows, label
- * texts and progress values on the UI thread, and btnSynchronize, which picks the tables to compare
- * and starts the four workers.
+ * The form's state and helpers that the other parts use: its inputs (server, the two database
+ * names and connection strings, the server version), set from the program's settings when the
+ * form is created; the Simego objects and table maps that OnFormLoad fills; the stage flags and
+ * counters; the helpers that write grid rows, label texts and progress values on the UI thread;
+ * and btnSynchronize, which picks the tables to compare and starts the four workers.
  */
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using Simego.SQLTools.MsSql;
 
@@ -45,9 +47,27 @@ namespace DatabaseSynchronizer
         private CompletionHandler completionCallback;
         public Opacitydelgate SetfrmOpacity;
 
+        /// <summary>
+        /// Opened from its tile in the main window: the program's database (Datum.Organ) is the
+        /// target, and the source is the database that the setting SourceDatabase names on the same
+        /// server; the server's version is read from a connection to the target.
+        /// </summary>
         public frmDatabaseSynchronizer()
         {
             InitializeComponent();
+            SqlConnectionStringBuilder target = new SqlConnectionStringBuilder(Lib.Datum.Organ.GetConnectionStr());
+            SqlConnectionStringBuilder source = new SqlConnectionStringBuilder(target.ConnectionString);
+            source.InitialCatalog = ConfigurationManager.AppSettings["SourceDatabase"];
+            serverName = target.DataSource;
+            DatabaseName = source.InitialCatalog;
+            SecondDatabaseName = target.InitialCatalog;
+            Connectionstr1 = source.ConnectionString;
+            Connectionstr2 = target.ConnectionString;
+            using (SqlConnection connection = new SqlConnection(Connectionstr2))
+            {
+                connection.Open();
+                ServerVersion = connection.ServerVersion;
+            }
         }
 
         /// <summary>
