@@ -50,7 +50,8 @@ insert into dbo.tUser (xUser_, xUserName, xPassword, xFullName) values
     (1, 'admin', '1234', 'مدیر سیستم');
 
 insert into dbo.tPeriod (xPeriod_, xName, xStartDate, xEndDate, xIsClosed) values
-    (1, '1405', '1405/01/01', '1405/12/29', false);
+    (1, '1405', '1405/01/01', '1405/12/29', false),
+    (2, '1404', '1404/01/01', '1404/12/29', true);
 
 -- Settings read as numbers start at 0; every other setting reads "" (off) until it is set.
 insert into dbo.tSystemRecord (xKey, xValue) values

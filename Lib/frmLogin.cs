@@ -24,7 +24,7 @@ namespace Lib
             Text = "ورود به برنامه " + Info.ApplicationName;
             try
             {
-                cmxPeriod.DataSource = DataTier.GetTableData("select xPeriod_, xName from tPeriod order by xPeriod_ desc");
+                cmxPeriod.DataSource = DataTier.GetTableData("select xPeriod_, xName from tPeriod order by xStartDate desc");
                 cmxPeriod.DisplayMember = "xName";
                 cmxPeriod.ValueMember = "xPeriod_";
             }
