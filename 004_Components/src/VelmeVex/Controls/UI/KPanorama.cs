@@ -50,6 +50,10 @@ namespace VelmeVex.Controls.UI
             MouseWheelBehavior = PanoramaMouseWheelBehavior.ScrollHorizontal;
             ScrollBarAlignment = HorizontalScrollAlignment.Bottom;
             Layout += KPanorama_Layout;
+            PrepareHeader();
+            PrepareTitleBar();
+            PrepareSearchBar();
+            PrepareLoginBar();
         }
 
         /// <summary>
@@ -139,8 +143,8 @@ namespace VelmeVex.Controls.UI
             {
                 // Tab leaves the panorama for the next control in tab order, and returning true
                 // stops the key from going further.
-                bool db = this.GetNextControl(this, true).Focus();
-                this.GetNextControl(this, true).Select();
+                bool db = this.FindForm().GetNextControl(this, true).Focus();
+                this.FindForm().GetNextControl(this, true).Select();
                 return true;
             }
 
