@@ -34,6 +34,12 @@ namespace Lib
             // 005_DatabaseSynchronizer
 
             // 006_Salary
+            { "Salary", "حقوق ماهانه", "Salary.frmSalary" },
+            { "Salary", "قوانین حقوق", "Salary.frmSalaryRules" },
+            { "Salary", "ورود کارکرد", "Salary.frmDuty" },
+            { "Salary", "لیست کارکرد", "Salary.frmDutyList" },
+            { "Salary", "کارکرد به تفکیک مراکز", "Salary.frmDutyListStatistics" },
+            { "Salary", "ماه جاری", "Salary.frmCurrentMonth" },
 
             // 007_Loan
             { "Loan", "ليست افراد", "Loan.frmPersonListNew" },
