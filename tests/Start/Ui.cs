@@ -1,5 +1,6 @@
 // Drives modal windows from inside their message loop: a timer runs the given steps, in order, each once
-// its window is open; a message box that opens is answered with OK and its text is kept.
+// its window is open; a message box that opens is answered with OK and its text is kept. Dispose disposes
+// those message boxes (one left to the finalizer can throw there under Mono, ending the run).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +14,7 @@ namespace Tests.Start
         public readonly List<string> Messages = new List<string>();
         readonly Queue<Func<bool>> steps = new Queue<Func<bool>>();
         readonly Timer timer = new Timer { Interval = 100 };
+        readonly List<Form> boxes = new List<Form>();
 
         public Ui()
         {
@@ -25,6 +27,7 @@ namespace Tests.Start
                     Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
                     box.DialogResult = DialogResult.OK;
                     box.Close();
+                    boxes.Add(box);
                     return;
                 }
                 if (steps.Count > 0 && steps.Peek()()) steps.Dequeue();
@@ -52,6 +55,7 @@ namespace Tests.Start
         public void Dispose()
         {
             timer.Dispose();
+            foreach (Form f in boxes) f.Dispose();
         }
     }
 }
