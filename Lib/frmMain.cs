@@ -67,9 +67,9 @@ namespace Lib
             Text = Info.ApplicationName;
             Font = new Font("Tahoma", 8.25F);
             FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
-            StartPosition = FormStartPosition.CenterScreen;
-            Size = new Size(1024, 700);
         }
 
         /// <summary>Opens a tile's form, or brings it forward when it is open already.</summary>

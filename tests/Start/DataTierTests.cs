@@ -19,6 +19,9 @@ namespace Tests.Start
             Assert.Equal("1404/12/29", dt.Rows[0]["xEndDate"]);
             DataTable u = DataTier.GetTableData("select xFullName from tUser where xUser_ = 1");
             Assert.Equal("مدیر سیستم", u.Rows[0][0]);
+            // The person list's question (frmPersonListNew), for a person that nothing refers to.
+            DataTable refs = DataTier.GetTableData("SELECT ISNULL(dbo.isrefsthasinformation (" + -1 + "),0)", CommandType.Text);
+            Assert.Equal("0", refs.Rows[0][0].ToString());
         }
 
         [Fact]
