@@ -20,6 +20,7 @@ namespace Tests.Start
             Login.SetSession(1, 1);
             Assert.Equal(1, Util.xCurUser_);
             Assert.Equal("1405/01/01", CMP.xStartPeriod);
+            using (var ui = new Ui())
             using (frmMain main = new frmMain())
             {
                 main.Show();
@@ -43,6 +44,7 @@ namespace Tests.Start
                     opened++;
                 }
                 Assert.True(opened > 0);
+                Assert.Empty(ui.Messages);
                 main.Close();
             }
         }
