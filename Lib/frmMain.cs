@@ -32,6 +32,7 @@ namespace Lib
             { "تقویم", "احکام معاملات", "ZendaNo.frmAhkam" },
 
             // 005_DatabaseSynchronizer
+            { "پایگاه داده", "به روز رسانی پایگاه داده", "DatabaseSynchronizer.frmDatabaseSynchronizer" },
 
             // 006_Salary
 

@@ -1,0 +1,48 @@
+// DataTier of 005 (DatabaseSynchronizer): its query and error paths through the stand-in database.
+using System.Data;
+using System.Data.SqlClient;
+using DatabaseSynchronizer;
+using Xunit;
+
+namespace Tests.Sync
+{
+    [Collection("Database")]
+    public class DataTierTests
+    {
+        static string Conn { get { return Lib.Datum.Organ.GetConnectionStr(); } }
+
+        [Fact]
+        public void GetTableData_ReturnsTheRowsOfTheQuery()
+        {
+            DataTable dt = DataTier.GetTableData("select x_, xMatterKind_ from dbo.tMatter where x_ = -1 union all select -1, 4", Conn);
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(4, System.Convert.ToInt32(dt.Rows[0][1]));
+        }
+
+        [Fact]
+        public void GetTablesData_ReturnsEveryResultSet()
+        {
+            DataTableCollection sets = DataTier.GetTablesData("select 1 as a; select 2 as b, 3 as c", Conn);
+            Assert.Equal(2, sets.Count);
+            Assert.Equal(2, sets[1].Columns.Count);
+        }
+
+        [Fact]
+        public void GetTablesData_DropsTheReadyTablesListCall()
+        {
+            Assert.Null(DataTier.GetTablesData("exec mtsp_GetReadyTablesList", Conn));
+        }
+
+        [Fact]
+        public void GetTablesData_SwallowsAServerError()
+        {
+            Assert.Equal(0, DataTier.GetTablesData("select * from dbo.tNoSuchTable005", Conn).Count);
+        }
+
+        [Fact]
+        public void GetTableDataWithoutTryCatch_HandsTheServerErrorToTheCaller()
+        {
+            Assert.Throws<SqlException>(() => DataTier.GetTableDataWithoutTryCatch("select * from dbo.tNoSuchTable005", Conn));
+        }
+    }
+}
