@@ -27,9 +27,13 @@ namespace Tests.Start
                 List<RadTileElement> tiles = main.Panorama.Groups.Cast<TileGroupElement>().SelectMany(g => g.Items.Cast<RadTileElement>()).ToList();
                 Assert.Equal(frmMain.Tiles.GetLength(0), tiles.Count);
                 int opened = 0;
+                Exception loadError = null; // an error of a form's Load event reaches the program's thread-exception handler
+                System.Threading.ThreadExceptionEventHandler onError = (s, e) => loadError = e.Exception;
+                Application.ThreadException += onError;
                 for (int i = 0; i < tiles.Count; i++)
                 {
                     Assert.Equal(frmMain.Tiles[i, 1], tiles[i].Text);
+                    loadError = null;
                     try
                     {
                         tiles[i].PerformClick();
@@ -38,11 +42,18 @@ namespace Tests.Start
                     {
                         continue; // a form that reads the hidden strings fails to open (README)
                     }
+                    if ((loadError as TypeInitializationException)?.TypeName == "Resources.StringTable")
+                    {
+                        ShowForms.frmList[frmMain.Tiles[i, 2]].Close(); // ... or to load (README)
+                        continue;
+                    }
+                    Assert.Null(loadError);
                     Form f = ShowForms.frmList[frmMain.Tiles[i, 2]];
                     Assert.True(f.Visible);
                     f.Close();
                     opened++;
                 }
+                Application.ThreadException -= onError;
                 Assert.True(opened > 0);
                 Assert.Empty(ui.Messages);
                 main.Close();
