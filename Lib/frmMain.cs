@@ -32,6 +32,7 @@ namespace Lib
             { "تقویم", "احکام معاملات", "ZendaNo.frmAhkam" },
 
             // 005_DatabaseSynchronizer
+            { "پایگاه داده", "به روز رسانی پایگاه داده", "DatabaseSynchronizer.frmDatabaseSynchronizer" },
 
             // 006_Salary
             { "Salary", "حقوق ماهانه", "Salary.frmSalary" },
@@ -73,9 +74,9 @@ namespace Lib
             Text = Info.ApplicationName;
             Font = new Font("Tahoma", 8.25F);
             FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
-            StartPosition = FormStartPosition.CenterScreen;
-            Size = new Size(1024, 700);
         }
 
         /// <summary>Opens a tile's form, or brings it forward when it is open already.</summary>
