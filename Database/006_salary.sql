@@ -427,3 +427,6 @@ insert into tSystemRecord (xKey, xValue) values
     ('TaxPrice', '120000000'), ('ExtraPersentPrice', '1.4'), ('ShiftPrice', '0.1'),
     ('NightWorkingPrice', '0.35'), ('InsurancePersent', '7'), ('LeaderPersent', '23')
 on conflict (xKey) do update set xValue = excluded.xValue;
+
+-- The working month of the first user (Registery.UserRecord[UR.CurMonth]) until frmCurrentMonth changes it.
+insert into tUserRecord (xUser_, xKey, xValue) values (1, 'CurMonth', '1') on conflict do nothing;

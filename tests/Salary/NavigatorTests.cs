@@ -72,7 +72,7 @@ namespace Tests.Salary
         public void A_row_without_its_required_employee_is_refused_and_stays_in_edit_mode()
         {
             Session("1");
-            long before = (long)Sql("select count(*) from tDuty").Rows[0][0];
+            object before = Sql("select count(*) from tDuty").Rows[0][0];
             using (var f = Show(new frmDuty()))
             {
                 f.Navigator.btnInsert_Click(null, null);
@@ -82,7 +82,7 @@ namespace Tests.Salary
                 Assert.Single(alarms);
                 Assert.True(f.Navigator.Editable);
             }
-            Assert.Equal(before, (long)Sql("select count(*) from tDuty").Rows[0][0]);
+            Assert.Equal(before, Sql("select count(*) from tDuty").Rows[0][0]);
         }
     }
 }
