@@ -44,6 +44,20 @@ namespace Components
 
     public class NumericUpDown : System.Windows.Forms.NumericUpDown
     {
+        /// <summary>
+        /// Puts the edit box first in z-order, so that it docks last, beside the spinner: mono docks the
+        /// two (in reverse order), and its edit box filled the width under the spinner, which hid a value
+        /// right-aligned by RightToLeft.
+        /// </summary>
+        public NumericUpDown()
+        {
+            for (int i = 0; i < Controls.Count; i++)
+                if (Controls[i] is TextBox)
+                {
+                    Controls[i].BringToFront();
+                    break;
+                }
+        }
     }
 
     /// <summary>

@@ -639,7 +639,8 @@ namespace Salary
             // 
             // panel1
             // 
-            panel1.AutoSize = true;
+            // Its own size holds its inputs: sized to them, mono counts no right-anchored child and gave 0 x 0.
+            panel1.AutoSize = false;
             panel1.Controls.Add(xChildPriceTextBox);
             panel1.Controls.Add(xFoodPriceTextBox);
             panel1.Controls.Add(xAttractionPriceTextBox);

@@ -100,6 +100,33 @@ namespace Tests.Salary
             Assert.Equal("شيفت عصر", r["xComments"]);
         }
 
+        [Fact]
+        public void In_edit_mode_the_pay_rule_inputs_lie_inside_their_panels()
+        {
+            Session("1");
+            using (var f = Show(new frmSalaryRules()))
+            {
+                f.Navigator.Editable = true;
+                Application.DoEvents();
+                foreach (string name in new[] { "xHasTaxCheckBox", "xJobCodeTextBox" })
+                {
+                    var c = Field<Control>(f, name);
+                    Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), name);
+                }
+            }
+        }
+
+        [Fact]
+        public void The_hours_box_shows_its_value_beside_its_spinner_not_under_it()
+        {
+            Session("1");
+            using (var f = Show(new frmDuty()))
+            {
+                var hours = Field<System.Windows.Forms.NumericUpDown>(f, "tbDutyHour");
+                Assert.False(hours.Controls[0].Bounds.IntersectsWith(hours.Controls[1].Bounds));
+            }
+        }
+
         static DataTable Report(Form f, string table)
         {
             Field<obneniaDateTextbox>(f, "tbDate1").Date = "1405/01/01";
