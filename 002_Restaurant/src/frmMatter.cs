@@ -103,6 +103,7 @@ namespace Restaurant
             // Must run first: every following line reads designer-created controls, adapters and
             // the dsMatter1 dataset.
             InitializeComponent();
+            xOpenState = state;
             // Stored before anything else because the header combo's select parameter and the
             // group-mode grid fill below both read it.
             _MatterHeader = xHeader_;
@@ -396,17 +397,6 @@ namespace Restaurant
             // The expression columns must exist before bound controls show benefit and taxed
             // prices.
             SetExperssion();
-            object xRow;
-            // Every sell price row is set to the buy price text; writing xSellPrice fires
-            // spMatterSellPrice_Select_ColumnChanged, which for the level 1 row also copies the
-            // amount into xSellPrice1 and tbSellPrice.
-            foreach (object xRow_ in bsMatterSellPrice.List)
-            {
-                xRow = xRow_;
-                (xRow as DataRowView).Row["xSellPrice"] = tbBuyPrice.Price;
-            }
-            // Commits the written prices so the bound grid and later saves see them.
-            bsMatterSellPrice.EndEdit();
             tbBarcodeEncoded.Font = new Font("Pickup Code 128", 18F);
             // Prefill applies only to Insert; View state instead switches straight into edit mode
             // below.
@@ -518,7 +508,7 @@ namespace Restaurant
             {
                 // Compared as strings with null read as DBNull, so replacing DBNull with DBNull or
                 // a value with the same value does nothing.
-                if (e.Row["xMatterHeader"].ToString() != (e.ProposedValue ?? DBNull.Value).ToString())
+                if (e.Row["xMatterHeader_"].ToString() != (e.ProposedValue ?? DBNull.Value).ToString())
                 {
                     // Changes made while the header combo has focus are skipped here, so the code
                     // is not rebuilt while the user is still choosing.
@@ -950,7 +940,7 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// Lets the user pick a header from a dialog over the spMatterHeader_Combo rows; does
+        /// Lets the user pick a header from a dialog over the spMatterHeader_Select rows; does
         /// nothing while the combo is read-only.
         /// </summary>
         private void btnHeader_Click(object sender, EventArgs e)
@@ -961,7 +951,7 @@ namespace Restaurant
             {
                 // Column names mapped to the captions the dialog shows.
                 var xHide = new Dictionary<string, string> { { "xCode", "کد حساب" }, { "xName", "سرفصل حسابداری" } };
-                var bs = new BindingSource(dsMatter1, dsMatter1.spMatterHeader_Combo.TableName);
+                var bs = new BindingSource(dsMatter1, dsMatter1.spMatterHeader_Select.TableName);
                 // The callback refreshes the header table only while editing, and the dialog is
                 // told to use frmMatterHeader for adding headers.
                 var xFrm = new frmDialog(bs, xHide, "x_", "کد سرگروه", () =>
@@ -984,8 +974,7 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// After a price row insert every sell price is reset to the buy price, as in Load and
-        /// FillMatterByPosition.
+        /// After a price row insert every sell price is reset to the buy price.
         /// </summary>
         private void obneniaNavigator2_AfterInsert(object sender, EventArgs e)
         {
@@ -1169,9 +1158,9 @@ namespace Restaurant
             DialogResult yDiag = xForm.ShowDialog();
             Navigator.RefreshTable(new[] { "spMatterHeader_Select" });
             string xCode = "";
-            if (dsMatter1.spMatterHeader_Combo.Count > 1)
+            if (dsMatter1.spMatterHeader_Select.Count > 1)
             {
-                xCode = dsMatter1.spMatterHeader_Combo.Select("row_No_=2")[0]["x_"].ToString();
+                xCode = dsMatter1.spMatterHeader_Select.Select("row_No_=2")[0]["x_"].ToString();
                 cmxHeaderCode.SelectedValue = xCode;
             }
         }
@@ -1838,16 +1827,6 @@ namespace Restaurant
                     break;
             }
 
-            // Every sell price row is reset to the buy price, as in Load, which also resyncs
-            // xSellPrice1 through the level 1 row.
-            object xRow;
-            foreach (object xRow_ in bsMatterSellPrice.List)
-            {
-                xRow = xRow_;
-                (xRow as DataRowView).Row["xSellPrice"] = tbBuyPrice.Price;
-            }
-            bsMatterSellPrice.EndEdit();
-
         }
         #endregion
 
@@ -1929,7 +1908,7 @@ namespace Restaurant
         private System.Windows.Forms.TextBox tbBarcode;
         private System.Windows.Forms.Label label10;
         /// <summary>
-        /// Header picker bound to spMatterHeader_Combo; its selected row's xCode supplies
+        /// Header picker bound to spMatterHeader_Select; its selected row's xCode supplies
         /// tbMatterCode.ParentCode.
         /// </summary>
         private Components.MultiColumnComboBox cmxHeaderCode;

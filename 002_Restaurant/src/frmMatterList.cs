@@ -815,20 +815,20 @@ namespace Restaurant
         private void obneniaNavigator1_BeforeInsert(object sender, CancelEventArgs e)
         {
             Lib.frmBase frm=(Lib.frmBase)Lib.ShowForms.GetForm("Restaurant.frmMatter",null);
-            frm.xOpenState= Lib.frmBase.OpenState.General;
+            frm.xOpenState= Lib.frmBase.OpenState.Insert;
             if(tbFilter.Text!="")
                 if(this.cmxBasedOn.SelectedIndex==1)
-                    frm["MatterName"]=tbFilter.Text;
+                    ((frmMatter)frm)._MatterName4Insert=tbFilter.Text;
                 else
-                    frm["MatterCode"]=tbFilter.Text;
+                    ((frmMatter)frm)._MatterCode4Insert=tbFilter.Text;
             DialogResult dr=frm.ShowDialog();
             
             // The id from the item form is queued and reloaded whatever the dialog result was.
             // Then that item is selected if it is in the filtered view.
-            Accounting.DataTier.MatterChanged.Push((Int32)frm["xMatter"]);
+            Accounting.DataTier.MatterChanged.Push(((frmMatter)frm)._CurEditMatter);
             RefreshMatterList(false);
-            if(this.bsMatterList.List.Cast<DataRowView>().Any(x=>(int)x["xMatter"]==(int)frm["xMatter"]))
-                this.bsMatterList.Position=this.bsMatterList.IndexOf(this.bsMatterList.List.Cast<DataRowView>().First(x=>(int)x["xMatter"]==(int)frm["xMatter"]));
+            if(this.bsMatterList.List.Cast<DataRowView>().Any(x=>(int)x["xMatter"]==((frmMatter)frm)._CurEditMatter))
+                this.bsMatterList.Position=this.bsMatterList.IndexOf(this.bsMatterList.List.Cast<DataRowView>().First(x=>(int)x["xMatter"]==((frmMatter)frm)._CurEditMatter));
             e.Cancel=true;
             return;
 

@@ -142,7 +142,7 @@ namespace Restaurant
             this.cmxMatter.ListType = Accounting.frmCodeListBase.CodeListType.Matter;
             this.cmxMatter.Location = new System.Drawing.Point(276, 16);
             this.cmxMatter.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.cmxMatter.MatterKind = Accounting.frmMatter.MatterKind.Product;
+            this.cmxMatter.MatterKind = Restaurant.frmMatter.MatterKind.Product;
             this.cmxMatter.Name = "cmxMatter";
             this.cmxMatter.ReadOnly = true;
             this.cmxMatter.RightToLeft = System.Windows.Forms.RightToLeft.Yes;

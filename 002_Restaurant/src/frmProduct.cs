@@ -16,7 +16,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Components;
 using Lib;
-using Lib.Info;
+using static Lib.Info;
 using Accounting;
 using System.Data.SqlClient;
 using Restaurant.def.ds;
@@ -133,7 +133,7 @@ namespace Restaurant
             GUI.SetAmountColumn(xAmountDataGridViewTextBoxColumn, false, "xAmountColumn", GUI.W050);
 
 
-            BindingSource bs = new BindingSource(dsProduct1, "spMatter_Combo");
+            BindingSource bs = new BindingSource(dsProduct1, "spMatterProduct_Combo");
             GUI.SetDataGridView(calvezaDatagrid1, false, System.Drawing.Color.WhiteSmoke, false);
 
             GUI.DigitizeWithDecimalPoint(tbAmount);
@@ -179,7 +179,7 @@ namespace Restaurant
 
                 // The first result row carries CountRecords, NowOnPosition and the found
                 // xProduct_Column, which are read in that order below.
-                DRow_ = DataTier.GetTableData(Qry_, CommandType.Text).Rows[0];
+                DRow_ = Lib.DataTier.GetTableData(Qry_, CommandType.Text).Rows[0];
                 Navigator.Count = int.Parse(DRow_["CountRecords"].ToString());
 
                 Navigator.Position = int.Parse(DRow_["NowOnPosition"].ToString());
@@ -305,7 +305,7 @@ namespace Restaurant
 
                 // This path gets the list form from ShowForms by name, while the button column
                 // constructs a new frmMatterList.
-                frmMatterList frm = (frmMatterList)Lib.ShowForms.GetForm("AccMatterList", null);
+                frmMatterList frm = (frmMatterList)Lib.ShowForms.GetForm("Restaurant.frmMatterList", null);
                 frm.LoadedInFactor = true;
                 frm.OpenToInsertMatter = true;
                 if (frm.ShowDialog() == DialogResult.Cancel)
@@ -359,7 +359,7 @@ namespace Restaurant
 
 
         /// <summary>
-        /// Resolves the row's code to a spMatter_Combo row. An unknown code is rejected, a cleared
+        /// Resolves the row's code to a spMatterProduct_Combo row. An unknown code is rejected, a cleared
         /// code removes the row, and a match writes the code and matter id, then refreshes the
         /// names.
         /// </summary>
@@ -387,9 +387,8 @@ namespace Restaurant
             else 
                 code_ = calvezaDatagrid1.EditingControl.Text;
 
-            // This lookup uses spMatter_Combo, while SetNames reads spMatterProduct_Combo through
-            // bsMatter.
-            Rows_ = dsProduct1.spMatter_Combo.Select("Matter_Column = '" + code_ + "'");
+            // This lookup uses spMatterProduct_Combo, which SetNames also reads through bsMatter.
+            Rows_ = dsProduct1.spMatterProduct_Combo.Select("Matter_Column = '" + code_ + "'");
 
 
             if (e.ColumnIndex == xMatterCodeDataGridViewTextBoxColumn.Index)
@@ -575,12 +574,12 @@ namespace Restaurant
 
         /// <summary>
         /// Initial positioning: the saved position from the user record is used only when
-        /// xCurProduct_ is "80"; otherwise, or when parsing fails, GetX starts at 0.
+        /// no product id was given (-1); otherwise, or when parsing fails, GetX starts at 0.
         /// </summary>
         protected override void SetPositionWithKey()
         {
             int Pos_ = 0;
-            if (xCurProduct_ == "80")
+            if (xCurProduct_ == "-1")
             {
                 int.TryParse(Registery.UserRecord[Registery.UR.Position], out Pos_);
             }
@@ -664,7 +663,7 @@ namespace Restaurant
 
         /// <summary>
         /// Opens matter creation for product kind and refreshes the combo. While editing, it then
-        /// selects the matter with the largest id, read here from spMatter_Combo.
+        /// selects the matter with the largest id, read here from spMatterProduct_Combo.
         /// </summary>
         private void btnMatter_Click(object sender, EventArgs e)
         {
@@ -681,7 +680,7 @@ namespace Restaurant
             {
                 // A MAX aggregate inside a DataTable.Select filter matches the row holding the
                 // largest id; ids 3, 9 and 12 give 12.
-                xMatter_ = dsProduct1.spMatter_Combo.Select("xMatter_Column = MAX(xMatter_Column)")[0]["xMatter_Column"].ToString();
+                xMatter_ = dsProduct1.spMatterProduct_Combo.Select("xMatter_Column = MAX(xMatter_Column)")[0]["xMatter_Column"].ToString();
 
 
                 cmxMatter.SelectedValue = xMatter_;
@@ -724,7 +723,7 @@ namespace Restaurant
         void obneniaNavigator1_OnSearch(object sender, EventArgs e)
         {
 #region CodeBlock
-            frmProductFind frm = new frmProductFind(this.dsProduct1.spMatter_Combo);
+            frmProductFind frm = new frmProductFind(this.dsProduct1.spMatterProduct_Combo);
             DialogResult DR = frm.ShowDialog();
 
             DataTable DT_ = Lib.DataTier.GetTableData("select xProduct_Column from Product_tbl where xMatter_Column = " + Convert.ToString(frm.xMatter_).Replace("'", "''"), System.Data.CommandType.Text);

@@ -29,7 +29,7 @@ namespace Restaurant
 			static int TPosition;
 			static bool TShowZero = true;
 
-			string ColumnBasedOn = "catProductName";
+			string ColumnBasedOn = "MatterName_Column";
 			string FilterAddon = "";
 			
 			readonly string EditKey = "";
@@ -182,7 +182,7 @@ namespace Restaurant
 			// cmxAccountNo
 			// 
 			this.cmxAccountNo.DataSource = this.bsTellBook;
-			this.cmxAccountNo.DisplayMember = "catProductName";
+			this.cmxAccountNo.DisplayMember = "MatterName_Column";
 			this.cmxAccountNo.FormattingEnabled = true;
 			this.cmxAccountNo.Location = new System.Drawing.Point(77, 122);
 			this.cmxAccountNo.Margin = new System.Windows.Forms.Padding(2);
@@ -190,7 +190,7 @@ namespace Restaurant
 			this.cmxAccountNo.Size = new System.Drawing.Size(95, 24);
 			this.cmxAccountNo.TabIndex = 1000007;
 			this.cmxAccountNo.TabStop = false;
-			this.cmxAccountNo.ValueMember = "catProductName";
+			this.cmxAccountNo.ValueMember = "xMatter_Column";
 			// 
 			// sqldaTellBook
 			// 
@@ -253,7 +253,7 @@ namespace Restaurant
 			// xMatterCodeDataGridViewTextBoxColumn
 			// 
 			this.xMatterCodeDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.Text;
-			this.xMatterCodeDataGridViewTextBoxColumn.DataPropertyName = "catProductName";
+			this.xMatterCodeDataGridViewTextBoxColumn.DataPropertyName = "Matter_Column";
 			this.xMatterCodeDataGridViewTextBoxColumn.HeaderText = "catProductName";
 			this.xMatterCodeDataGridViewTextBoxColumn.Name = "xMatterCodeDataGridViewTextBoxColumn";
 			this.xMatterCodeDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -262,7 +262,7 @@ namespace Restaurant
 			// xMatterNameDataGridViewTextBoxColumn
 			// 
 			this.xMatterNameDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.Text;
-			this.xMatterNameDataGridViewTextBoxColumn.DataPropertyName = "Address";
+			this.xMatterNameDataGridViewTextBoxColumn.DataPropertyName = "MatterName_Column";
 			this.xMatterNameDataGridViewTextBoxColumn.HeaderText = "Address";
 			this.xMatterNameDataGridViewTextBoxColumn.Name = "xMatterNameDataGridViewTextBoxColumn";
 			this.xMatterNameDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -271,7 +271,7 @@ namespace Restaurant
 			// xUnitNameDataGridViewTextBoxColumn
 			// 
 			this.xUnitNameDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.Text;
-			this.xUnitNameDataGridViewTextBoxColumn.DataPropertyName = "catUnitbaseName";
+			this.xUnitNameDataGridViewTextBoxColumn.DataPropertyName = "UnitName_Column";
 			this.xUnitNameDataGridViewTextBoxColumn.HeaderText = "catUnitbaseName";
 			this.xUnitNameDataGridViewTextBoxColumn.Name = "xUnitNameDataGridViewTextBoxColumn";
 			this.xUnitNameDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -280,7 +280,7 @@ namespace Restaurant
 			// xBuyPriceDataGridViewTextBoxColumn
 			// 
 			this.xBuyPriceDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.Text;
-			this.xBuyPriceDataGridViewTextBoxColumn.DataPropertyName = "BuyPrice";
+			this.xBuyPriceDataGridViewTextBoxColumn.DataPropertyName = "BuyPrice_Column";
 			this.xBuyPriceDataGridViewTextBoxColumn.HeaderText = "BuyPrice";
 			this.xBuyPriceDataGridViewTextBoxColumn.Name = "xBuyPriceDataGridViewTextBoxColumn";
 			this.xBuyPriceDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -432,23 +432,23 @@ namespace Restaurant
 			// Setting the index raises SelectedIndexChanged, which sets ColumnBasedOn and applies
 			// the filter before the user types.
 			cmxBasedOn.SelectedIndex = TBasedOn;
-			bsTellBook.Position = TBasedOn;
+			bsTellBook.Position = TPosition;
 		}
 
 		private void cmxBasedOn_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Index 0 filters on Address; any other index, including -1 for no selection, filters
-			// on catProductName.
+			// Index 0 filters on the code; any other index, including -1 for no selection, filters
+			// on the name.
 			switch (cmxBasedOn.SelectedIndex)
 			{ 
 				case 0:
-					ColumnBasedOn = "Address";
+					ColumnBasedOn = "Matter_Column";
 					break;
 				default:
-					ColumnBasedOn = "catProductName";
+					ColumnBasedOn = "MatterName_Column";
 					break;
 			}
-			lblName.Text = cmxBasedOn.SelectedText;
+			lblName.Text = cmxBasedOn.Text;
 			// Reapplies the current search text to the newly chosen column.
 			tbAccountNo_TextChanged(sender, e);
 		}
@@ -457,8 +457,8 @@ namespace Restaurant
 		{
             try
             {
-                // Empty text clears the filter so every row shows. For ab'c on catProductName the
-                // filter becomes catProductName LIKE '*ab''c*', where the doubled quote keeps the
+                // Empty text clears the filter so every row shows. For ab'c on MatterName_Column the
+                // filter becomes MatterName_Column LIKE '*ab''c*', where the doubled quote keeps the
                 // text inside the literal. If the expression is rejected, the exception is
                 // swallowed so typing can go on.
                 if (tbAccountNo.Text == "")
@@ -497,9 +497,10 @@ namespace Restaurant
 
 		private void btnOk_Click(object sender, EventArgs e)
 		{
-			// Reads Code from the navigator's current row; the caller picks up xMatter_ after the
+			// Reads the item id from the navigator's current row; the caller picks up xMatter_ after the
 			// dialog closes.
-			xMatter_ = (int)Navigator["Code"];
+			xMatter_ = (int)Navigator["xMatter_Column"];
+			TPosition = bsTellBook.Position;
 			Close();
 		}
 

@@ -1,6 +1,6 @@
 /*
  * Typed dataset of the product recipe (frmProduct): the recipe (spProduct_Select) and its ingredient
- * rows, related by xProduct_Column, with the item and user combo lists.
+ * rows, related by xProduct_Column, with the item and user combo lists and the product finder's table.
  */
 #pragma warning disable 1591
 
@@ -15,6 +15,7 @@ namespace Restaurant.def.ds {
         private spProductDetails_SelectDataTable tablespProductDetails_Select;
         private spMatterProduct_ComboDataTable tablespMatterProduct_Combo;
         private spUser_ComboDataTable tablespUser_Combo;
+        private tneedtuTableDataTable tabletneedtuTable;
 
         public dsProduct() {
             this.BeginInit();
@@ -26,6 +27,7 @@ namespace Restaurant.def.ds {
         public spProductDetails_SelectDataTable spProductDetails_Select { get { return this.tablespProductDetails_Select; } }
         public spMatterProduct_ComboDataTable spMatterProduct_Combo { get { return this.tablespMatterProduct_Combo; } }
         public spUser_ComboDataTable spUser_Combo { get { return this.tablespUser_Combo; } }
+        public tneedtuTableDataTable tneedtuTable { get { return this.tabletneedtuTable; } }
 
         public override global::System.Data.DataSet Clone() {
             dsProduct cln = ((dsProduct)(base.Clone()));
@@ -50,6 +52,10 @@ namespace Restaurant.def.ds {
             if ((this.tablespUser_Combo != null)) {
                 this.tablespUser_Combo.InitVars();
             }
+            this.tabletneedtuTable = ((tneedtuTableDataTable)(base.Tables["tneedtuTable"]));
+            if ((this.tabletneedtuTable != null)) {
+                this.tabletneedtuTable.InitVars();
+            }
         }
 
         private void InitClass() {
@@ -62,6 +68,8 @@ namespace Restaurant.def.ds {
             base.Tables.Add(this.tablespMatterProduct_Combo);
             this.tablespUser_Combo = new spUser_ComboDataTable();
             base.Tables.Add(this.tablespUser_Combo);
+            this.tabletneedtuTable = new tneedtuTableDataTable();
+            base.Tables.Add(this.tabletneedtuTable);
             this.Relations.Add(new global::System.Data.DataRelation("FK_spProduct_Select_spProductDetails_Select", new global::System.Data.DataColumn[] {this.tablespProduct_Select.xProduct_ColumnColumn}, new global::System.Data.DataColumn[] {this.tablespProductDetails_Select.xProduct_ColumnColumn}, false));
         }
 
@@ -451,6 +459,76 @@ namespace Restaurant.def.ds {
 
             internal spUser_ComboRow(global::System.Data.DataRowBuilder rb) : base(rb) {
                 this.tablespUser_Combo = ((spUser_ComboDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        public partial class tneedtuTableDataTable : global::System.Data.TypedTableBase<tneedtuTableRow> {
+
+            private global::System.Data.DataColumn columnCode;
+            private global::System.Data.DataColumn columncatProductName;
+            private global::System.Data.DataColumn columnAddress;
+
+            public tneedtuTableDataTable() {
+                this.TableName = "tneedtuTable";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public global::System.Data.DataColumn CodeColumn { get { return this.columnCode; } }
+            public global::System.Data.DataColumn catProductNameColumn { get { return this.columncatProductName; } }
+            public global::System.Data.DataColumn AddressColumn { get { return this.columnAddress; } }
+
+            public int Count { get { return this.Rows.Count; } }
+
+            public tneedtuTableRow this[int index] { get { return ((tneedtuTableRow)(this.Rows[index])); } }
+
+            public override global::System.Data.DataTable Clone() {
+                tneedtuTableDataTable cln = ((tneedtuTableDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new tneedtuTableDataTable();
+            }
+
+            internal void InitVars() {
+                this.columnCode = base.Columns["Code"];
+                this.columncatProductName = base.Columns["catProductName"];
+                this.columnAddress = base.Columns["Address"];
+            }
+
+            private void InitClass() {
+                this.columnCode = new global::System.Data.DataColumn("Code", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCode);
+                this.columncatProductName = new global::System.Data.DataColumn("catProductName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncatProductName);
+                this.columnAddress = new global::System.Data.DataColumn("Address", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAddress);
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new tneedtuTableRow(builder);
+            }
+
+            protected override global::System.Type GetRowType() {
+                return typeof(tneedtuTableRow);
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class tneedtuTableRow : global::System.Data.DataRow {
+
+            private tneedtuTableDataTable tabletneedtuTable;
+
+            internal tneedtuTableRow(global::System.Data.DataRowBuilder rb) : base(rb) {
+                this.tabletneedtuTable = ((tneedtuTableDataTable)(this.Table));
             }
         }
 
