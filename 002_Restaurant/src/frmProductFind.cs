@@ -39,6 +39,7 @@ namespace Restaurant
 			public frmProductFind(DataTable dt)
 			{
 				InitializeComponent();
+				Navigator = obneniaNavigator1;
 				// Replaces the designer-assigned dataset, so every control bound to bsTellBook
 				// shows the caller's table.
 				bsTellBook.DataSource = dt;
