@@ -346,20 +346,77 @@ namespace Restaurant
         /// </summary>
         public MatterKind xMatterKind { get; set; }
 
+        /// <summary>
+        /// Opens the item's first-period amounts; new rows belong to the current item and period,
+        /// and UpdateAction saves them when the item is saved.
+        /// </summary>
         private void RegFirstAmount()
         {
+            dsMatter1.tMatterFirstAmount.x_Column.DefaultValue = Navigator["x_"];
+            dsMatter1.tMatterFirstAmount.xPeriod_Column.DefaultValue = Util.xCurPeriod_;
+            if (ShowDetailRows("موجودی اول دوره", new BindingSource(dsMatter1, "tMatterFirstAmount"), true, "xFirstAmount_", "x_", "xPeriod_") == DialogResult.OK)
+                FirstAmountHasChanged = true;
         }
 
+        /// <summary>
+        /// Opens the item's price per sell level; the level 1 price is kept in step with
+        /// xSellPrice1 by spMatterSellPrice_Select_ColumnChanged.
+        /// </summary>
         private void RegSellPrice()
         {
+            ShowDetailRows("قیمتهای فروش", bsMatterSellPrice, false, "x_", "xMatter_", "xSellLevel_");
         }
 
+        /// <summary>
+        /// Opens the item's sub-units with their rate to the main unit; new rows belong to the
+        /// current item.
+        /// </summary>
         private void RegUnit2()
         {
+            dsMatter1.spMatterUnit_Select.xMatter_Column.DefaultValue = Navigator["x_"];
+            ShowDetailRows("واحد فرعی", bsUnit2, true, "x_", "xMatter_");
         }
 
+        /// <summary>
+        /// Opens the item's extra barcodes; new rows belong to the current item.
+        /// </summary>
         private void RegBarcode()
         {
+            dsMatter1.tMatterBarcode.xMatter_Column.DefaultValue = Navigator["x_"];
+            ShowDetailRows("بارکد", new BindingSource(dsMatter1, "tMatterBarcode"), true, "x_", "xMatter_");
+        }
+
+        /// <summary>
+        /// Shows one detail list of the current item in an editable grid: the columns named in
+        /// xHidden stay hidden, unit and depot ids are chosen by name, and the edits stay in the
+        /// dataset until the item is saved.
+        /// </summary>
+        private DialogResult ShowDetailRows(string xTitle, BindingSource xSource, bool xCanAdd, params string[] xHidden)
+        {
+            var xGrid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = xCanAdd, DataSource = xSource };
+            var xOk = new Button { Text = "تایید", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            using (var xForm = new Form { Text = xTitle, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, Size = new Size(460, 320), AcceptButton = xOk })
+            {
+                xForm.Controls.Add(xGrid);
+                xForm.Controls.Add(xOk);
+                xForm.Load += (o, ee) =>
+                {
+                    foreach (var xName in xHidden)
+                        if (xGrid.Columns.Contains(xName))
+                            xGrid.Columns[xName].Visible = false;
+                    foreach (var xList in new[] { new[] { "xUnit_", "spUnit_Combo", "xUnit_Name" }, new[] { "xDepot_", "spDepot_Combo", "xDepot_Name" } })
+                        if (xGrid.Columns.Contains(xList[0]))
+                        {
+                            var xOld = xGrid.Columns[xList[0]];
+                            xGrid.Columns.Insert(xOld.Index, new DataGridViewComboBoxColumn { DataPropertyName = xList[0], HeaderText = xOld.HeaderText, DataSource = dsMatter1.Tables[xList[1]], ValueMember = "x_", DisplayMember = xList[2] });
+                            xGrid.Columns.Remove(xOld);
+                        }
+                };
+                var xResult = xForm.ShowDialog(this);
+                xGrid.EndEdit();
+                xSource.EndEdit();
+                return xResult;
+            }
         }
 
         /// <summary>
