@@ -387,7 +387,7 @@ create function dbo.spMatterList_Select(p_xPeriod int default null, p_xKol int d
                    "DiffDebit" numeric, "AvgRemain" numeric, "DiffCredit" numeric, "xMatterPath" varchar, "xIsInherited" boolean,
                    "xMatterInheritedPath" varchar, "xIsHeader" boolean, "xHasSerialFlow" boolean) language sql as $$
     select m.x_, m.xMatterCode, m.xMatterCode, null::varchar, m.xMatterName, m.xMatterHeader_,
-           r.DiffDebit, r.AvgRemain, r.DiffCredit, h.xMatterName, m.xIsInherited, null::varchar, m.xIsHeader, m.xHasSerialFlow
+           r."DiffDebit", r."AvgRemain", r."DiffCredit", h.xMatterName, m.xIsInherited, null::varchar, m.xIsHeader, m.xHasSerialFlow
     from dbo.tMatter m
     left join dbo.tMatter h on h.x_ = m.xMatterHeader_
     left join lateral (select * from dbo.fnMatterRemain(p_xPeriod, m.x_, -2) where coalesce(p_CalcRemain, false)) r on true
