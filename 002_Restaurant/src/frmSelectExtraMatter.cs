@@ -6,7 +6,6 @@
  * OK the ticked rows become three comma-joined strings, which the caller reads from the properties
  * after the dialog closes.
  */
-using Lib.MiscFunc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
