@@ -25,6 +25,10 @@ namespace Lib
             // 001_Product
 
             // 002_Restaurant
+            { "Restaurant", "کالاها", "Restaurant.frmMatterList" },
+            { "Restaurant", "تعریف کالا", "Restaurant.frmMatter" },
+            { "Restaurant", "گروههای کالا", "Restaurant.frmMatterHeader" },
+            { "Restaurant", "فرمول محصول", "Restaurant.frmProduct" },
 
             // 003_ZendaNo
 
