@@ -22,7 +22,8 @@ create table dbo.tMatterSellLevel (
     xMatterSellLevel_Name varchar(50) not null
 );
 
--- Items and groups; a group's children point at it through xMatterHeader_.
+-- Items and groups; a group's children point at it through xMatterHeader_. xCode is the full code,
+-- xAccCode the group's part of it and xMatterCode the part after it.
 create table dbo.tMatter (
     x_                  serial primary key,
     xMatterKind_        int references dbo.tMatterKind (x_),
@@ -272,21 +273,21 @@ create function dbo.spMatterHeader_Select(p_x_ int default 0, p_xIsHeader boolea
         select m.x_, (p.xName || ' > ' || m.xMatterName)::varchar from dbo.tMatter m join path p on m.xMatterHeader_ = p.x_ where m.xIsHeader)
     select null::int, ''::varchar, ''::varchar, 1
     union all
-    select m.x_, m.xMatterCode, p.xName, (1 + row_number() over (order by m.x_ desc))::int
+    select m.x_, m.xCode, p.xName, (1 + row_number() over (order by m.x_ desc))::int
     from dbo.tMatter m join path p on p.x_ = m.x_
     where m.xIsHeader = coalesce(p_xIsHeader, true) and (p_xIsActive is null or not p_xIsActive or m.xIsActive)
     order by 4
 $$;
 
--- The next code under a group: the group's code, then one more than the largest number its
--- children's codes carry after it, padded to p_len digits (code 101, children 101001 and 101002 give 101003).
+-- The next code under a group: the group's full code (xCode), then one more than the largest number
+-- its children's full codes carry after it, padded to p_len digits (code 101, children 101001 and 101002 give 101003).
 create function dbo.fxAuto_Code(p_isHeader int, p_header int, p_len int) returns varchar language sql as $$
-    with g as (select coalesce((select xMatterCode from dbo.tMatter where x_ = p_header), '') as code)
-    select g.code || lpad((coalesce(max(case when substr(m.xMatterCode, length(g.code) + 1) ~ '^[0-9]+$'
-                                              then substr(m.xMatterCode, length(g.code) + 1)::bigint end), 0) + 1)::text,
+    with g as (select coalesce((select xCode from dbo.tMatter where x_ = p_header), '') as code)
+    select g.code || lpad((coalesce(max(case when substr(m.xCode, length(g.code) + 1) ~ '^[0-9]+$'
+                                              then substr(m.xCode, length(g.code) + 1)::bigint end), 0) + 1)::text,
                           greatest(coalesce(p_len, 1), 1), '0')
     from g left join dbo.tMatter m
-         on coalesce(m.xMatterHeader_, -1) = case when p_header > 0 then p_header else -1 end and m.xMatterCode like g.code || '%'
+         on coalesce(m.xMatterHeader_, -1) = case when p_header > 0 then p_header else -1 end and m.xCode like g.code || '%'
     group by g.code
 $$;
 
@@ -310,7 +311,7 @@ $$;
 -- 1 when the group whose code is p_xCode has children other than the row p_x_.
 create function dbo.fxTafsilHasChild(p_xCode varchar, p_x_ int) returns int language sql as $$
     select case when exists (select 1 from dbo.tMatter c join dbo.tMatter m on m.x_ = c.xMatterHeader_
-                             where m.xMatterCode = p_xCode and c.x_ <> coalesce(p_x_, 0)) then 1 else 0 end
+                             where m.xCode = p_xCode and c.x_ <> coalesce(p_x_, 0)) then 1 else 0 end
 $$;
 
 -- xIsValid: -1 another item has the barcode, 0 a service has it, 1 it is free.
@@ -376,7 +377,7 @@ create function dbo.fnMatterRemain(p_xPeriod int, p_xMatter int, p_xDepot int)
 $$;
 
 create view dbo.vwMatterList_Select as
-select m.x_ as xMatter, m.xMatterCode, m.xMatterCode as MatterCode, m.xMatterName as MatterName, m.xMatterHeader_ as xMatterHeader,
+select m.x_ as xMatter, m.xMatterCode, coalesce(m.xCode, m.xMatterCode) as MatterCode, m.xMatterName as MatterName, m.xMatterHeader_ as xMatterHeader,
        m.xIsHeader, m.xHasSerialFlow
 from dbo.tMatter m where not m.xIsHeader;
 
@@ -386,17 +387,17 @@ create function dbo.spMatterList_Select(p_xPeriod int default null, p_xKol int d
     returns table ("xMatter" int, "xMatterCode" varchar, "MatterCode" varchar, "xDepot" varchar, "MatterName" varchar, "xMatterHeader" int,
                    "DiffDebit" numeric, "AvgRemain" numeric, "DiffCredit" numeric, "xMatterPath" varchar, "xIsInherited" boolean,
                    "xMatterInheritedPath" varchar, "xIsHeader" boolean, "xHasSerialFlow" boolean) language sql as $$
-    select m.x_, m.xMatterCode, m.xMatterCode, null::varchar, m.xMatterName, m.xMatterHeader_,
+    select m.x_, m.xMatterCode, coalesce(m.xCode, m.xMatterCode), null::varchar, m.xMatterName, m.xMatterHeader_,
            r."DiffDebit", r."AvgRemain", r."DiffCredit", h.xMatterName, m.xIsInherited, null::varchar, m.xIsHeader, m.xHasSerialFlow
     from dbo.tMatter m
     left join dbo.tMatter h on h.x_ = m.xMatterHeader_
     left join lateral (select * from dbo.fnMatterRemain(p_xPeriod, m.x_, -2) where coalesce(p_CalcRemain, false)) r on true
     where not m.xIsHeader and (coalesce(p_xSubject, 0) <= 0 or m.x_ = p_xSubject)
-    order by m.xMatterCode
+    order by coalesce(m.xCode, m.xMatterCode)
 $$;
 
 create function dbo.spMatterSerial_Select(p_xSubject int default -2) returns table ("xMatter" int, "MatterCode" varchar, "xSerial" varchar) language sql as $$
-    select s.xMatter_, m.xMatterCode, s.xSerial from dbo.tMatterSerial s join dbo.tMatter m on m.x_ = s.xMatter_
+    select s.xMatter_, coalesce(m.xCode, m.xMatterCode), s.xSerial from dbo.tMatterSerial s join dbo.tMatter m on m.x_ = s.xMatter_
     where p_xSubject = -2 or s.xMatter_ = p_xSubject
 $$;
 
@@ -427,7 +428,7 @@ create function dbo.spMatterProduct_Combo(p_xMatter_ int default null, p_xUser_ 
     returns table ("xMatter_Column" int, "Matter_Column" varchar, "fullname_Column" varchar, "MatterName_Column" varchar, "xUnit_Column" int,
                    "UnitName_Column" varchar, "xMatterHeader_Column" int, "MatterHeaderName_Column" varchar, "xMatterKind_Column" int,
                    "BuyPrice_Column" float8, "SellPrice_Column" float8, "Inventory_Column" float8, "IsActive_Column" boolean) language sql as $$
-    select m.x_, m.xMatterCode, (m.xMatterCode || ' - ' || m.xMatterName)::varchar, m.xMatterName, m.xUnit_, u.xUnit_Name,
+    select m.x_, coalesce(m.xCode, m.xMatterCode), (coalesce(m.xCode, m.xMatterCode) || ' - ' || m.xMatterName)::varchar, m.xMatterName, m.xUnit_, u.xUnit_Name,
            m.xMatterHeader_, h.xMatterName, m.xMatterKind_, m.xBuyPrice, m.xSellPrice1,
            (select coalesce(sum(xDebit - xCredit), 0) from dbo.tMasterRec r where r.xMatter_ = m.x_), m.xIsActive
     from dbo.tMatter m
@@ -436,7 +437,7 @@ create function dbo.spMatterProduct_Combo(p_xMatter_ int default null, p_xUser_ 
     where not m.xIsHeader
       and (coalesce(p_xMatterHeader_, -2) = -2 or m.xMatterHeader_ = p_xMatterHeader_)
       and (coalesce(p_MatterKind_, -2) = -2 or (p_MatterKind_ = -3 and m.xMatterKind_ in (3, 6)) or m.xMatterKind_ = p_MatterKind_)
-    order by m.xMatterCode
+    order by coalesce(m.xCode, m.xMatterCode)
 $$;
 
 create function dbo.spUser_Combo(p_xUser_ int default null) returns table ("xUser_Column" int, "UserName_Column" varchar) language sql as $$
@@ -476,7 +477,7 @@ $$;
 create function dbo.spProductDetails_Select(p_xProduct_Column int)
     returns table ("xProductDetails_Column" int, "xProduct_Column" int, "xMatter_Column" int, "xAmountColumn" numeric,
                    "MatterName_Column" varchar, "Matter_Column" varchar, "UnitName_Column" varchar) language sql as $$
-    select d.xProductDetails_Column, d.xProduct_Column, d.xMatter_Column, d.xAmountColumn, m.xMatterName, m.xMatterCode, u.xUnit_Name
+    select d.xProductDetails_Column, d.xProduct_Column, d.xMatter_Column, d.xAmountColumn, m.xMatterName, coalesce(m.xCode, m.xMatterCode), u.xUnit_Name
     from dbo.ProductDetails_tbl d join dbo.tMatter m on m.x_ = d.xMatter_Column left join dbo.tUnit u on u.x_ = m.xUnit_
     where d.xProduct_Column = p_xProduct_Column
     order by d.xProductDetails_Column

@@ -491,17 +491,17 @@ namespace Restaurant
             // محاسبه قیمت منفعت در قیمت خرید
             //--------------
             dsMatter1.spMatter_Select.xBenefitPriceColumn.Expression =
-                "if(xBuyPrice=0,0,(xSellPrice1-xBuyPrice))";
+                "iif(xBuyPrice=0,0,(xSellPrice1-xBuyPrice))";
             //------------
             // محاسبه درصد منفعت
             //------------
             dsMatter1.spMatter_Select.xBenefitPercentColumn.Expression =
-                "if(xBuyPrice=0,0,(xSellPrice1 - xBuyPrice)/xBuyPrice*100)";
+                "iif(xBuyPrice=0,0,(xSellPrice1 - xBuyPrice)/xBuyPrice*100)";
             //---------------------------------------------------
             //محاسبه قیمت فروش کالا براساس قیمت فروش در منفعت ثابت با احتساب مالیات
             //---------------------------------------------------
             dsMatter1.spMatter_Select.xSellTaxPriceColumn.Expression =
-                "if(xBuyPrice=0,0,xBuyPrice + xBuyPrice*xBenefitPercent/100)";
+                "iif(xBuyPrice=0,0,xBuyPrice + xBuyPrice*xBenefitPercent/100)";
             //----------------------------------------------
             //محاسبه قیمت فروش براساس قیمت فروش پس از احتساب مالیات
             //----------------------------------------------
