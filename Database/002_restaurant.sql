@@ -156,11 +156,17 @@ create sequence dbo.sqMatterBarcode start 1;
 
 -- Item rows with the names the group browser shows; GROUP_ is the parent group.
 create view dbo.vMatterInfo as
-select m.x_, m.xMatterHeader_ as GROUP_, m.xMatterCode, m.xMatterName, m.xIsHeader, u.xUnit_Name as xUnitName,
+select m.x_, m.xMatterHeader_ as GROUP_, coalesce(m.xCode, m.xMatterCode) as xMatterCode, m.xMatterName, m.xCode, m.xAccCode, m.xHeader,
+       m.xIsHeader, u.xUnit_Name as xUnitName,
        m.xBuyPrice, m.xSellPrice1, m.xBarCode
 from dbo.tMatter m left join dbo.tUnit u on u.x_ = m.xUnit_;
 
 -- ---- item card (frmMatter) -------------------------------------------------------------------------
+
+-- An item's full code: the code box may hand back only the part after the group's code.
+create function dbo.fxFullCode(p_xCode varchar, p_xAccCode varchar) returns varchar language sql as $$
+    select case when coalesce(p_xAccCode, '') <> '' and p_xCode not like p_xAccCode || '%' then p_xAccCode || p_xCode else p_xCode end
+$$;
 
 create function dbo.spMatter_Select(p_tMatterx_ int) returns setof dbo.tMatter language sql as $$
     select * from dbo.tMatter where x_ = p_tMatterx_
@@ -178,7 +184,8 @@ create function dbo.spMatter_Insert(p_xMatterKind_ int, p_xMatterName varchar, p
         xUnit_, xBuyPrice, xSellPrice1, xCustomerPrice, xTax1Rate, xTax2Rate, xIsTaxable, xSellDiscount, xVisitorRate,
         xWeight, xHasWeight, xBarCode, xIsActive, xHasSerialFlow, xComments, xShelfNo, xExpiredTime, xGuarantee, xIsHeader,
         xIsInherited, xRegDate, xUser_Creator_, xUser_Editor_, xMinOrder, xMaxOrder, xRizeHesab_Code_Buy, xRizeHesab_Code_Sell)
-    values (p_xMatterKind_, p_xMatterName, p_xLatinName, coalesce(p_xMatterCode, p_xCode), coalesce(p_xCode, p_xMatterCode),
+    values (p_xMatterKind_, p_xMatterName, p_xLatinName,
+        coalesce(p_xMatterCode, substr(dbo.fxFullCode(p_xCode, p_xAccCode), length(coalesce(p_xAccCode, '')) + 1)), dbo.fxFullCode(p_xCode, p_xAccCode),
         p_xAccCode, p_xHeader, p_xMatterHeader_, p_xUnit_, coalesce(p_xBuyPrice, 0), coalesce(p_xSellPrice1, 0),
         p_xCustomerPrice, coalesce(p_xTax1Rate, 0), coalesce(p_xTax2Rate, 0), coalesce(p_xIsTaxable, 0),
         coalesce(p_xSellDiscount, 0), coalesce(p_xVisitorRate, 0), p_xWeight, coalesce(p_xHasWeight, false), p_xBarCode,
@@ -198,7 +205,8 @@ create function dbo.spMatter_Update(p_x_ int, p_xMatterKind_ int, p_xMatterName 
     p_xUser_Editor_ int, p_xMinOrder float8, p_xMaxOrder float8, p_xRizeHesab_Code_Buy int, p_xRizeHesab_Code_Sell int,
     p_xUser_Maintainer int) returns setof dbo.tMatter language sql as $$
     update dbo.tMatter set xMatterKind_ = p_xMatterKind_, xMatterName = p_xMatterName, xLatinName = p_xLatinName,
-        xMatterCode = coalesce(p_xMatterCode, p_xCode), xCode = coalesce(p_xCode, p_xMatterCode), xAccCode = p_xAccCode,
+        xMatterCode = coalesce(p_xMatterCode, substr(dbo.fxFullCode(p_xCode, p_xAccCode), length(coalesce(p_xAccCode, '')) + 1)),
+        xCode = dbo.fxFullCode(p_xCode, p_xAccCode), xAccCode = p_xAccCode,
         xHeader = p_xHeader, xMatterHeader_ = p_xMatterHeader_, xUnit_ = p_xUnit_, xBuyPrice = coalesce(p_xBuyPrice, 0),
         xSellPrice1 = coalesce(p_xSellPrice1, 0), xCustomerPrice = p_xCustomerPrice, xTax1Rate = coalesce(p_xTax1Rate, 0),
         xTax2Rate = coalesce(p_xTax2Rate, 0), xIsTaxable = coalesce(p_xIsTaxable, 0), xSellDiscount = coalesce(p_xSellDiscount, 0),

@@ -956,7 +956,7 @@ namespace Restaurant
             this.tbMatterCode.Name = "tbMatterCode";
             this.tbMatterCode.Size = new System.Drawing.Size(156, 24);
             this.tbMatterCode.TabIndex = 12;
-            this.tbMatterCode.DataBindings.Add(new System.Windows.Forms.Binding("ChildCode", this.bsMatter, "xMatterCode", true));
+            this.tbMatterCode.DataBindings.Add(new System.Windows.Forms.Binding("ChildCode", this.bsMatter, "xCode", true));
             this.tbMatterCode.DataBindings.Add(new System.Windows.Forms.Binding("ParentCode", this.bsMatter, "xAccCode", true));
             this.tbMatterCode.TextChanged += new System.EventHandler(this.tbMatterCode_TextChanged);
             // 

@@ -18,6 +18,8 @@ namespace Tests.Restaurant
         internal static void Session()
         {
             Login.SetSession(1, 1);
+            // The item card offers the group this user chose last; each test starts without one.
+            Registery.UserRecord[Registery.UR.MatterHeader] = "";
         }
 
         internal static T Get<T>(object o, string name)
@@ -73,11 +75,12 @@ namespace Tests.Restaurant
         public void An_item_is_saved_with_its_auto_code_prices_and_a_new_barcode()
         {
             Session();
+            string code = (string)Sql("select dbo.fxAuto_Code(0, -1, 3)").Rows[0][0];
             using (var ui = new Ui())
             using (var f = NewItemCard())
             {
                 Assert.True(f.Navigator.Editable);
-                Assert.Equal("001", Get<global::Components.MultiTextBox>(f, "tbMatterCode").Text);
+                Assert.Equal(code, f["xCode"]);
                 Leave(Get<Control>(f, "tbMatterCode"));
                 Type(Get<Control>(f, "tbMatterName"), "چای");
                 Type(Get<Control>(f, "tbBuyPrice"), "1000");
@@ -92,7 +95,7 @@ namespace Tests.Restaurant
 
                 var item = Sql("select x_, xMatterCode, xCode, xMatterName, xBuyPrice, xSellPrice1, xBarCode from tMatter where xMatterName = 'چای'");
                 Assert.Equal(1, item.Rows.Count);
-                Assert.Equal("001", item.Rows[0]["xCode"]);
+                Assert.Equal(code, item.Rows[0]["xCode"]);
                 Assert.Equal(1000d, Convert.ToDouble(item.Rows[0]["xBuyPrice"]));
                 Assert.Equal(1500d, Convert.ToDouble(item.Rows[0]["xSellPrice1"]));
                 Assert.Equal(tbBarcode.Text, item.Rows[0]["xBarCode"]);
@@ -100,6 +103,119 @@ namespace Tests.Restaurant
                 Assert.Equal(3, prices.Rows.Count);
                 Assert.Equal(1500L, Convert.ToInt64(prices.Rows[0]["xSellPrice"]));
                 Assert.Equal((int)item.Rows[0]["x_"], f._CurEditMatter);
+            }
+        }
+
+        /// <summary>An item row made straight in the database (for the tests that only read items).</summary>
+        internal static int NewItem(string code, string name, int kind = 1, int? group = null, string barcode = null)
+        {
+            return (int)Sql("insert into tMatter (xMatterKind_, xMatterName, xMatterCode, xCode, xMatterHeader_, xUnit_, xBarCode, xIsHeader) values ("
+                            + kind + ", '" + name + "', '" + code + "', '" + code + "', " + (group?.ToString() ?? "null") + ", 1, "
+                            + (barcode == null ? "null" : "'" + barcode + "'") + ", false) returning x_").Rows[0][0];
+        }
+
+        [Fact]
+        public void A_group_and_an_item_under_it_are_defined_and_the_group_card_walks_into_it_and_back()
+        {
+            Session();
+            int group;
+            using (var ui = new Ui())
+            using (var g = new frmMatterHeader())
+            {
+                g.Show();
+                Application.DoEvents();
+                g.Navigator.btnInsert_Click(g, EventArgs.Empty);
+                Assert.True(g.Navigator.Editable);
+                Leave(Get<Control>(g, "tbMatterCode"));
+                Type(Get<Control>(g, "tbMatterName"), "نوشیدنی گرم");
+                var r = g.Navigator.Save();
+                Assert.True(r == obneniaNavigator.SaveResult.Success, r + ": " + string.Join(" | ", ui.Messages));
+                var row = Sql("select x_, xIsHeader, xCode from tMatter where xMatterName = 'نوشیدنی گرم'").Rows[0];
+                Assert.True((bool)row["xIsHeader"]);
+                group = (int)row["x_"];
+
+                // An item under the group: the item card opened on the group makes its code under the group's code.
+                using (var f = new frmMatter(group) { xMatterKind = frmMatter.MatterKind.Matter })
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.Equal((string)row["xCode"] + "001", f["xCode"]);
+                    Leave(Get<Control>(f, "tbMatterCode"));
+                    Type(Get<Control>(f, "tbMatterName"), "قهوه");
+                    var r2 = f.Navigator.Save();
+                    Assert.True(r2 == obneniaNavigator.SaveResult.Success, r2 + ": " + string.Join(" | ", ui.Messages));
+                }
+                var item = Sql("select xMatterHeader_, xCode from tMatter where xMatterName = 'قهوه'").Rows[0];
+                Assert.Equal(group, item["xMatterHeader_"]);
+                Assert.Equal((string)row["xCode"] + "001", item["xCode"]);
+
+                // Forward into the group shows its item; back shows the top again with the group selected.
+                var grid = Get<DataGridView>(g, "dataGridView1");
+                var info = Get<BindingSource>(g, "bsMatterInfo");
+                g.Navigator.RefreshData();
+                info.Position = info.Find("x_", group);
+                Call(g, "btnForward_Click", null, EventArgs.Empty);
+                Assert.Equal(group, g._MatterHeader);
+                Assert.Equal(new[] { "قهوه" }, info.List.Cast<DataRowView>().Select(v => (string)v["xMatterName"]).ToArray());
+                Call(g, "btnBack_Click", null, EventArgs.Empty);
+                Assert.True(g._MatterHeader <= 0);
+                Assert.Equal(group, (int)((DataRowView)info.Current)["x_"]);
+            }
+        }
+
+        [Fact]
+        public void The_group_card_search_box_keeps_the_rows_whose_code_or_name_has_every_word()
+        {
+            Session();
+            NewItem("901", "شیر کاکائو");
+            NewItem("902", "شیر موز");
+            using (var g = new frmMatterHeader())
+            {
+                g.Show();
+                Application.DoEvents();
+                var info = Get<BindingSource>(g, "bsMatterInfo");
+                Get<TextBox>(g, "tbAccountNo").Text = "شیر موز";
+                Assert.Equal(new[] { "902" }, info.List.Cast<DataRowView>().Select(v => (string)v["xMatterCode"]).ToArray());
+                Get<TextBox>(g, "tbAccountNo").Text = "";
+                Assert.True(info.Count >= 2);
+            }
+        }
+
+        [Fact]
+        public void A_barcode_that_another_item_has_is_refused_with_a_warning()
+        {
+            Session();
+            NewItem("951", "نوشابه", barcode: "6260000000017");
+            using (var ui = new Ui())
+            using (var f = NewItemCard())
+            {
+                var tb = Get<TextBox>(f, "tbBarcode");
+                tb.Text = "6260000000017";
+                Call(f, "tbBarcode_Validating", tb, new System.ComponentModel.CancelEventArgs());
+                Assert.Contains(ui.Messages, m => m.Contains("قبلا در کالا ثبت شده"));
+            }
+        }
+
+        [Fact]
+        public void The_sell_price_shortcut_shows_the_items_price_per_level_and_the_level_one_price_is_the_sell_price()
+        {
+            Session();
+            using (var f = NewItemCard())
+            {
+                Type(Get<Control>(f, "tbSellPrice"), "2500");
+                var prices = Get<BindingSource>(f, "bsMatterSellPrice");
+                Assert.Equal(3, prices.Count);
+                Assert.Equal(2500L, prices.List.Cast<DataRowView>().Where(v => (int)v["xSellLevel_"] == 1).Select(v => Convert.ToInt64(v["xSellPrice"])).Single());
+                using (var ui = new Ui().Then(() =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "قیمتهای فروش");
+                    if (dialog == null) return false;
+                    var grid = dialog.Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(3, grid.Rows.Count);
+                    dialog.AcceptButton.PerformClick();
+                    return true;
+                }))
+                    Call(f, "RegSellPrice");
             }
         }
     }

@@ -197,8 +197,8 @@ namespace Restaurant.def.ds {
             public global::System.Data.DataColumn xMatterKind_Column { get { return this.columnxMatterKind_; } }
             public global::System.Data.DataColumn xMatterNameColumn { get { return this.columnxMatterName; } }
             public global::System.Data.DataColumn xLatinNameColumn { get { return this.columnxLatinName; } }
-            public global::System.Data.DataColumn xMatterCodeColumn { get { return this.columnxMatterCode; } }
-            public global::System.Data.DataColumn xCodeColumn { get { return this.columnxCode; } }
+            public global::System.Data.DataColumn xMatterChildCodeColumn { get { return this.columnxMatterCode; } }
+            public global::System.Data.DataColumn xMatterCodeColumn { get { return this.columnxCode; } }
             public global::System.Data.DataColumn xAccCodeColumn { get { return this.columnxAccCode; } }
             public global::System.Data.DataColumn xHeaderColumn { get { return this.columnxHeader; } }
             public global::System.Data.DataColumn xMatterHeader_Column { get { return this.columnxMatterHeader_; } }
@@ -385,6 +385,7 @@ namespace Restaurant.def.ds {
                 this.columnx_.AutoIncrementSeed = -1;
                 this.columnx_.AutoIncrementStep = -1;
                 this.columnx_.AllowDBNull = false;
+                this.columnxHasWeight.DefaultValue = ((bool)(false));
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -962,6 +963,9 @@ namespace Restaurant.def.ds {
             private global::System.Data.DataColumn columnGROUP_;
             private global::System.Data.DataColumn columnxMatterCode;
             private global::System.Data.DataColumn columnxMatterName;
+            private global::System.Data.DataColumn columnxCode;
+            private global::System.Data.DataColumn columnxAccCode;
+            private global::System.Data.DataColumn columnxHeader;
             private global::System.Data.DataColumn columnxIsHeader;
             private global::System.Data.DataColumn columnxUnitName;
             private global::System.Data.DataColumn columnxBuyPrice;
@@ -979,6 +983,9 @@ namespace Restaurant.def.ds {
             public global::System.Data.DataColumn GROUP_Column { get { return this.columnGROUP_; } }
             public global::System.Data.DataColumn xMatterCodeColumn { get { return this.columnxMatterCode; } }
             public global::System.Data.DataColumn xMatterNameColumn { get { return this.columnxMatterName; } }
+            public global::System.Data.DataColumn xCodeColumn { get { return this.columnxCode; } }
+            public global::System.Data.DataColumn xAccCodeColumn { get { return this.columnxAccCode; } }
+            public global::System.Data.DataColumn xHeaderColumn { get { return this.columnxHeader; } }
             public global::System.Data.DataColumn xIsHeaderColumn { get { return this.columnxIsHeader; } }
             public global::System.Data.DataColumn xUnitNameColumn { get { return this.columnxUnitName; } }
             public global::System.Data.DataColumn xBuyPriceColumn { get { return this.columnxBuyPrice; } }
@@ -1004,6 +1011,9 @@ namespace Restaurant.def.ds {
                 this.columnGROUP_ = base.Columns["GROUP_"];
                 this.columnxMatterCode = base.Columns["xMatterCode"];
                 this.columnxMatterName = base.Columns["xMatterName"];
+                this.columnxCode = base.Columns["xCode"];
+                this.columnxAccCode = base.Columns["xAccCode"];
+                this.columnxHeader = base.Columns["xHeader"];
                 this.columnxIsHeader = base.Columns["xIsHeader"];
                 this.columnxUnitName = base.Columns["xUnitName"];
                 this.columnxBuyPrice = base.Columns["xBuyPrice"];
@@ -1020,6 +1030,12 @@ namespace Restaurant.def.ds {
                 base.Columns.Add(this.columnxMatterCode);
                 this.columnxMatterName = new global::System.Data.DataColumn("xMatterName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnxMatterName);
+                this.columnxCode = new global::System.Data.DataColumn("xCode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnxCode);
+                this.columnxAccCode = new global::System.Data.DataColumn("xAccCode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnxAccCode);
+                this.columnxHeader = new global::System.Data.DataColumn("xHeader", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnxHeader);
                 this.columnxIsHeader = new global::System.Data.DataColumn("xIsHeader", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnxIsHeader);
                 this.columnxUnitName = new global::System.Data.DataColumn("xUnitName", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1030,8 +1046,9 @@ namespace Restaurant.def.ds {
                 base.Columns.Add(this.columnxSellPrice1);
                 this.columnxBarCode = new global::System.Data.DataColumn("xBarCode", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnxBarCode);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {this.columnx_}, true));
-                this.columnx_.AllowDBNull = false;
+                this.columnx_.AutoIncrement = true;
+                this.columnx_.AutoIncrementSeed = -1;
+                this.columnx_.AutoIncrementStep = -1;
                 this.columnx_.ReadOnly = true;
             }
 

@@ -181,6 +181,9 @@ namespace Restaurant.def.ds.dsMatterTableAdapters {
             tableMapping.ColumnMappings.Add("GROUP_", "GROUP_");
             tableMapping.ColumnMappings.Add("xMatterCode", "xMatterCode");
             tableMapping.ColumnMappings.Add("xMatterName", "xMatterName");
+            tableMapping.ColumnMappings.Add("xCode", "xCode");
+            tableMapping.ColumnMappings.Add("xAccCode", "xAccCode");
+            tableMapping.ColumnMappings.Add("xHeader", "xHeader");
             tableMapping.ColumnMappings.Add("xIsHeader", "xIsHeader");
             tableMapping.ColumnMappings.Add("xUnitName", "xUnitName");
             tableMapping.ColumnMappings.Add("xBuyPrice", "xBuyPrice");
@@ -198,7 +201,7 @@ namespace Restaurant.def.ds.dsMatterTableAdapters {
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT x_, GROUP_, xMatterCode, xMatterName, xIsHeader, xUnitName, xBuyPrice, xSellPrice1, xBarCode FROM vMatterInfo WHERE ISNULL(GROUP_, -1) = @GROUP_ OR (GROUP_ IS NULL AND @GROUP_ = 0) ORDER BY xMatterCode";
+            this._commandCollection[0].CommandText = "SELECT x_, GROUP_, xMatterCode, xMatterName, xCode, xAccCode, xHeader, xIsHeader, xUnitName, xBuyPrice, xSellPrice1, xBarCode FROM vMatterInfo WHERE ISNULL(GROUP_, -1) = @GROUP_ OR (GROUP_ IS NULL AND @GROUP_ = 0) ORDER BY xMatterCode";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@GROUP_", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }

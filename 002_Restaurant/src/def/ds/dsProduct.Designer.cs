@@ -155,6 +155,7 @@ namespace Restaurant.def.ds {
                 this.columnxProduct_Column.AutoIncrementSeed = -1;
                 this.columnxProduct_Column.AutoIncrementStep = -1;
                 this.columnxProduct_Column.AllowDBNull = false;
+                this.columnIsSoup_Column.DefaultValue = ((bool)(false));
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
