@@ -594,7 +594,7 @@ namespace Restaurant
             this.obneniaNavigator1.GridView = this.dataGridView1;
             this.obneniaNavigator1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.obneniaNavigator1.LableMessage = "";
-            this.obneniaNavigator1.Location = new System.Drawing.Point(0, 596);
+            this.obneniaNavigator1.Location = new System.Drawing.Point(0, 636);
             this.obneniaNavigator1.MaintblName = null;
             this.obneniaNavigator1.Name = "obneniaNavigator1";
             this.obneniaNavigator1.NotWorkInGrid = false;
@@ -612,7 +612,7 @@ namespace Restaurant
             this.obneniaNavigator1.ShowRepeat = false;
             this.obneniaNavigator1.ShowSave = true;
             this.obneniaNavigator1.ShowSearch = false;
-            this.obneniaNavigator1.Size = new System.Drawing.Size(640, 25);
+            this.obneniaNavigator1.Size = new System.Drawing.Size(664, 25);
             this.obneniaNavigator1.Sort = "";
             this.obneniaNavigator1.State = Lib.obneniaNavigator.NavigatorState.Browse;
             this.obneniaNavigator1.TabIndex = 1000009;
@@ -643,7 +643,7 @@ namespace Restaurant
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(640, 596);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(664, 636);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
             // panel2
@@ -747,7 +747,7 @@ namespace Restaurant
             this.panel3.Controls.Add(this.tbVisitorRate);
             this.panel3.Location = new System.Drawing.Point(0, 96);
             this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(634, 124);
+            this.panel3.Size = new System.Drawing.Size(660, 124);
             // 
             // groupBox2
             // 
@@ -758,7 +758,7 @@ namespace Restaurant
             this.groupBox2.Controls.Add(this.tbTax2Rate);
             this.groupBox2.Controls.Add(this.label26);
             this.groupBox2.Controls.Add(this.calvezaPrice2);
-            this.groupBox2.Location = new System.Drawing.Point(0, 186);
+            this.groupBox2.Location = new System.Drawing.Point(0, 226);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(600, 50);
             this.groupBox2.Text = "مالیات";
@@ -831,7 +831,7 @@ namespace Restaurant
             // 
             // attachment1
             // 
-            this.attachment1.Location = new System.Drawing.Point(4, 362);
+            this.attachment1.Location = new System.Drawing.Point(4, 404);
             this.attachment1.Name = "attachment1";
             this.attachment1.Size = new System.Drawing.Size(586, 30);
             // 
@@ -874,9 +874,9 @@ namespace Restaurant
             // 
             // cmxMatterHeader
             // 
-            this.cmxMatterHeader.DataSource = this.dsMatter1;
-            this.cmxMatterHeader.DisplayMember = "spMatterHeader_Select.xName";
-            this.cmxMatterHeader.ValueMember = "spMatterHeader_Select.x_";
+            this.cmxMatterHeader.DataSource = this.dsMatter1.spMatterHeader_Select;
+            this.cmxMatterHeader.DisplayMember = "xName";
+            this.cmxMatterHeader.ValueMember = "x_";
             this.cmxMatterHeader.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmxMatterHeader.Enabled = false;
             this.cmxMatterHeader.TabStop = false;
@@ -1343,7 +1343,7 @@ namespace Restaurant
             // chbIsActive
             // 
             this.chbIsActive.Text = "فعال";
-            this.chbIsActive.Location = new System.Drawing.Point(480, 240);
+            this.chbIsActive.Location = new System.Drawing.Point(480, 280);
             this.chbIsActive.Name = "chbIsActive";
             this.chbIsActive.Size = new System.Drawing.Size(110, 24);
             this.chbIsActive.TabIndex = 54;
@@ -1352,7 +1352,7 @@ namespace Restaurant
             // chbHasSerialFlow
             // 
             this.chbHasSerialFlow.Text = "گردش سریال";
-            this.chbHasSerialFlow.Location = new System.Drawing.Point(340, 240);
+            this.chbHasSerialFlow.Location = new System.Drawing.Point(340, 280);
             this.chbHasSerialFlow.Name = "chbHasSerialFlow";
             this.chbHasSerialFlow.Size = new System.Drawing.Size(136, 24);
             this.chbHasSerialFlow.TabIndex = 55;
@@ -1362,14 +1362,14 @@ namespace Restaurant
             // 
             this.label11.Text = "توضیحات";
             this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label11.Location = new System.Drawing.Point(560, 270);
+            this.label11.Location = new System.Drawing.Point(560, 310);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(90, 22);
             this.label11.TabIndex = 56;
             // 
             // tbComments
             // 
-            this.tbComments.Location = new System.Drawing.Point(300, 270);
+            this.tbComments.Location = new System.Drawing.Point(300, 310);
             this.tbComments.Name = "tbComments";
             this.tbComments.Size = new System.Drawing.Size(256, 24);
             this.tbComments.TabIndex = 57;
@@ -1379,14 +1379,14 @@ namespace Restaurant
             // 
             this.label16.Text = "شماره قفسه";
             this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label16.Location = new System.Drawing.Point(200, 270);
+            this.label16.Location = new System.Drawing.Point(200, 310);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(96, 22);
             this.label16.TabIndex = 58;
             // 
             // tbShelfNo
             // 
-            this.tbShelfNo.Location = new System.Drawing.Point(4, 270);
+            this.tbShelfNo.Location = new System.Drawing.Point(4, 310);
             this.tbShelfNo.Name = "tbShelfNo";
             this.tbShelfNo.Size = new System.Drawing.Size(192, 24);
             this.tbShelfNo.TabIndex = 59;
@@ -1396,14 +1396,14 @@ namespace Restaurant
             // 
             this.label4.Text = "انقضا";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label4.Location = new System.Drawing.Point(560, 300);
+            this.label4.Location = new System.Drawing.Point(560, 340);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(90, 22);
             this.label4.TabIndex = 60;
             // 
             // tbExpiredTime
             // 
-            this.tbExpiredTime.Location = new System.Drawing.Point(430, 300);
+            this.tbExpiredTime.Location = new System.Drawing.Point(430, 340);
             this.tbExpiredTime.Name = "tbExpiredTime";
             this.tbExpiredTime.Size = new System.Drawing.Size(126, 24);
             this.tbExpiredTime.TabIndex = 61;
@@ -1413,14 +1413,14 @@ namespace Restaurant
             // 
             this.label12.Text = "گارانتی";
             this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label12.Location = new System.Drawing.Point(330, 300);
+            this.label12.Location = new System.Drawing.Point(330, 340);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(96, 22);
             this.label12.TabIndex = 62;
             // 
             // tbGuarantee
             // 
-            this.tbGuarantee.Location = new System.Drawing.Point(204, 300);
+            this.tbGuarantee.Location = new System.Drawing.Point(204, 340);
             this.tbGuarantee.Name = "tbGuarantee";
             this.tbGuarantee.Size = new System.Drawing.Size(122, 24);
             this.tbGuarantee.TabIndex = 63;
@@ -1429,7 +1429,7 @@ namespace Restaurant
             // btnRegUnit2
             // 
             this.btnRegUnit2.Text = "واحد فرعی";
-            this.btnRegUnit2.Location = new System.Drawing.Point(470, 332);
+            this.btnRegUnit2.Location = new System.Drawing.Point(470, 372);
             this.btnRegUnit2.Name = "btnRegUnit2";
             this.btnRegUnit2.Size = new System.Drawing.Size(120, 26);
             this.btnRegUnit2.TabIndex = 64;
@@ -1438,7 +1438,7 @@ namespace Restaurant
             // btnBarcode
             // 
             this.btnBarcode.Text = "بارکد";
-            this.btnBarcode.Location = new System.Drawing.Point(346, 332);
+            this.btnBarcode.Location = new System.Drawing.Point(346, 372);
             this.btnBarcode.Name = "btnBarcode";
             this.btnBarcode.Size = new System.Drawing.Size(120, 26);
             this.btnBarcode.TabIndex = 65;
@@ -1447,7 +1447,7 @@ namespace Restaurant
             // obneniaRadButton2
             // 
             this.obneniaRadButton2.Text = "موجودی اول دوره";
-            this.obneniaRadButton2.Location = new System.Drawing.Point(222, 332);
+            this.obneniaRadButton2.Location = new System.Drawing.Point(222, 372);
             this.obneniaRadButton2.Name = "obneniaRadButton2";
             this.obneniaRadButton2.Size = new System.Drawing.Size(120, 26);
             this.obneniaRadButton2.TabIndex = 66;
@@ -1456,7 +1456,7 @@ namespace Restaurant
             // btnRegOrderPoint
             // 
             this.btnRegOrderPoint.Text = "نقطه سفارش";
-            this.btnRegOrderPoint.Location = new System.Drawing.Point(98, 332);
+            this.btnRegOrderPoint.Location = new System.Drawing.Point(98, 372);
             this.btnRegOrderPoint.Name = "btnRegOrderPoint";
             this.btnRegOrderPoint.Size = new System.Drawing.Size(120, 26);
             this.btnRegOrderPoint.TabIndex = 67;
@@ -1465,7 +1465,7 @@ namespace Restaurant
             // btnRegCode
             // 
             this.btnRegCode.Text = "کد حسابداری";
-            this.btnRegCode.Location = new System.Drawing.Point(4, 332);
+            this.btnRegCode.Location = new System.Drawing.Point(4, 372);
             this.btnRegCode.Name = "btnRegCode";
             this.btnRegCode.Size = new System.Drawing.Size(90, 26);
             this.btnRegCode.TabIndex = 68;
@@ -1474,7 +1474,7 @@ namespace Restaurant
             // obneniaRadButton6
             // 
             this.obneniaRadButton6.Visible = false;
-            this.obneniaRadButton6.Location = new System.Drawing.Point(4, 240);
+            this.obneniaRadButton6.Location = new System.Drawing.Point(4, 280);
             this.obneniaRadButton6.Name = "obneniaRadButton6";
             this.obneniaRadButton6.Size = new System.Drawing.Size(90, 26);
             this.obneniaRadButton6.TabIndex = 69;
@@ -1483,7 +1483,7 @@ namespace Restaurant
             // 
             this.label5.Text = "";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label5.Location = new System.Drawing.Point(200, 240);
+            this.label5.Location = new System.Drawing.Point(200, 280);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(40, 22);
             this.label5.TabIndex = 70;
@@ -1492,7 +1492,7 @@ namespace Restaurant
             // 
             this.label13.Text = "";
             this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label13.Location = new System.Drawing.Point(160, 240);
+            this.label13.Location = new System.Drawing.Point(160, 280);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(36, 22);
             this.label13.TabIndex = 71;
@@ -1501,7 +1501,7 @@ namespace Restaurant
             // 
             this.label15.Text = "";
             this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label15.Location = new System.Drawing.Point(120, 240);
+            this.label15.Location = new System.Drawing.Point(120, 280);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(36, 22);
             this.label15.TabIndex = 72;
@@ -1510,7 +1510,7 @@ namespace Restaurant
             // 
             this.label18.Text = "";
             this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label18.Location = new System.Drawing.Point(100, 240);
+            this.label18.Location = new System.Drawing.Point(100, 280);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(16, 22);
             this.label18.TabIndex = 73;
@@ -1519,7 +1519,7 @@ namespace Restaurant
             // 
             this.label33.Text = "";
             this.label33.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label33.Location = new System.Drawing.Point(98, 300);
+            this.label33.Location = new System.Drawing.Point(98, 340);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(100, 22);
             this.label33.TabIndex = 74;
@@ -1528,7 +1528,7 @@ namespace Restaurant
             // 
             this.label36.Text = "";
             this.label36.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label36.Location = new System.Drawing.Point(60, 300);
+            this.label36.Location = new System.Drawing.Point(60, 340);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(36, 22);
             this.label36.TabIndex = 75;
@@ -1537,7 +1537,7 @@ namespace Restaurant
             // 
             this.label37.Text = "";
             this.label37.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label37.Location = new System.Drawing.Point(20, 300);
+            this.label37.Location = new System.Drawing.Point(20, 340);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(36, 22);
             this.label37.TabIndex = 76;
@@ -1569,7 +1569,7 @@ namespace Restaurant
             // frmMatter
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.ClientSize = new System.Drawing.Size(640, 621);
+            this.ClientSize = new System.Drawing.Size(664, 661);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.obneniaNavigator1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
