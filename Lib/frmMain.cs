@@ -31,12 +31,17 @@ namespace Lib
             { "Restaurant", "فرمول محصول", "Restaurant.frmProduct" },
 
             // 003_ZendaNo
+            { "تقویم", "تقویم", "ZendaNo.frmCalendar" },
+            { "تقویم", "اوقات شرعی", "oghat_sharei.frmOghatSharei" },
+            { "تقویم", "احکام معاملات", "ZendaNo.frmAhkam" },
 
             // 005_DatabaseSynchronizer
+            { "پایگاه داده", "به روز رسانی پایگاه داده", "DatabaseSynchronizer.frmDatabaseSynchronizer" },
 
             // 006_Salary
 
             // 007_Loan
+            { "Loan", "ليست افراد", "Loan.frmPersonListNew" },
 
         };
 
@@ -67,9 +72,9 @@ namespace Lib
             Text = Info.ApplicationName;
             Font = new Font("Tahoma", 8.25F);
             FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
-            StartPosition = FormStartPosition.CenterScreen;
-            Size = new Size(1024, 700);
         }
 
         /// <summary>Opens a tile's form, or brings it forward when it is open already.</summary>

@@ -8,7 +8,7 @@
  * RowIndex, and TextChange/Text2Change forward edits made in the text boxes.
  */
 using System;
-using CMP;
+using static Components.CMP;
 namespace Components
 {
     public class DoubleTextAndButtonAndLableControl : System.Windows.Forms.UserControl
@@ -133,7 +133,7 @@ namespace Components
         public string ButtonText { get { return button1.Text; } set { button1.Text = value; } }
 
         [System.ComponentModel.DefaultValue(50)]
-        public int ButtonWidth { get { return button1.Width; } set { button1.Width = 24; } }
+        public int ButtonWidth { get { return button1.Width; } set { button1.Width = value; } }
 
         /// <summary>
         /// Reads and writes textbox1.Width directly, so renderControl uses whatever width textbox1

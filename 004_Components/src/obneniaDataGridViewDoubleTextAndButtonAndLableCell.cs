@@ -12,10 +12,10 @@ using System.ComponentModel;
 using Components;
 using Telerik.WinControls.UI;
 using System.Drawing;
-using CMP;
+using static Components.CMP;
 namespace Components
 {
-    public class obneniaDataGridViewDoubleTextAndButtonAndLableCell : DataGridViewTextBoxCell
+    public class obneniaDataGridViewDoubleTextAndButtonAndLableCell : obneniaDataGridViewTextBoxCellBase
     {
         FlatStyle flatStyle = FlatStyle.Standard;
         /// <summary>

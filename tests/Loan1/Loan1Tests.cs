@@ -1,0 +1,239 @@
+// Loan, part one: the person list and chooser, a person's accounts, the ledger and a voucher from
+// it, and defining a person, through the forms as the program opens them, behind the
+// login (Login.SetSession), on the seeded database (Database/007a_loan.sql).
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Accounting;
+using Lib;
+using Loan;
+using Tests.Start;
+using Xunit;
+
+namespace Tests.Loan1
+{
+    [Collection("Database")]
+    public class Loan1Tests
+    {
+        public Loan1Tests()
+        {
+            Login.SetSession(1, 1);
+        }
+
+        static int Acc(string code)
+        {
+            return Convert.ToInt32(Lib.DataTier.GetTableData("select Acc from codes where Code = '" + code + "'").Rows[0][0]);
+        }
+
+        static DataGridView Grid(Form f, string name)
+        {
+            return Ui.Field<DataGridView>(f, name);
+        }
+
+        static object Current(Form f, string bindingSource, string column)
+        {
+            return ((DataRowView)Ui.Field<BindingSource>(f, bindingSource).Current)[column];
+        }
+
+        /// <summary>Presses a key on the form as its message loop hands it over (ProcessCmdKey).</summary>
+        static void Press(Form f, Keys key)
+        {
+            object[] args = { Message.Create(f.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero), key };
+            f.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+        }
+
+        /// <summary>Runs a step that opens a dialog after the current one returns, so the dialog's own steps follow.</summary>
+        static bool Later(Form f, Action a)
+        {
+            f.BeginInvoke(a);
+            return true;
+        }
+
+        [Fact]
+        public void A_persons_accounts_of_one_type_are_listed_filtered_as_typed_and_the_chosen_one_returned()
+        {
+            var f = new frmPersonAccountList(1, 1, 0);
+            int none = -1, found = -1;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "وام"; return true; })
+                  .Then(() => { none = Grid(f, "spCodeListDataGridView").Rows.Count; Ui.Field<TextBox>(f, "tbAccountNo").Text = "3001 سپرده"; return true; })
+                  .Then(() => { found = Grid(f, "spCodeListDataGridView").Rows.Count; f.btnOk.PerformClick(); return true; });
+                Assert.Equal(DialogResult.OK, f.ShowDialog());
+            }
+            Assert.Equal(0, none);
+            Assert.Equal(1, found);
+            Assert.Equal(Acc("3001"), f.xSelectedCode_);
+        }
+
+        [Fact]
+        public void The_plus_key_on_a_persons_account_opens_its_ledger_and_a_ledger_row_opens_its_voucher()
+        {
+            var f = new frmPersonAccountList(2, 1, 0);
+            string title = null, voucher = null;
+            string[] rows = null;
+            int voucherRows = -1;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Add)))
+                  .Then(() =>
+                  {
+                      frmCodeBook book = Ui.Open<frmCodeBook>();
+                      if (book == null) return false;
+                      title = Ui.Field<Label>(book, "lbTitle").Text;
+                      DataGridView g = Grid(book, "dgvFlow");
+                      rows = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["xDate"].Value + " " + string.Format("{0:#,##0}", r.Cells["Credit"].Value)
+                                                                        + " " + string.Format("{0:#,##0}", r.Cells["Remain"].Value)).ToArray();
+                      return Later(book, () => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                                   .Invoke(g, new object[] { EventArgs.Empty }));
+                  })
+                  .Then(() =>
+                  {
+                      Form v = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text.StartsWith("سند حسابداری"));
+                      if (v == null) return false;
+                      voucher = v.Text;
+                      voucherRows = v.Controls.OfType<DataGridView>().Single().Rows.Count;
+                      v.Close();
+                      return true;
+                  })
+                  .Then(() => { Ui.Open<frmCodeBook>().Close(); return true; })
+                  .Then(() => { if (Ui.Open<frmCodeBook>() != null) return false; f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal(Lib.DataTier.GetTableData("select Name from codes where Code = '3002'").Rows[0][0], title);
+            Assert.Equal(new[] { "1405/01/20 3,000,000 -3,000,000" }, rows);
+            Assert.Equal("سند حسابداری 2", voucher);
+            Assert.Equal(2, voucherRows);
+        }
+
+        [Fact]
+        public void The_person_chooser_picks_a_person_from_the_person_list()
+        {
+            var host = new Form();
+            var combo = new global::Components.UPersonCombo();
+            host.Controls.Add(combo);
+            string name = null;
+            object chosen = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => host.Visible && Later(host, () => combo.btnShow_Click(null, EventArgs.Empty)))
+                  .Then(() =>
+                  {
+                      frmPersonListNew list = Ui.Open<frmPersonListNew>();
+                      if (list == null) return false;
+                      Ui.Field<TextBox>(list, "tbAccountNo").Text = "4003";
+                      list.btnOk.PerformClick();
+                      return true;
+                  })
+                  .Then(() =>
+                  {
+                      if (Ui.Open<frmPersonListNew>() != null) return false;
+                      chosen = combo.SelectedValue;
+                      name = Ui.Field<Label>(combo, "lbPersonName").Text;
+                      host.Close();
+                      return true;
+                  });
+                host.ShowDialog();
+            }
+            Assert.Equal(3, chosen);
+            Assert.Equal(Lib.DataTier.GetTableData("select Name from codes where Code = '4003'").Rows[0][0], name);
+        }
+
+        [Fact]
+        public void A_person_defined_from_the_person_list_gets_an_account_and_is_selected_in_the_list()
+        {
+            var f = new frmPersonListNew(0);
+            object selected = null, code = null;
+            int person = -1;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Insert)))
+                  .Then(() =>
+                  {
+                      frmPerson p = Ui.Open<frmPerson>();
+                      if (p == null) return false;
+                      Ui.Field<TextBox>(p, "tbName").Text = "رضا";
+                      Ui.Field<TextBox>(p, "tbFamily").Text = "نوری";
+                      Ui.Field<TextBox>(p, "tbNationalCode").Text = "0012345678";
+                      p.btnOk.PerformClick();
+                      person = p._Person;
+                      return true;
+                  })
+                  .Then(() =>
+                  {
+                      if (Ui.Open<frmPerson>() != null) return false;
+                      selected = Current(f, "spPersonListBindingSource", "Person");
+                      code = Current(f, "spPersonListBindingSource", "Code");
+                      f.Close();
+                      return true;
+                  });
+                f.ShowDialog();
+            }
+            try
+            {
+                Assert.Equal(person, selected);
+                Assert.Equal("4004", code);
+                Assert.Equal("رضا نوری", Lib.DataTier.GetTableData("select Name from codes where Code = '4004'").Rows[0][0]);
+                Assert.True(Accounting.DataTier.CodeChanged.Count > 0);
+            }
+            finally
+            {
+                Lib.DataTier.GetTableData("exec dbo.spPerson_Delete " + person);
+            }
+        }
+
+        [Fact]
+        public void A_person_edited_from_the_person_list_opens_with_its_details_and_the_list_shows_the_new_name()
+        {
+            DataRow before = Lib.DataTier.GetTableData("select Name as xName, Family as xLastName, NationalCode from persons where PersonNumber = 3").Rows[0];
+            var f = new frmPersonListNew(3);
+            string family = null;
+            object shown = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () => f.Navigator.Editable = true))
+                  .Then(() =>
+                  {
+                      frmPerson p = Ui.Open<frmPerson>();
+                      if (p == null) return false;
+                      family = Ui.Field<TextBox>(p, "tbFamily").Text;
+                      Ui.Field<TextBox>(p, "tbFamily").Text = "حسنی";
+                      p.btnOk.PerformClick();
+                      return true;
+                  })
+                  .Then(() =>
+                  {
+                      if (Ui.Open<frmPerson>() != null) return false;
+                      shown = Current(f, "spPersonListBindingSource", "FullName");
+                      f.Close();
+                      return true;
+                  });
+                f.ShowDialog();
+            }
+            try
+            {
+                Assert.Equal(before["xLastName"], family);
+                Assert.Equal(before["xName"] + " حسنی", shown);
+            }
+            finally
+            {
+                Lib.DataTier.GetTableData("exec dbo.spPerson_Update 3, N'" + before["xName"] + "', N'" + before["xLastName"] + "', N'', N'"
+                                          + before["NationalCode"] + "', 1");
+            }
+        }
+
+        [Fact]
+        public void The_code_cache_knows_the_accounts_without_children_and_with_all_levels_the_parents_too()
+        {
+            CMPAction.UpdateCodeCombo(false);
+            Assert.True(CMPAction.CodeValidation("101"));
+            Assert.False(CMPAction.CodeValidation("1"));
+            CMPAction.UpdateCodeCombo(true);
+            Assert.True(CMPAction.CodeValidation("1"));
+            Assert.False(CMPAction.CodeValidation("9999"));
+        }
+    }
+}
