@@ -1770,11 +1770,12 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// Saves the detail tables after the main record; for the Restaurant program it returns
-        /// without saving them, and otherwise it always returns true.
+        /// Saves the detail tables after the main record (the base saves the form's organs); for the
+        /// Restaurant program it returns without saving them, and otherwise it always returns true.
         /// </summary>
         public override bool UpdateAction()
         {
+            base.UpdateAction();
             if (Info.CurrentProgram == Info.Programs.Restaurant)
                 return true;
 
