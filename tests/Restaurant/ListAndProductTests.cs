@@ -82,19 +82,21 @@ namespace Tests.Restaurant
                 chooser.SelectedValue = product;
                 Leave(chooser);
                 Type(Get<Control>(f, "tbAmount"), "1");
-                var details = Get<BindingSource>(f, "bsProductDetails");
+                // The grid's rows: each committed line is a row of the recipe's details.
+                var details = Get<DataSet>(f, "dsProduct1").Tables["spProductDetails_Select"];
                 foreach (var i in ingredients)
                 {
-                    var row = (DataRowView)details.AddNew();
+                    var row = details.NewRow();
+                    row["xProduct_Column"] = Get<DataSet>(f, "dsProduct1").Tables["spProduct_Select"].Rows.Cast<DataRow>().Last(r => r.RowState == DataRowState.Added)["xProduct_Column"];
                     row["xMatter_Column"] = i.matter;
                     row["xAmountColumn"] = i.amount;
-                    details.EndEdit();
+                    details.Rows.Add(row);
                 }
                 return f.Navigator.Save();
             }
         }
 
-        [Fact(Skip = "Needs the navigator to read an empty detail list's Current safely under Mono (obneniaNavigator.Editable, see the report)")]
+        [Fact(Skip = "Under Mono frmProduct's binding sources (DataMember set before DataSource in its designer) do not reach spProduct_Select, so the navigator's insert adds no recipe row (see the report)")]
         public void A_recipe_is_saved_with_its_ingredients_and_refused_when_another_recipe_makes_that_item()
         {
             Session();

@@ -114,7 +114,7 @@ namespace Tests.Restaurant
                             + (barcode == null ? "null" : "'" + barcode + "'") + ", false) returning x_").Rows[0][0];
         }
 
-        [Fact(Skip = "Under Mono the group grid keeps its old rows after vMatterInfoTableAdapter.Fill, so moving in it fails (see the report)")]
+        [Fact(Skip = "Under Mono the group grid keeps its old rows after vMatterInfoTableAdapter.Fill and the group card's position handler reads the item row while the grid has none (see the report)")]
         public void A_group_and_an_item_under_it_are_defined_and_the_group_card_walks_into_it_and_back()
         {
             Session();
