@@ -6,7 +6,6 @@
  * OK the ticked rows become three comma-joined strings, which the caller reads from the properties
  * after the dialog closes.
  */
-using Lib.MiscFunc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -135,8 +134,8 @@ namespace Restaurant
 
         private void tbFilter_TextChanged(object sender, EventArgs e)
         {
-            // Every space-separated word must appear in matterName, so "rice oil" gives
-            // "matterName LIKE N'%rice%' And matterName LIKE N'%oil%'". Quotes are doubled so they
+            // Every space-separated word must appear in xMatterName, so "rice oil" gives
+            // "xMatterName LIKE '%rice%' And xMatterName LIKE '%oil%'". Quotes are doubled so they
             // stay literal, and Substring(4) drops the leading " And". Empty text yields one empty
             // word, which matches every row.
             var arr = tbFilter.Text.Split(' ');
@@ -144,7 +143,7 @@ namespace Restaurant
             String str = "";
             foreach (var z1 in q)
             {
-                str += " And matterName LIKE N'%" + z1.Replace("'", "''") + "%'";
+                str += " And xMatterName LIKE '%" + z1.Replace("'", "''") + "%'";
             }
             str = str.Substring(4);
             bsUniqueKindList.Filter =str;
