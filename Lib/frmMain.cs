@@ -26,7 +26,6 @@ namespace Lib
 
             // 002_Restaurant
             { "Restaurant", "کالاها", "Restaurant.frmMatterList" },
-            { "Restaurant", "تعریف کالا", "Restaurant.frmMatter" },
             { "Restaurant", "گروههای کالا", "Restaurant.frmMatterHeader" },
             { "Restaurant", "فرمول محصول", "Restaurant.frmProduct" },
 
