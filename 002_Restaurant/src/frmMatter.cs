@@ -103,6 +103,7 @@ namespace Restaurant
             // Must run first: every following line reads designer-created controls, adapters and
             // the dsMatter1 dataset.
             InitializeComponent();
+            xOpenState = state;
             // Stored before anything else because the header combo's select parameter and the
             // group-mode grid fill below both read it.
             _MatterHeader = xHeader_;
@@ -345,20 +346,77 @@ namespace Restaurant
         /// </summary>
         public MatterKind xMatterKind { get; set; }
 
+        /// <summary>
+        /// Opens the item's first-period amounts; new rows belong to the current item and period,
+        /// and UpdateAction saves them when the item is saved.
+        /// </summary>
         private void RegFirstAmount()
         {
+            dsMatter1.tMatterFirstAmount.x_Column.DefaultValue = Navigator["x_"];
+            dsMatter1.tMatterFirstAmount.xPeriod_Column.DefaultValue = Util.xCurPeriod_;
+            if (ShowDetailRows("موجودی اول دوره", new BindingSource(dsMatter1, "tMatterFirstAmount"), true, "xFirstAmount_", "x_", "xPeriod_") == DialogResult.OK)
+                FirstAmountHasChanged = true;
         }
 
+        /// <summary>
+        /// Opens the item's price per sell level; the level 1 price is kept in step with
+        /// xSellPrice1 by spMatterSellPrice_Select_ColumnChanged.
+        /// </summary>
         private void RegSellPrice()
         {
+            ShowDetailRows("قیمتهای فروش", bsMatterSellPrice, false, "x_", "xMatter_", "xSellLevel_");
         }
 
+        /// <summary>
+        /// Opens the item's sub-units with their rate to the main unit; new rows belong to the
+        /// current item.
+        /// </summary>
         private void RegUnit2()
         {
+            dsMatter1.spMatterUnit_Select.xMatter_Column.DefaultValue = Navigator["x_"];
+            ShowDetailRows("واحد فرعی", bsUnit2, true, "x_", "xMatter_");
         }
 
+        /// <summary>
+        /// Opens the item's extra barcodes; new rows belong to the current item.
+        /// </summary>
         private void RegBarcode()
         {
+            dsMatter1.tMatterBarcode.xMatter_Column.DefaultValue = Navigator["x_"];
+            ShowDetailRows("بارکد", new BindingSource(dsMatter1, "tMatterBarcode"), true, "x_", "xMatter_");
+        }
+
+        /// <summary>
+        /// Shows one detail list of the current item in an editable grid: the columns named in
+        /// xHidden stay hidden, unit and depot ids are chosen by name, and the edits stay in the
+        /// dataset until the item is saved.
+        /// </summary>
+        private DialogResult ShowDetailRows(string xTitle, BindingSource xSource, bool xCanAdd, params string[] xHidden)
+        {
+            var xGrid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = xCanAdd, DataSource = xSource };
+            var xOk = new Button { Text = "تایید", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            using (var xForm = new Form { Text = xTitle, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, Size = new Size(460, 320), AcceptButton = xOk })
+            {
+                xForm.Controls.Add(xGrid);
+                xForm.Controls.Add(xOk);
+                xForm.Load += (o, ee) =>
+                {
+                    foreach (var xName in xHidden)
+                        if (xGrid.Columns.Contains(xName))
+                            xGrid.Columns[xName].Visible = false;
+                    foreach (var xList in new[] { new[] { "xUnit_", "spUnit_Combo", "xUnit_Name" }, new[] { "xDepot_", "spDepot_Combo", "xDepot_Name" } })
+                        if (xGrid.Columns.Contains(xList[0]))
+                        {
+                            var xOld = xGrid.Columns[xList[0]];
+                            xGrid.Columns.Insert(xOld.Index, new DataGridViewComboBoxColumn { DataPropertyName = xList[0], HeaderText = xOld.HeaderText, DataSource = dsMatter1.Tables[xList[1]], ValueMember = "x_", DisplayMember = xList[2] });
+                            xGrid.Columns.Remove(xOld);
+                        }
+                };
+                var xResult = xForm.ShowDialog(this);
+                xGrid.EndEdit();
+                xSource.EndEdit();
+                return xResult;
+            }
         }
 
         /// <summary>
@@ -396,17 +454,6 @@ namespace Restaurant
             // The expression columns must exist before bound controls show benefit and taxed
             // prices.
             SetExperssion();
-            object xRow;
-            // Every sell price row is set to the buy price text; writing xSellPrice fires
-            // spMatterSellPrice_Select_ColumnChanged, which for the level 1 row also copies the
-            // amount into xSellPrice1 and tbSellPrice.
-            foreach (object xRow_ in bsMatterSellPrice.List)
-            {
-                xRow = xRow_;
-                (xRow as DataRowView).Row["xSellPrice"] = tbBuyPrice.Price;
-            }
-            // Commits the written prices so the bound grid and later saves see them.
-            bsMatterSellPrice.EndEdit();
             tbBarcodeEncoded.Font = new Font("Pickup Code 128", 18F);
             // Prefill applies only to Insert; View state instead switches straight into edit mode
             // below.
@@ -518,7 +565,7 @@ namespace Restaurant
             {
                 // Compared as strings with null read as DBNull, so replacing DBNull with DBNull or
                 // a value with the same value does nothing.
-                if (e.Row["xMatterHeader"].ToString() != (e.ProposedValue ?? DBNull.Value).ToString())
+                if (e.Row["xMatterHeader_"].ToString() != (e.ProposedValue ?? DBNull.Value).ToString())
                 {
                     // Changes made while the header combo has focus are skipped here, so the code
                     // is not rebuilt while the user is still choosing.
@@ -950,7 +997,7 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// Lets the user pick a header from a dialog over the spMatterHeader_Combo rows; does
+        /// Lets the user pick a header from a dialog over the spMatterHeader_Select rows; does
         /// nothing while the combo is read-only.
         /// </summary>
         private void btnHeader_Click(object sender, EventArgs e)
@@ -961,7 +1008,7 @@ namespace Restaurant
             {
                 // Column names mapped to the captions the dialog shows.
                 var xHide = new Dictionary<string, string> { { "xCode", "کد حساب" }, { "xName", "سرفصل حسابداری" } };
-                var bs = new BindingSource(dsMatter1, dsMatter1.spMatterHeader_Combo.TableName);
+                var bs = new BindingSource(dsMatter1, dsMatter1.spMatterHeader_Select.TableName);
                 // The callback refreshes the header table only while editing, and the dialog is
                 // told to use frmMatterHeader for adding headers.
                 var xFrm = new frmDialog(bs, xHide, "x_", "کد سرگروه", () =>
@@ -984,8 +1031,7 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// After a price row insert every sell price is reset to the buy price, as in Load and
-        /// FillMatterByPosition.
+        /// After a price row insert every sell price is reset to the buy price.
         /// </summary>
         private void obneniaNavigator2_AfterInsert(object sender, EventArgs e)
         {
@@ -1169,9 +1215,9 @@ namespace Restaurant
             DialogResult yDiag = xForm.ShowDialog();
             Navigator.RefreshTable(new[] { "spMatterHeader_Select" });
             string xCode = "";
-            if (dsMatter1.spMatterHeader_Combo.Count > 1)
+            if (dsMatter1.spMatterHeader_Select.Count > 1)
             {
-                xCode = dsMatter1.spMatterHeader_Combo.Select("row_No_=2")[0]["x_"].ToString();
+                xCode = dsMatter1.spMatterHeader_Select.Select("row_No_=2")[0]["x_"].ToString();
                 cmxHeaderCode.SelectedValue = xCode;
             }
         }
@@ -1838,16 +1884,6 @@ namespace Restaurant
                     break;
             }
 
-            // Every sell price row is reset to the buy price, as in Load, which also resyncs
-            // xSellPrice1 through the level 1 row.
-            object xRow;
-            foreach (object xRow_ in bsMatterSellPrice.List)
-            {
-                xRow = xRow_;
-                (xRow as DataRowView).Row["xSellPrice"] = tbBuyPrice.Price;
-            }
-            bsMatterSellPrice.EndEdit();
-
         }
         #endregion
 
@@ -1929,7 +1965,7 @@ namespace Restaurant
         private System.Windows.Forms.TextBox tbBarcode;
         private System.Windows.Forms.Label label10;
         /// <summary>
-        /// Header picker bound to spMatterHeader_Combo; its selected row's xCode supplies
+        /// Header picker bound to spMatterHeader_Select; its selected row's xCode supplies
         /// tbMatterCode.ParentCode.
         /// </summary>
         private Components.MultiColumnComboBox cmxHeaderCode;
