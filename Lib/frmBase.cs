@@ -66,15 +66,19 @@ namespace Lib
             set { Navigator[column] = value; }
         }
 
-        /// <summary>Loads the form's data; called on Load and by the navigator's refresh.</summary>
+        /// <summary>Loads the form's data; called on Load and by the navigator's refresh. By default the lists of pdats (its read-only organs).</summary>
         public virtual bool FillAction()
         {
+            foreach (Datum.Organ o in pdats.Where(o => !o.Updatable))
+                o.Fill();
             return true;
         }
 
-        /// <summary>Writes the form's changes; called by the navigator's save when the form has no OnSave handler.</summary>
+        /// <summary>Writes the form's changes; called by the navigator's save when the form has no OnSave handler. By default the updatable organs of pdats, in their order.</summary>
         public virtual bool UpdateAction()
         {
+            foreach (Datum.Organ o in pdats.Where(o => o.Updatable))
+                o.Update();
             return true;
         }
 
@@ -88,6 +92,7 @@ namespace Lib
             IsLoadingData = true;
             try
             {
+                BeforeFillData?.Invoke(this, EventArgs.Empty);
                 FillAction();
                 SetPositionWithKey();
             }

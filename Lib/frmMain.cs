@@ -23,6 +23,8 @@ namespace Lib
         public static readonly string[,] Tiles =
         {
             // 001_Product
+            { "Product", "فرمول ساخت محصول", "Product.frmProduct" },
+            { "Product", "برگه توليد", "Product.frmProductFactor" },
 
             // 002_Restaurant
             { "Restaurant", "کالاها", "Restaurant.frmMatterList" },

@@ -14,9 +14,7 @@ using System.Text;
 using System.Windows.Forms;
 using Lib;
 using Components;
-using Lib.Datum.dsGold;
-using Lib.Datum;
-using Components.CustomToolTip;
+using static Lib.Datum;
 using Resources;
 
 namespace Product
@@ -39,9 +37,9 @@ namespace Product
                 {
                     // Copy a value from the main navigator's current record into the detail record
                     // and commit it before the modal list opens, so the pending row stays intact.
-                    this.obneniaNavigator2[StringResources.GetString(92)] = Navigator[StringResources.GetString(111)];
+                    this.obneniaNavigator2[StringTable.GetString(92)] = Navigator[StringTable.GetString(111)];
                     this.obneniaNavigator2.EndEdit();
-                    Accounting.frmMatterList frm = (Accounting.frmMatterList)(Lib.ShowForms.GetForm(StringResources.GetString(116), null));
+                    Restaurant.frmMatterList frm = (Restaurant.frmMatterList)(Lib.ShowForms.GetForm(StringTable.GetString(116), null));
                     frm.LoadedInFactor = true;
                     frm.OpenToInsertMatter = true;
                     // Cancelling the list leaves the row's material code empty.
@@ -50,10 +48,10 @@ namespace Product
                     // Reload the table so a newly inserted material is available before its code,
                     // held in frmMatterList._xMatter, is written into the row and SetNames fills
                     // the row's names.
-                    this.Navigator.RefreshTable(StringResources.GetString(143));
-                    obneniaNavigator2[StringResources.GetString(172)] = Accounting.frmMatterList._xMatter.ToString();
+                    this.Navigator.RefreshTable(StringTable.GetString(143));
+                    obneniaNavigator2[StringTable.GetString(172)] = Restaurant.frmMatterList._xMatter.ToString();
                     this.obneniaNavigator2.EndEdit();
-                    SetNames(Accounting.frmMatterList._xMatter.ToString(), dgvProductDerives.CurrentRow.Index);
+                    SetNames(Restaurant.frmMatterList._xMatter.ToString(), dgvProductDerives.CurrentRow.Index);
                 }
             }
         }
@@ -97,7 +95,7 @@ namespace Product
         {
             // Group rows by ProductID and keep groups with more than one row; with IDs 5, 5, 7,
             // both rows with ID 5 are copied into the schema-only clone.
-            var query = dsProduct1.spProduct_Select.GroupBy(x => x.ProductID).Where(groupedTable => groupedTable.Count() > 1);
+            var query = dsProduct1.spProduct_Select.GroupBy(x => x.ID).Where(groupedTable => groupedTable.Count() > 1);
             var duplicateList = dsProduct1.spProduct_Select.Clone();
             foreach (var group in query)
                 group.CopyToDataTable(duplicateList, LoadOption.OverwriteChanges);
@@ -105,7 +103,7 @@ namespace Product
             {
                 // The alarm names only the first duplicate row and does not cancel the edit-mode
                 // change.
-                DialogResult sw = Lib.MsgLib.Alarm(StringResources.GetString(1083) + duplicateList.Rows[0][StringResources.GetString(172)].ToString() + StringResources.GetString(1094));
+                DialogResult sw = Lib.MsgLib.Alarm(StringTable.GetString(1083) + duplicateList.Rows[0][StringTable.GetString(172)].ToString() + StringTable.GetString(1094));
             }
         }
 
@@ -119,6 +117,7 @@ namespace Product
         {
             // Set the connection string on every fill so the adapter uses the current
             // organisation's database.
+            base.FillAction();
             tAmountTypeTableAdapter.Connection.ConnectionString = Lib.Datum.Organ.GetConnectionStr();
             int Typ = this.tAmountTypeTableAdapter.Fill(dsProduct1.tAmountType, 0, 24);
             return true;

@@ -16,7 +16,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
 using Lib;
-using Lib.Datum;
+using static Lib.Datum;
 using Components;
 using Accounting;
 
@@ -179,8 +179,8 @@ namespace Product
             {
                 new Lib.Datum.Organ(dsProduct1, "tPriceType", sqldaPriceType),
                 new Lib.Datum.Organ(dsProduct1, "tDepot", sqldaDepotCombo),
-                new Lib.Datum.Organ(dsProduct1, "tMatterProduct", sqldaMatterProduct),
-                new Lib.Datum.Organ(dsProduct1, "tMatter", sqldaMatterCombo),
+                new Lib.Datum.Organ(dsProduct1, "spMatterProduct_Combo", sqldaMatterProduct),
+                new Lib.Datum.Organ(dsProduct1, "spMatter_Combo", sqldaMatterCombo),
                 new Lib.Datum.Organ(dsProduct1, "tUser", sqldaUser),
                 new Lib.Datum.Organ(dsProduct1, "spProduct_Select", sqldaProduct,true),
                 new Lib.Datum.Organ(dsProduct1, "spProductDetails_Select", sqldaProductDetails,true),
@@ -213,7 +213,7 @@ namespace Product
             sqldaMatterCombo.SelectCommand.Parameters["@Owner_Matter_"].Value = -2;
 
             DVCDetails = new Lib.Datum.DVCs() { 
-                new Lib.Datum.DVC(bsProductDetails, "xMatter_",  dsProduct1.spProductDetails_Select.xMatter_Column, false, true),
+                new Lib.Datum.DVC(bsProductDetails, "xMatter_",  dsProduct1.spProductDetails_Select.xDerMatterColumn, false, true),
             };
             // The header list names the product's matter and amount columns, passing "" and 0
             // respectively as the last argument.
@@ -253,7 +253,7 @@ namespace Product
             GUI.SetTextAndButtonColumn(dgvtbcxPriceTypeName, false, "", 50, CMP.CellKeyPress.DoNot, 25, delegate(Control sender, object text)
             {
                 GUI.TextAndButton2ButtonClick(calvezaDatagrid1, sender, text);
-                calvezaDatagrid1[dgvtbcxDepot_Name.Index, calvezaDatagrid1.CurrentCell.RowIndex].Value = this.bsPriceType.Current.ToString().Substring(0, 1);
+                calvezaDatagrid1[dgvtbcxPriceTypeName.Index, calvezaDatagrid1.CurrentCell.RowIndex].Value = ((DataRowView)this.bsPriceType.Current)["xPriceType_Name"];
             });
             this.dgvtbcxPriceTypeName.Enability = Components.TextAndButtonControl.EnableMode.Unabled;
 
@@ -274,7 +274,7 @@ namespace Product
                 delegate(Control sender, object text)
                 {
                     Lib.GUI.TextAndButton2ButtonClick(dgvProductDerives, sender, text);
-                    dgvProductDerives.Columns[dgvtbcxDepot_Name.Index].CellTemplate = dgvtbcxDepot_Name.CellTemplate;
+                    dgvProductDerives.Columns[dgvtbcxDepot_Name2.Index].CellTemplate = dgvtbcxDepot_Name2.CellTemplate;
                     dgvProductDerives.Columns[dgvtbcxPriceTypeName2.Index].CellTemplate = dgvtbcxPriceTypeName2.CellTemplate;
                 });
             GUI.SetCustomizeColumn(xUnitNameDataGridViewTextBoxColumn, true, "", GUI.W050, CMP.CellKeyPress.DoNot);
@@ -289,14 +289,14 @@ namespace Product
             GUI.SetTextAndButtonColumn(dgvtbcxDepot_Name2, false, "", 50, CMP.CellKeyPress.DoNot, 25, delegate(Control sender, object text)
             {
                 Lib.GUI.TextAndButton2ButtonClick(dgvProductDerives, sender, text);
-                calvezaDatagrid1.Columns[dgvtbcxDepot_Name.Index].CellTemplate = dgvtbcxDepot_Name.CellTemplate;
+                dgvProductDerives.Columns[dgvtbcxDepot_Name2.Index].CellTemplate = dgvtbcxDepot_Name2.CellTemplate;
             });
             this.dgvtbcxDepot_Name2.Enability = Components.TextAndButtonControl.EnableMode.Unabled;
 
             GUI.SetTextAndButtonColumn(dgvtbcxPriceTypeName2, false, "", 50, CMP.CellKeyPress.DoNot, 25, delegate(Control sender, object text)
             {
                 GUI.TextAndButton2ButtonClick(dgvProductDerives, sender, text);
-                dgvProductDerives[dgvtbcxDepot_Name2.Index, dgvProductDerives.CurrentCell.RowIndex].Value = this.bsPriceType.Current.ToString().Substring(0, 1);
+                dgvProductDerives[dgvtbcxPriceTypeName2.Index, dgvProductDerives.CurrentCell.RowIndex].Value = ((DataRowView)this.bsPriceType.Current)["xPriceType_Name"];
             });
             this.dgvtbcxPriceTypeName2.Enability = Components.TextAndButtonControl.EnableMode.Unabled;
 
@@ -337,8 +337,25 @@ namespace Product
             // xMatter_ column.
             this.dsProduct1.spProduct_Select.ColumnChanged += new DataColumnChangeEventHandler(spProduct_Select_ColumnChanged);
             // The delegate reads the field at call time, so a later change to xCurProduct_ is seen
-            // by the navigator.
-            base.Navigator.GetX = delegate() { return xCurProduct_; };
+            // by the navigator. GetX(i) moves over DTProduct (i: 0 stay, 1 first, 2 last,
+            // 3 previous, 4 next) from the product asked for, or else the current one, and loads
+            // that product's header, ingredients and by-products.
+            base.Navigator.GetX = delegate(int i)
+            {
+                string curx = int.Parse(xCurProduct_) > 0 ? xCurProduct_ : (Navigator.Curx_ == null ? "-1" : Navigator.Curx_.ToString());
+                Navigator.MaintblName = "DTProduct";
+                DataRow row = Lib.DataTier.GetTableData(Navigator.GetfxCommand("", "ID", i, curx, ""), CommandType.Text).Rows[0];
+                Navigator.Count = int.Parse(row["xCount"].ToString());
+                Navigator.Position = int.Parse(row["xPosition"].ToString()) - 1;
+                Navigator.SetPositionLable();
+                if (row["ID"] == DBNull.Value) return;
+                Navigator.Curx_ = int.Parse(row["ID"].ToString());
+                sqldaProduct.SelectCommand.Parameters["@ID"].Value = sqldaProductDetails.SelectCommand.Parameters["@xProduct"].Value =
+                    sqldaProductDerives.SelectCommand.Parameters["@xProduct"].Value = Navigator.Curx_;
+                dsProduct1.spProductDetails_Select.Clear();
+                dsProduct1.spProductDerives_Select.Clear();
+                Navigator.RefreshTable("spProduct_Select", "spProductDetails_Select", "spProductDerives_Select");
+            };
         }
         /// <summary>
         /// Every title assignment also reruns SetType, so changing the title changes the kind and
@@ -383,7 +400,7 @@ namespace Product
 
                 // Product kind lets the picker offer LastKid matters; MergedMatter restricts it to
                 // LastNotProductKid.
-                cmxMatterCode.MatterKind = _Kind == ProductKind.Product ? Accounting.frmMatter.MatterKind.LastKid : Accounting.frmMatter.MatterKind.LastNotProductKid;
+                cmxMatterCode.MatterKind = _Kind == ProductKind.Product ? Restaurant.frmMatter.MatterKind.LastKid : Restaurant.frmMatter.MatterKind.LastNotProductKid;
             }
         }
         /// <summary>
@@ -479,11 +496,11 @@ namespace Product
             {
                 // Copies the header's xMatter_ into the detail row's xMatterCode_ field and
                 // commits it before the dialog opens.
-                NvgtrDetails["_.xMatterCode_"] =  base.Navigator["_.xMatter_"];
+                NvgtrDetails["xProduct"] =  base.Navigator["ID"];
                 NvgtrDetails.EndEdit();
                 // The matter list is fetched by key and cast; both flags are set before ShowDialog
                 // so the dialog opens in that mode.
-                Accounting.frmMatterList matterList = (Accounting.frmMatterList)Lib.ShowForms.GetForm("_ofrmMatterList");
+                Restaurant.frmMatterList matterList = (Restaurant.frmMatterList)Lib.ShowForms.GetForm("_ofrmMatterList");
                 matterList.LoadedInFactor = true;
                 matterList.OpenToInsertMatter = true;
                 // On Cancel the method returns at once, leaving the value copied above committed
@@ -494,13 +511,13 @@ namespace Product
                 }
                 // tMatter is refreshed before the id is written so a matter created in the dialog
                 // is in the lookup table.
-                base.Navigator.RefreshTable("tMatter");
+                base.Navigator.RefreshTable("spMatter_Combo");
                 // The chosen id is read from the static _xMatter on frmMatterList, written into
                 // the row's xMatter_ and committed.
-                NvgtrDetails["_.xMatter_"] = Accounting.frmMatterList._xMatter.ToString();
+                NvgtrDetails["xDerMatter"] = Restaurant.frmMatterList._xMatter.ToString();
                 NvgtrDetails.EndEdit();
                 // Passes the chosen id and the current row index to SetNames.
-                this.SetNames(Accounting.frmMatterList._xMatter.ToString(), calvezaDatagrid1.CurrentRow.Index);
+                this.SetNames(Restaurant.frmMatterList._xMatter.ToString(), calvezaDatagrid1.CurrentRow.Index);
             }
         }
 

@@ -16,14 +16,10 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Windows.Forms;
 using Lib;
-using Lib.Datum;
-using Lib.GeneralMenu;
-using Lib.SOOF;
-using ObneniaDic;
-using OBNENIA_ComponentLib;
+using static Lib.Datum;
+using static Lib.GeneralMenu;
 using Components;
-using Components.UI;
-using Components.CMP;
+using static Components.CMP;
 using Product.Input.ds;
 using Resources;
 
@@ -119,7 +115,7 @@ namespace Product
             t.Add(new DVC(bsFactor, "xPrice", dsProductFactor1.spProductFactor_Select.xPriceColumn, false, false, 0));
             t.Add(new DVC(bsFactor, "xAmount", dsProductFactor1.spProductFactor_Select.xAmountColumn, false, false, 0));
 
-            t.Add(new DVC(bsFactorDetails, "xMatter", dsProductFactor1.spProductFactorDetails_Select.xMatter_Column, false, false, 0));
+            t.Add(new DVC(bsFactorDetails, "xMatter", dsProductFactor1.spProductFactorDetails_Select.xMatterColumn, false, false, 0));
             t.Add(new DVC(bsFactorDetails, "x_Depot", dsProductFactor1.spProductFactorDetails_Select.xDepot_Column, false, false, 0));
 
             t.Add(new DVC(bsFactorDerives, "x_Depot", dsProductFactor1.spProductFactorDerives_Select.xDepot_Column, false, false, 0));
@@ -142,10 +138,10 @@ namespace Product
             dsProductFactor1.spProductFactor_Select.xPriceSumColumn.DefaultValue = 0;
 
             dsProductFactor1.spProductFactorDetails_Select.xDepot_Column.DefaultValue = Util.xCurrentStorage_;
-            dsProductFactor1.spProductFactorDetails_Select.xAmountColumn.DefaultValue = 0;
+            dsProductFactor1.spProductFactorDetails_Select.xMathColumn.DefaultValue = 0;
 
             dsProductFactor1.spProductFactorDerives_Select.xDepot_Column.DefaultValue = Util.xCurrentStorage_;
-            dsProductFactor1.spProductFactorDerives_Select.xAmountColumn.DefaultValue = 0;
+            dsProductFactor1.spProductFactorDerives_Select.xMathColumn.DefaultValue = 0;
             dsProductFactor1.spProductFactorDerives_Select.xCountColumn.DefaultValue = 0;
 
             var x = Util.xCurDate;
@@ -174,10 +170,10 @@ namespace Product
 
 		    // The user's saved sort column is used unless it reads "User", in which case rows are
 		    // ordered by xLog_.
-		    Navigator.Sort = Registery.UserRecord[Registery.UR.Key] == "User" ? "xLog_" : Registery.UserRecord[Registery.UR.Key];
+		    Navigator.Sort = Registery.UserRecord[Registery.UR.xMatterOutput] == "User" ? "xLog_" : Registery.UserRecord[Registery.UR.xMatterOutput];
             // The navigator calls LoadDetails through GetX, so detail loading is driven by
             // navigation rather than by this form.
-            Navigator.GetX = LoadDetails;
+            Navigator.GetX = new FactorLoadContext { Owner = this, xWhich = xWhich, xFactor_ = xFactor_ }.LoadDetails;
 
 
             dsProductFactor1.spProductFactor_Select.RowDeleting += new DataRowChangeEventHandler(spProductFactor_Select_RowDeleting);
@@ -192,7 +188,7 @@ namespace Product
             
             // The depot number column gets a button that runs bx; its cells accept keys of type
             // CMP.CellKeyPress.W.
-            GUI.SetTextAndButtonColumn(xDepotNo, false, "x_Depot", 50, CMP.CellKeyPress.W, 25, bx);
+            GUI.SetTextAndButtonColumn(xDepotNo, false, "x_Depot", 50, CMP.CellKeyPress.W, 25, HandlePlusKeyPress);
 
 			GUI.SetCustomizeColumn(xMatterName, false, "xMatter_Name", 280);
 			// The matter code button acts like pressing '+' in the materials grid. It calls that
@@ -218,16 +214,15 @@ namespace Product
             GUI.SetPriceColumn(xPriceDataGridViewTextBoxColumn1, false, "xPrice", GUI.W075);
             GUI.SetPriceColumn(xSumDataGridViewTextBoxColumn1, true, "xSum", 100);
 
-            // The entry columns of both grids, including the four from dgvFactorDerives, are added
-            // to calvezaDatagrid1's OrderColomns in this order.
+            // The entry columns of each grid are added to its own OrderColomns in this order.
             calvezaDatagrid1.OrderColomns.Add(xDepotNo);
             calvezaDatagrid1.OrderColomns.Add(xMatterCode);
             calvezaDatagrid1.OrderColomns.Add(xAmountDataGridViewTextBoxColumn);
             calvezaDatagrid1.OrderColomns.Add(xPriceDataGridViewTextBoxColumn);
-            calvezaDatagrid1.OrderColomns.Add(xDepotDataGridViewTextBoxColumn);
-            calvezaDatagrid1.OrderColomns.Add(xMatterCodeDataGridViewTextBoxColumn);
-            calvezaDatagrid1.OrderColomns.Add(xAmountDataGridViewTextBoxColumn1);
-            calvezaDatagrid1.OrderColomns.Add(xPriceDataGridViewTextBoxColumn1);
+            dgvFactorDerives.OrderColomns.Add(xDepotDataGridViewTextBoxColumn);
+            dgvFactorDerives.OrderColomns.Add(xMatterCodeDataGridViewTextBoxColumn);
+            dgvFactorDerives.OrderColomns.Add(xAmountDataGridViewTextBoxColumn1);
+            dgvFactorDerives.OrderColomns.Add(xPriceDataGridViewTextBoxColumn1);
 
             GUI.SetDataGridView(calvezaDatagrid1, false, Color.WhiteSmoke);
 		   
@@ -261,7 +256,7 @@ namespace Product
 	        var x = dsProductFactor1.spDepot_Combo.First(l => l.x_ == xDepot_);
 			// The id and name are written to the current materials row through
 			// nvgtrProductDetails, not through the grid cell.
-			nvgtrProductDetails["x_Depot"] = x.x_;
+			nvgtrProductDetails["xDepot_"] = x.x_;
 			nvgtrProductDetails["xDepot_Name"] = x.xDepot_Name;
 			
             // If the depot number cell is being edited, its editor text is replaced too. Otherwise
@@ -320,7 +315,7 @@ namespace Product
             // and xAleki joined by '-', followed by resource string 803.
             if (e.Row["xLog_"] != DBNull.Value)
             {
-                DetailsHasChange.Add(e.Row["xDate"] + "-" + e.Row["xLog_"] + "-" + e.Row["xAleki"] + StringResources.GetString(803));// ادد و کم نمودن دلتا بر اثر حذف سطر جدول اصلی							
+                DetailsHasChange.Add(e.Row["xDate"] + "-" + e.Row["xLog_"] + "-" + e.Row["xAleki"] + StringTable.GetString(803));// ادد و کم نمودن دلتا بر اثر حذف سطر جدول اصلی							
             }
         }
         private void spProductFactorDetails_Select_RowDeleting(object sender, DataRowChangeEventArgs e)
@@ -329,7 +324,7 @@ namespace Product
             // otherwise have the same shape and skip rule.
             if (e.Row["xLog_"] != DBNull.Value)
             {
-                DetailsHasChange.Add(e.Row["x_Factor"] + "-" + e.Row["xLog_"] + "-" + e.Row["xAleki"] + StringResources.GetString(803));
+                DetailsHasChange.Add(e.Row["x_Factor"] + "-" + e.Row["xLog_"] + "-" + e.Row["xAleki"] + StringTable.GetString(803));
             }
         }
     }

@@ -166,11 +166,11 @@ namespace Product
             // not refetched on every call.
             if (dsProductFactor1.spProductDetails_Select.Rows.Count < 1)
             {
-                Datum.Transmit.Fill(sqldaProductDetailsSelect, dsProductFactor1.spProductDetails_Select, new Datum.Organ.SqlInParameter[] { new Datum.Organ.SqlInParameter("xProductCode", base.Navigator["xProductCode"].ToString()) }, null, false);
+                Datum.Transmit.Fill(sqldaProductDetailsSelect, dsProductFactor1.spProductDetails_Select, new Datum.Organ.SqlInParameter[] { new Datum.Organ.SqlInParameter("@xProduct", base.Navigator["xProduct_"].ToString()) }, null, false);
             }
             if (dsProductFactor1.spProductDerives_Select.Rows.Count < 1)
             {
-                Datum.Transmit.Fill(sqldaProductDerives_Select, dsProductFactor1.spProductDerives_Select, new Datum.Organ.SqlInParameter[] { new Datum.Organ.SqlInParameter("xProductCode", base.Navigator["xProductCode"].ToString()) }, null, false);
+                Datum.Transmit.Fill(sqldaProductDerives_Select, dsProductFactor1.spProductDerives_Select, new Datum.Organ.SqlInParameter[] { new Datum.Organ.SqlInParameter("@xProduct", base.Navigator["xProduct_"].ToString()) }, null, false);
             }
 
             xD = 0;
@@ -245,8 +245,8 @@ namespace Product
         {
             if (bsFactor.Current == null) return;
 
-            // The re-total runs only when there are more than one material line.
-            if (dsProductFactor1.spProductFactorDetails_Select.Rows.Count > 1)
+            // The re-total runs only when there is a material line.
+            if (dsProductFactor1.spProductFactorDetails_Select.Rows.Count > 0)
             {
                 decimal xD1 = 0, xD2 = 0;
 
@@ -267,19 +267,19 @@ namespace Product
                     nvgtrProductDetails["xMathSum"] = xD1 * xD2;
                 }
 
-                long lD = 0, lSum = 0;
-                // Each line's xMathSum is parsed as a long and summed, then the expense is added.
+                decimal lD = 0, lSum = 0;
+                // Each line's xMathSum is parsed as a decimal and summed, then the expense is added.
                 // The unit price is floor(sum / amount), with zero amount treated as 1. For
                 // example, 1000 plus expense 18 over amount 5 gives 203.
                 foreach (DataRowView drw in bsFactorDetails.List)
                 {
-                    long.TryParse(drw.Row["xMathSum"].ToString(), out lD);
+                    decimal.TryParse(drw.Row["xMathSum"].ToString(), out lD);
                     lSum += lD;
                 }
                 Decimal.TryParse(tbAmount.Text, out xD1);
                 if (xD1 == 0) xD1 += 1;
-                long lMath = 0;
-                long.TryParse(tbExpense.Price, out lMath);
+                decimal lMath = 0;
+                decimal.TryParse(tbExpense.Price, out lMath);
                 lSum += lMath;
                 tbPrice.Price = Math.Floor((decimal)lSum / (xD1)).ToString();
                 tbPriceSum.Price = lSum.ToString();
@@ -288,7 +288,7 @@ namespace Product
 
             // For by-products only the current row's xMathSum is refreshed; no total is computed
             // for them.
-            if (dsProductFactor1.spProductFactorDerives_Select.Rows.Count > 1)
+            if (dsProductFactor1.spProductFactorDerives_Select.Rows.Count > 0)
             {
                 decimal xD1 = 0, xD2 = 0;
 
@@ -328,8 +328,8 @@ namespace Product
             // are doubled so it stays inside the literal.
             string xCmd = "SELECT Max(CAST(xNo as int)) FROM ProductFactor WHERE xNo like '" + ("" + Util.xCurPeriod_).Replace("'", "''") + "____'";
             DataRow row = Lib.DataTier.GetTableData(xCmd, CommandType.Text).Rows[0];
-            // Returns the first cell as text; when no number matches, the MAX aggregate is NULL.
-            return row[0].ToString();
+            // The number after the largest one; the period's first is <period>0001.
+            return row[0] == DBNull.Value ? Util.xCurPeriod_ + "0001" : (Convert.ToInt64(row[0]) + 1).ToString();
         }
 
         private void tbAleki_Enter(object sender, System.EventArgs e)
@@ -368,7 +368,7 @@ namespace Product
 
             string xCurProductCode = "";
             if (bsProduct.Current != null)
-                xCurProductCode = base.Navigator["xProductCode"].ToString();
+                xCurProductCode = base.Navigator["xProduct_"].ToString();
 
             object o = (sender as SelectProduct).SelectedValue;
             // An empty selection, or reselecting the current product, leaves everything unchanged.
@@ -381,7 +381,7 @@ namespace Product
             if (bsFactorDetails.Count > 0 || bsFactorDerives.Count > 0)
                 if (MsgLib.Question("در صورت عوض کردن محصول ، کلیه اطلاعات قبلی پاک خواهد شد" + "\r\n" + "ادامه می دهید؟") == DialogResult.No)
                 {
-                    (sender as Components.obneniaComboBoxPro).SelectedValue = xCurProductCode;
+                    (sender as SelectProduct).SelectedValue = xCurProductCode;
                     return;
                 }
 

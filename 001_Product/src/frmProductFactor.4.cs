@@ -13,8 +13,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using Lib;
-using Lib.Datum;
-using Lib.Registery;
+using static Lib.Datum;
+using static Lib.Registery;
 using Components;
 using Product.Input.ds;
 
@@ -68,7 +68,7 @@ namespace Product
                 // AddNew makes the new item current in bsFactorDetails, and the field writes that
                 // follow fill that row.
                 object oNew = bsFactorDetails.AddNew();
-                nvgtrProductDetails["xDepot_Code"] = dr["xDepot_Code"];
+                nvgtrProductDetails["xDepot_"] = dr["xDepot_Code"];
 
                 // The cast requires xDepot_Code to be a non-null int, or it throws.
                 SetDepot((int)(dr["xDepot_Code"]));
@@ -83,9 +83,8 @@ namespace Product
 
                 nvgtrProductDetails["xQty"] = dr["xQty"];
 
-                // xMatter is set again here, to the header record's xCode, replacing the value
-                // copied from the procedure's row above.
-                nvgtrProductDetails["xMatter"] = Navigator["xCode"];
+                // The line keeps its recipe row, which SetAmount scales by the amount.
+                nvgtrProductDetails["yRecId"] = dr["xRecId"];
 
                 decimal xQty;
                 decimal xPrice;
@@ -132,9 +131,7 @@ namespace Product
             foreach (DataRow dr in dsProductFactor1.spProductDerives_Select.Rows)
             {
                 object oNew = bsFactorDerives.AddNew();
-                nvgtrProductDrives["xDepot_Code"] = dr["xDepot_Code"];
-
-                SetDepot((int)(dr["xDepot_Code"]));
+                nvgtrProductDrives["xDepot_"] = dr["xDepot_Code"];
 
                 nvgtrProductDrives["xMatter"] = dr["xMatter"];
 
@@ -146,7 +143,7 @@ namespace Product
 
                 nvgtrProductDrives["xQty"] = dr["xQty"];
 
-                nvgtrProductDrives["xMatter"] = Navigator["xCode"];
+                nvgtrProductDrives["yRecId"] = dr["xRecId"];
 
 
                 decimal xQty;
@@ -230,9 +227,9 @@ namespace Product
                     // Copies the found warehouse's code, name and number into the current details
                     // row and into the visible cells.
                     string xMatter = ((DataRowView)(bsDepot[xRowIndex])).Row["xCode"].ToString();
-                    nvgtrProductDetails["xDepot_Code"] = xMatter;
+                    nvgtrProductDetails["xDepot_"] = xMatter;
                     nvgtrProductDetails["xDepot_Name"] = ((DataRowView)(bsDepot[xRowIndex])).Row["xDepot_Name"].ToString();
-                    nvgtrProductDetails["xNo"] = ((DataRowView)(bsDepot[xRowIndex])).Row["xNo"].ToString();
+                    nvgtrProductDetails["xDepotNo"] = ((DataRowView)(bsDepot[xRowIndex])).Row["xNo"].ToString();
                     if (calvezaDatagrid1.EditingControl != null)
                     {
                         calvezaDatagrid1.CurrentRow.Cells[xDepotNo.Index].Value = ((DataRowView)(bsDepot[xRowIndex])).Row["xNo"].ToString();
@@ -272,7 +269,7 @@ namespace Product
                 xMatterMatter = calvezaDatagrid1.EditingControl.Text;
 
             // Only materials with xKind=1 count as matches.
-            dr = dsProductFactor1.spMatter_Combo.Select("xMatterMatter = " + xMatterMatter + " and xKind=1");
+            dr = dsProductFactor1.spMatter_Combo.Select("xMatterMatter = '" + xMatterMatter.Replace("'", "''") + "' and xKind=1");
 
             if (e.ColumnIndex == xMatterCode.Index)
             {
@@ -365,7 +362,7 @@ namespace Product
                     // the result becomes the price.
                     xSql += " select dbo.Fn_spMatter_CalPrice_AmountOnDate ('" + SqlText(Util.xCurPeriod_) + "','" + SqlText(MatterCode);
                     xSql += "','"
-                        + SqlText(Util.xCalcMatterPriceRemainKind) + @"'),'" + SqlText(this.tbDate.Date) + @"',null)";
+                        + SqlText(Util.xCalcMatterPriceRemainKind) + @"','" + SqlText(this.tbDate.Date) + @"',null)";
 
                     DataTable xTable = DataTier.GetTableData(xSql, CommandType.Text);
                     curDg[xPriceDataGridViewTextBoxColumn.Index, RowIndex].Value = xTable.Rows[0][0];
@@ -407,7 +404,7 @@ namespace Product
             string xNewMatterMatter = "";
             if (this.dsProductFactor1.spProduct_Combo.Count > 0)
             {
-                xNewMatterMatter = dsProductFactor1.spProduct_Combo.Select("xCode='0'")[0]["xCode"].ToString();
+                xNewMatterMatter = dsProductFactor1.spProduct_Combo.Select("xCode=MAX(xCode)")[0]["xCode"].ToString();
 
                 cmxProductCode.SelectedValue = xNewMatterMatter;
             };
@@ -438,27 +435,18 @@ namespace Product
             foreach (Lib.GeneralMenu.mnItem s in PrivateShortcuts)
             {
                 // Matches the key with the current modifier keys against each private shortcut.
-                if ((ModifierKeys | keyData) == s.ShortCutKeys)
+                if ((ModifierKeys | keyData) == s.Key)
                 {
-                    if (s.EnableCondition != null)
+                    // A shortcut that may not run now (its condition, or its mode: while the
+                    // navigator edits or while it does not) is skipped, and the loop moves on.
+                    if (!s.CanRun(this))
                     {
-                        // A shortcut whose EnableCondition returns true is skipped, and the loop
-                        // moves on to the next one.
-                        if (s.EnableCondition())
-                        {
-                            continue;
-                        }
+                        continue;
                     }
 
-                    // A shortcut fires only in its own mode: LegallyEdit while the navigator is
-                    // editable, LegallyView while it is not. Returning true consumes the key;
-                    // unmatched keys go to the base form.
-                    if (s.EnableState == Lib.GeneralMenu.Enablity.LegallyEdit && Navigator.Editable
-                        || s.EnableState == Lib.GeneralMenu.Enablity.LegallyView && !Navigator.Editable)
-                    {
-                        s.Act(this, null);
-                        return true;
-                    }
+                    // Returning true consumes the key; unmatched keys go to the base form.
+                    s.Click(this, null);
+                    return true;
                 }
             }
 
@@ -484,13 +472,13 @@ namespace Product
 
             if ((dgvFactorDerives[xMatterCode.Index, e.RowIndex].Value ?? "").ToString() == "")
             {
-                // Sets the row's xMatter to the header's xCode and commits the row before the
-                // modal dialog opens.
-                nvgtrProductDrives["xMatter"] = Navigator["xCode"];
+                // Ties the row to the header's voucher and commits the row before the modal
+                // dialog opens.
+                nvgtrProductDrives["x_Factor"] = Navigator["x_"];
                 nvgtrProductDrives.EndEdit();
 
-                Accounting.frmMatterList oNewMatter;
-                oNewMatter = (Accounting.frmMatterList)(Lib.ShowForms.GetForm("Accounting.frmMatterList"));
+                Restaurant.frmMatterList oNewMatter;
+                oNewMatter = (Restaurant.frmMatterList)(Lib.ShowForms.GetForm("Accounting.frmMatterList"));
                 oNewMatter.OpenToInsertMatter = true;
                 // Cancelling the dialog leaves the row as it was committed above.
                 if (oNewMatter.ShowDialog().Equals(DialogResult.Cancel))
@@ -502,9 +490,9 @@ namespace Product
                 // The chained assignment writes the new material's code from the static _xMatter
                 // to both the navigator and the cell, and SetNames then fills in the rest of the
                 // row.
-                nvgtrProductDrives["xMatter"] = dgvFactorDerives[xMatterCode.Index, dgvFactorDerives.CurrentRow.Index].Value = Accounting.frmMatterList._xMatter.ToString();
+                nvgtrProductDrives["xMatter"] = dgvFactorDerives[xMatterCode.Index, dgvFactorDerives.CurrentRow.Index].Value = Restaurant.frmMatterList._xMatter.ToString();
                 nvgtrProductDrives.EndEdit();
-                SetNames(Accounting.frmMatterList._xMatter.ToString(), dgvFactorDerives.CurrentRow.Index);
+                SetNames(Restaurant.frmMatterList._xMatter.ToString(), dgvFactorDerives.CurrentRow.Index);
             };
         }
 
@@ -534,7 +522,7 @@ namespace Product
             else
                 xMatterMatter = dgvFactorDerives.EditingControl.Text;
 
-            dr = dsProductFactor1.spMatter_Combo.Select("xMatterMatter = " + xMatterMatter + " and xKind=1");
+            dr = dsProductFactor1.spMatter_Combo.Select("xMatterMatter = '" + xMatterMatter.Replace("'", "''") + "' and xKind=1");
 
 
             if (e.ColumnIndex == xMatterCode.Index)

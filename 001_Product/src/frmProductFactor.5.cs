@@ -10,7 +10,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Accounting;
+using Restaurant;
 using Components;
 using Lib;
 using Resources;
@@ -28,7 +28,7 @@ namespace Product
 				{
 					// The row's material field is parsed as an int to seed the dialog, and a
 					// DBNull field falls back to a fixed resource string.
-					int xMatter = int.Parse((this.nvgtrProductDetails[StringResources.GetString(172)] == DBNull.Value) ? StringResources.GetString(672) : this.nvgtrProductDetails[StringResources.GetString(172)].ToString());
+					int xMatter = int.Parse((this.nvgtrProductDetails[StringTable.GetString(172)] == DBNull.Value) ? StringTable.GetString(672) : this.nvgtrProductDetails[StringTable.GetString(172)].ToString());
 					frmMatterList frmMatterList = new frmMatterList(xMatter)
 					{
 						LoadedInFactor = true,
@@ -40,11 +40,11 @@ namespace Product
 					{
 						this.Navigator.RefreshTable(new string[]
 						{
-							StringResources.GetString(143)
+							StringTable.GetString(143)
 						});
 						if (frmMatterList._xMatter.ToString() != "")
 						{
-							this.nvgtrProductDetails[StringResources.GetString(172)] = frmMatterList._xMatter.ToString();
+							this.nvgtrProductDetails[StringTable.GetString(172)] = frmMatterList._xMatter.ToString();
 						}
 						// The event args point at the code column of the current row, so
 						// SetMatterName works from the code just written.
@@ -64,7 +64,7 @@ namespace Product
 				{
 					// This follows the same flow as the detail grid, but reads and writes the
 					// derived-lines navigator and binding source.
-					int xMatter = int.Parse((this.nvgtrProductDrives[StringResources.GetString(172)] == DBNull.Value) ? StringResources.GetString(672) : this.nvgtrProductDrives[StringResources.GetString(172)].ToString());
+					int xMatter = int.Parse((this.nvgtrProductDrives[StringTable.GetString(172)] == DBNull.Value) ? StringTable.GetString(672) : this.nvgtrProductDrives[StringTable.GetString(172)].ToString());
 					frmMatterList frmMatterList = new frmMatterList(xMatter)
 					{
 						OpenToInsertMatter = true,
@@ -75,11 +75,11 @@ namespace Product
 					{
 						this.Navigator.RefreshTable(new string[]
 						{
-							StringResources.GetString(143)
+							StringTable.GetString(143)
 						});
 						if (frmMatterList._xMatter.ToString() != "")
 						{
-							this.nvgtrProductDrives[StringResources.GetString(172)] = frmMatterList._xMatter.ToString();
+							this.nvgtrProductDrives[StringTable.GetString(172)] = frmMatterList._xMatter.ToString();
 						}
 						this.SetMatterName(new DataGridViewCellEventArgs(this.xMatterCodeDataGridViewTextBoxColumn.Index, this.dgvFactorDerives.CurrentRow.Index));
 						this.bsFactorDerives.EndEdit();

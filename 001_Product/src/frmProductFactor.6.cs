@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using Lib;
-using Lib.ShowForms;
+using static Lib.ShowForms;
 namespace Product
 {
     public partial class frmProductFactor : frmBase
@@ -28,26 +28,21 @@ namespace Product
             public void LoadDetails(int i)
             {
                 string curx = Owner.Navigator.Curx_ == null ? "-1" : Owner.Navigator.Curx_.ToString();
-                if (int.Parse(Owner.xCurFactor_) > 0)
+                int xFactor;
+                if (int.TryParse(Owner.xCurFactor_, out xFactor) && xFactor > 0)
                     curx = Owner.xCurFactor_;
                 if (curx == "0" && i == 0)
                     i = 2;
-                string fxcommand = @"
-                select top 1 _Id x
-                            ,1 position
-                            ,count(*) over () n
-                from   " + (int) xWhich + "" + Lib.Util.xCurPeriod_ + "" + (int) xWhich +
-                         @"
-                where  " + xFactor_ + ">" + (int) xWhich + "";
-                string wherestr = Owner.Navigator.Sort == "x" ? "" : Owner.Navigator.Sort == "ref" ? @"and " + Owner.Navigator["ref"] + @"and " : Owner.Navigator.Sort == "_codeh" ? Owner.Navigator["_codeh"].ToString() : "";
-                string orderstr = Owner.Navigator.Sort == "" ? "ref" : Owner.Navigator.Sort == "ref" ? "ref" : Owner.Navigator.Sort == "_codeh" ? "ref" : "_Id";
-                string fxorderby = @"order by " + ((Owner.Navigator.Sort ?? "") == "" ? "x" : Owner.Navigator.Sort == "x" ? Owner.Navigator.Sort : Owner.Navigator.Sort + " asc");
-                Owner.Navigator.MaintblName = "dbo.spProductFactor";
+                // The vouchers of the period, moved over in their key's order.
+                string fxcommand = "xPeriod_ = " + Lib.Util.xCurPeriod_;
+                string wherestr = "";
+                string fxorderby = "x_";
+                Owner.Navigator.MaintblName = "ProductFactor";
                 string cmd = Owner.Navigator.GetfxCommand(fxcommand, fxorderby, i, curx, wherestr);
                 Owner.Navigator.DurringFillPosition = true;
                 DataRow row = Lib.DataTier.GetTableData(cmd, CommandType.Text).Rows[0];
-                Owner.Navigator.Count = int.Parse(row["n"].ToString());
-                Owner.Navigator.Position = int.Parse(row["position"].ToString());
+                Owner.Navigator.Count = int.Parse(row["xCount"].ToString());
+                Owner.Navigator.Position = int.Parse(row["xPosition"].ToString()) - 1;
                 Owner.Navigator.SetPositionLable();
                 Owner.Navigator.SetEnablityButtons();
                 if (i == 5)
@@ -55,13 +50,13 @@ namespace Product
                     Owner.Navigator.btnInsert_Click(null,null);
                     return;
                 }
-                if (row["x"] == DBNull.Value)
+                if (row["x_"] == DBNull.Value)
                     return;
-                Owner.Navigator.Curx_ = int.Parse(row["x"].ToString()); ;
+                Owner.Navigator.Curx_ = int.Parse(row["x_"].ToString()); ;
                 Owner.sqldaProductFactor.SelectCommand.Parameters["@Id"].Value = Owner.Navigator.Curx_;
                 Owner.sqldaProductFactorDetails.SelectCommand.Parameters["@Id"].Value = Owner.Navigator.Curx_;
                 Owner.sqldaProductFactorDerives.SelectCommand.Parameters["@Id"].Value = Owner.Navigator.Curx_;
-                Owner.Navigator.RefreshTable(new string[] { "_ProductFactor", "_ProductFactorDetail", "_ProductFactorDerive" });
+                Owner.Navigator.RefreshTable(new string[] { "spProductFactor_Select", "spProductFactorDetails_Select", "spProductFactorDerives_Select" });
             }
         }
         private sealed class DepotFilter

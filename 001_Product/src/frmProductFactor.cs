@@ -37,7 +37,7 @@ namespace Product
         /// An untyped ArrayList stores its elements as object, so code that reads them must cast to
         /// the expected type.
         /// </summary>
-        private ArrayList DetailsHasChange;
+        private ArrayList DetailsHasChange = new ArrayList();
 
         private string xCurMatter_;
         /// <summary>
@@ -48,7 +48,7 @@ namespace Product
         #endregion
 
         private IContainer components;
-        private CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox checkBox1;
         private OpenFileDialog openFileDialog1;
         private SaveFileDialog saveFileDialog1;
         private BindingSource bsFactor;

@@ -52,12 +52,12 @@ namespace Product
             // 
             // bsTellBook
             // 
-            this.bsTellBook.DataMember = Resources.StringResources.GetString(143);
+            this.bsTellBook.DataMember = Resources.StringTable.GetString(143);
             this.bsTellBook.DataSource = this.dsProduct1;
             // 
             // dsProduct1
             // 
-            this.dsProduct1.DataSetName = Resources.StringResources.GetString(1306);
+            this.dsProduct1.DataSetName = Resources.StringTable.GetString(1306);
             this.dsProduct1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // lblName
@@ -65,19 +65,19 @@ namespace Product
             this.lblName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblName.Location = new System.Drawing.Point(589, 7);
             this.lblName.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lblName.Name = Resources.StringResources.GetString(18151);
+            this.lblName.Name = Resources.StringTable.GetString(18151);
             this.lblName.Size = new System.Drawing.Size(94, 26);
             this.lblName.TabIndex = 1000005;
-            this.lblName.Text = Resources.StringResources.GetString(18166);
+            this.lblName.Text = Resources.StringTable.GetString(18166);
             // 
             // label2
             // 
             this.label2.Location = new System.Drawing.Point(143, 10);
             this.label2.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.label2.Name = Resources.StringResources.GetString(18187);
+            this.label2.Name = Resources.StringTable.GetString(18187);
             this.label2.Size = new System.Drawing.Size(62, 26);
             this.label2.TabIndex = 1000005;
-            this.label2.Text = Resources.StringResources.GetString(18200);
+            this.label2.Text = Resources.StringTable.GetString(18200);
             // 
             // cmxBasedOn
             // 
@@ -89,11 +89,11 @@ namespace Product
             this.cmxBasedOn.FormattingEnabled = true;
             this.cmxBasedOn.IntegralHeight = false;
             this.cmxBasedOn.Items.AddRange(new object[] {
-            Resources.StringResources.GetString(18217),
-            Resources.StringResources.GetString(18240)});
+            Resources.StringTable.GetString(18217),
+            Resources.StringTable.GetString(18240)});
             this.cmxBasedOn.Location = new System.Drawing.Point(9, 9);
             this.cmxBasedOn.Margin = new System.Windows.Forms.Padding(2);
-            this.cmxBasedOn.Name = Resources.StringResources.GetString(18261);
+            this.cmxBasedOn.Name = Resources.StringTable.GetString(18261);
             this.cmxBasedOn.ReadOnly = false;
             this.cmxBasedOn.Size = new System.Drawing.Size(130, 24);
             this.cmxBasedOn.TabIndex = 0;
@@ -107,7 +107,7 @@ namespace Product
             this.tbAccountNo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.tbAccountNo.Location = new System.Drawing.Point(209, 9);
             this.tbAccountNo.Margin = new System.Windows.Forms.Padding(2);
-            this.tbAccountNo.Name = Resources.StringResources.GetString(18282);
+            this.tbAccountNo.Name = Resources.StringTable.GetString(18282);
             this.tbAccountNo.Size = new System.Drawing.Size(398, 23);
             this.tbAccountNo.TabIndex = 1;
             this.tbAccountNo.TextChanged += new System.EventHandler(this.tbAccountNo_TextChanged);
@@ -115,38 +115,38 @@ namespace Product
             // cmxAccountNo
             // 
             this.cmxAccountNo.DataSource = this.bsTellBook;
-            this.cmxAccountNo.DisplayMember = Resources.StringResources.GetString(382);
+            this.cmxAccountNo.DisplayMember = Resources.StringTable.GetString(382);
             this.cmxAccountNo.FormattingEnabled = true;
             this.cmxAccountNo.Location = new System.Drawing.Point(77, 122);
             this.cmxAccountNo.Margin = new System.Windows.Forms.Padding(2);
-            this.cmxAccountNo.Name = Resources.StringResources.GetString(6200);
+            this.cmxAccountNo.Name = Resources.StringTable.GetString(6200);
             this.cmxAccountNo.Size = new System.Drawing.Size(95, 24);
             this.cmxAccountNo.TabIndex = 1000007;
             this.cmxAccountNo.TabStop = false;
-            this.cmxAccountNo.ValueMember = Resources.StringResources.GetString(382);
+            this.cmxAccountNo.ValueMember = Resources.StringTable.GetString(382);
             // 
             // sqldaTellBook
             // 
             this.sqldaTellBook.SelectCommand = this.sqlSelectCommand;
             this.sqldaTellBook.TableMappings.AddRange(new System.Data.Common.DataTableMapping[] {
-            new System.Data.Common.DataTableMapping(Resources.StringResources.GetString(3061), Resources.StringResources.GetString(18305), new System.Data.Common.DataColumnMapping[] {
-                        new System.Data.Common.DataColumnMapping(Resources.StringResources.GetString(111), Resources.StringResources.GetString(111)),
-                        new System.Data.Common.DataColumnMapping(Resources.StringResources.GetString(382), Resources.StringResources.GetString(382)),
-                        new System.Data.Common.DataColumnMapping(Resources.StringResources.GetString(359), Resources.StringResources.GetString(359))})});
+            new System.Data.Common.DataTableMapping(Resources.StringTable.GetString(3061), Resources.StringTable.GetString(18305), new System.Data.Common.DataColumnMapping[] {
+                        new System.Data.Common.DataColumnMapping(Resources.StringTable.GetString(111), Resources.StringTable.GetString(111)),
+                        new System.Data.Common.DataColumnMapping(Resources.StringTable.GetString(382), Resources.StringTable.GetString(382)),
+                        new System.Data.Common.DataColumnMapping(Resources.StringTable.GetString(359), Resources.StringTable.GetString(359))})});
             // 
             // sqlSelectCommand
             // 
-            this.sqlSelectCommand.CommandText = Resources.StringResources.GetString(18320);
+            this.sqlSelectCommand.CommandText = Resources.StringTable.GetString(18320);
             this.sqlSelectCommand.Connection = this.sqlConnection2;
             // 
             // sqlConnection2
             // 
-            this.sqlConnection2.ConnectionString = Resources.StringResources.GetString(18522);
+            this.sqlConnection2.ConnectionString = Resources.StringTable.GetString(18522);
             this.sqlConnection2.FireInfoMessageEventOnUserErrors = false;
             // 
             // sqlConnection1
             // 
-            this.sqlConnection1.ConnectionString = Resources.StringResources.GetString(18678);
+            this.sqlConnection1.ConnectionString = Resources.StringTable.GetString(18678);
             this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
             // 
             // calvezaDatagrid1
@@ -166,7 +166,7 @@ namespace Product
             this.calvezaDatagrid1.DeSelectAfterLostFocus = false;
             this.calvezaDatagrid1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.calvezaDatagrid1.Location = new System.Drawing.Point(12, 36);
-            this.calvezaDatagrid1.Name = Resources.StringResources.GetString(1793);
+            this.calvezaDatagrid1.Name = Resources.StringTable.GetString(1793);
             this.calvezaDatagrid1.NextControl = null;
             this.calvezaDatagrid1.PerControl = null;
             this.calvezaDatagrid1.RowHeadersVisible = false;
@@ -180,36 +180,36 @@ namespace Product
             // xMatterCodeDataGridViewTextBoxColumn
             // 
             this.xMatterCodeDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.Normal;
-            this.xMatterCodeDataGridViewTextBoxColumn.DataPropertyName = Resources.StringResources.GetString(382);
-            this.xMatterCodeDataGridViewTextBoxColumn.HeaderText = Resources.StringResources.GetString(382);
-            this.xMatterCodeDataGridViewTextBoxColumn.Name = Resources.StringResources.GetString(2460);
+            this.xMatterCodeDataGridViewTextBoxColumn.DataPropertyName = Resources.StringTable.GetString(382);
+            this.xMatterCodeDataGridViewTextBoxColumn.HeaderText = Resources.StringTable.GetString(382);
+            this.xMatterCodeDataGridViewTextBoxColumn.Name = Resources.StringTable.GetString(2460);
             this.xMatterCodeDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.xMatterCodeDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             // 
             // xMatterNameDataGridViewTextBoxColumn
             // 
             this.xMatterNameDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.Normal;
-            this.xMatterNameDataGridViewTextBoxColumn.DataPropertyName = Resources.StringResources.GetString(359);
-            this.xMatterNameDataGridViewTextBoxColumn.HeaderText = Resources.StringResources.GetString(359);
-            this.xMatterNameDataGridViewTextBoxColumn.Name = Resources.StringResources.GetString(2533);
+            this.xMatterNameDataGridViewTextBoxColumn.DataPropertyName = Resources.StringTable.GetString(359);
+            this.xMatterNameDataGridViewTextBoxColumn.HeaderText = Resources.StringTable.GetString(359);
+            this.xMatterNameDataGridViewTextBoxColumn.Name = Resources.StringTable.GetString(2533);
             this.xMatterNameDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.xMatterNameDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             // 
             // xUnitNameDataGridViewTextBoxColumn
             // 
             this.xUnitNameDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.Normal;
-            this.xUnitNameDataGridViewTextBoxColumn.DataPropertyName = Resources.StringResources.GetString(405);
-            this.xUnitNameDataGridViewTextBoxColumn.HeaderText = Resources.StringResources.GetString(405);
-            this.xUnitNameDataGridViewTextBoxColumn.Name = Resources.StringResources.GetString(2606);
+            this.xUnitNameDataGridViewTextBoxColumn.DataPropertyName = Resources.StringTable.GetString(405);
+            this.xUnitNameDataGridViewTextBoxColumn.HeaderText = Resources.StringTable.GetString(405);
+            this.xUnitNameDataGridViewTextBoxColumn.Name = Resources.StringTable.GetString(2606);
             this.xUnitNameDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.xUnitNameDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             // 
             // xBuyPriceDataGridViewTextBoxColumn
             // 
             this.xBuyPriceDataGridViewTextBoxColumn.CellKeyPress = Components.CMP.CellKeyPress.Normal;
-            this.xBuyPriceDataGridViewTextBoxColumn.DataPropertyName = Resources.StringResources.GetString(4281);
-            this.xBuyPriceDataGridViewTextBoxColumn.HeaderText = Resources.StringResources.GetString(4281);
-            this.xBuyPriceDataGridViewTextBoxColumn.Name = Resources.StringResources.GetString(18812);
+            this.xBuyPriceDataGridViewTextBoxColumn.DataPropertyName = Resources.StringTable.GetString(4281);
+            this.xBuyPriceDataGridViewTextBoxColumn.HeaderText = Resources.StringTable.GetString(4281);
+            this.xBuyPriceDataGridViewTextBoxColumn.Name = Resources.StringTable.GetString(18812);
             this.xBuyPriceDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.xBuyPriceDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             // 
@@ -224,7 +224,7 @@ namespace Product
             this.obneniaNavigator1.BtnPading = 0;
             this.obneniaNavigator1.ButtonsDisplayStyle = Lib.obneniaNavigator.NavigatorDisplayStyle.Image;
             this.obneniaNavigator1.CanUser = canUser1;
-            this.obneniaNavigator1.CountItemFormat = Resources.StringResources.GetString(4548);
+            this.obneniaNavigator1.CountItemFormat = Resources.StringTable.GetString(4548);
             this.obneniaNavigator1.Dock = System.Windows.Forms.DockStyle.None;
             this.obneniaNavigator1.Editable = false;
             this.obneniaNavigator1.EnableDelete = false;
@@ -237,14 +237,14 @@ namespace Product
             this.obneniaNavigator1.EnablePrint = true;
             this.obneniaNavigator1.EnableRefresh = false;
             this.obneniaNavigator1.EnableSave = false;
-            this.obneniaNavigator1.Font = new System.Drawing.Font(Resources.StringResources.GetString(4557), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.obneniaNavigator1.Font = new System.Drawing.Font(Resources.StringTable.GetString(4557), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.obneniaNavigator1.GridView = this.calvezaDatagrid1;
             this.obneniaNavigator1.GripMargin = new System.Windows.Forms.Padding(0);
             this.obneniaNavigator1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.obneniaNavigator1.LableMessage = "";
             this.obneniaNavigator1.Location = new System.Drawing.Point(0, 462);
             this.obneniaNavigator1.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
-            this.obneniaNavigator1.Name = Resources.StringResources.GetString(4643);
+            this.obneniaNavigator1.Name = Resources.StringTable.GetString(4643);
             this.obneniaNavigator1.PositionItem = null;
             this.obneniaNavigator1.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.obneniaNavigator1.ShowDelete = false;
@@ -258,7 +258,7 @@ namespace Product
             this.obneniaNavigator1.Sort = "";
             this.obneniaNavigator1.State = Lib.obneniaNavigator.NavigatorState.View;
             this.obneniaNavigator1.TabIndex = 999999996;
-            this.obneniaNavigator1.Text = Resources.StringResources.GetString(4608);
+            this.obneniaNavigator1.Text = Resources.StringTable.GetString(4608);
             // 
             // frmProductFind
             // 
@@ -275,10 +275,10 @@ namespace Product
             this.Controls.Add(this.lblName);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.Margin = new System.Windows.Forms.Padding(3);
-            this.Name = Resources.StringResources.GetString(18881);
+            this.Name = Resources.StringTable.GetString(18881);
             this.Navigator = this.obneniaNavigator1;
-            this.Tag = Resources.StringResources.GetString(18881);
-            this.Text = Resources.StringResources.GetString(18910);
+            this.Tag = Resources.StringTable.GetString(18881);
+            this.Text = Resources.StringTable.GetString(18910);
             this.Load += new System.EventHandler(this.frmPersonList_Load);
             this.Controls.SetChildIndex(this.lblName, 0);
             this.Controls.SetChildIndex(this.cmxAccountNo, 0);

@@ -101,14 +101,14 @@ namespace Product
             // Moving from no selection to an index raises SelectedIndexChanged, which picks the
             // filter column and applies the filter.
             cmxBasedOn.SelectedIndex = TBasedOn;
-            bsTellBook.Position = TBasedOn;
+            bsTellBook.Position = TPosition;
         }
 
         private void cmxBasedOn_SelectedIndexChanged(object sender, EventArgs e)
         {
             int SelectedIndex = cmxBasedOn.SelectedIndex;
             ColumnBasedOn = (SelectedIndex == 0) ? "xMatterCode" : "xMatterName";
-            lblName.Text = cmxBasedOn.SelectedText;
+            lblName.Text = cmxBasedOn.Text;
             // Reapplies the current text so the list matches the new column immediately.
             tbAccountNo_TextChanged(sender, e);
         }
@@ -157,7 +157,7 @@ namespace Product
             // Reads the id from the current row; the caller picks up xMatter_ after the dialog
             // closes.
             xMatter_ = (int)Navigator["xMatter"];
-            this.Close();
+            this.DialogResult = DialogResult.OK;
 
         }
 

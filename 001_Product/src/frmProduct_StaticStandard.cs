@@ -16,6 +16,7 @@ using Lib;
 using System.Data.SqlClient;
 using Components;
 using Accounting;
+using Restaurant;
 using System.Linq;
 using Product.def.ds;
 
@@ -38,7 +39,7 @@ namespace Product
                 // A non-numeric xMatter_ leaves xMatterId at 0, so the query then looks for
                 // xAccFMatter=0.
                 int.TryParse(xMatter_, out xMatterId);
-                DataTable xTable = DataTier.GetTableData("SELECT * FROM sglProductMatter WHERE xAccFMatter=" + xMatterId, System.Data.CommandType.Text);
+                DataTable xTable = Lib.DataTier.GetTableData("SELECT * FROM sglProductMatter WHERE xAccFMatter=" + xMatterId, System.Data.CommandType.Text);
                 if (xTable.Rows.Count == 0)
                 {
                     NvgtrDetails["xDerMatter"] = System.DBNull.Value;
@@ -101,7 +102,7 @@ namespace Product
             else
                 Val = calvezaDatagrid1.EditingControl.Text;
             // rows[0] of this result is taken as the matched matter below.
-            rows = dsProduct1.spMatter_Combo.Select(" xAccMatter=" + Val + " order by xAccMatter,PublicMatter desc");
+            rows = dsProduct1.spMatter_Combo.Select(" xAccMatter='" + Val.Replace("'", "''") + "'", "xAccMatter,PublicMatter desc");
 
 
             if (e.ColumnIndex == xMatterCode.Index)
@@ -136,7 +137,7 @@ namespace Product
                 // The stored code is left alone while the code cell is being edited or when it
                 // already equals the match; otherwise the match's code is written.
                 if (!(calvezaDatagrid1.EditingControl != null && e.ColumnIndex == xMatterCodeDataGridViewTextBoxColumn.Index ||
-                 Val == NvgtrDetails["xAccMatter"]))
+                 Val == NvgtrDetails["xAccMatter"].ToString()))
                     NvgtrDetails["xAccMatter"] = Val;
 
                 // A changed matter, for example 12 replaced by a match with ID 15, sets xDerMatter
@@ -170,7 +171,7 @@ namespace Product
                         {
 
                             string CurDepot = (bsDepot[res] as DataRowView).Row["ID"].ToString();
-                            NvgtrDetails["xDepot"] = CurDepot;
+                            NvgtrDetails["xDepot_"] = CurDepot;
                             NvgtrDetails["Depot_Name"] = (bsDepot[res] as DataRowView).Row["Depot_Name"].ToString();
                             if (calvezaDatagrid1.EditingControl != null)
                             {
@@ -298,7 +299,7 @@ namespace Product
             string strSql = "Select * From DTProduct Where ID <> " +
             (RowState == DataRowState.Added ? "0" : xCurID.ToString()) +
             " And xMade_Matter = " + xMadeMatter;
-            DataTable dt = DataTier.GetTableData(strSql, CommandType.Text);
+            DataTable dt = Lib.DataTier.GetTableData(strSql, CommandType.Text);
             if (dt.Rows.Count > 0)
             {
                 DialogResult drslt = MsgLib.Alarm("ุงุฑ ุณุงุฎุช ุชฺฉุฑุงุฑ ุงุณุช");
@@ -352,7 +353,7 @@ namespace Product
         {
             int Index = 0;
 
-            if (xCurProduct_ == "")
+            if (xCurProduct_ == "-1")
             {
                 bool xRes = int.TryParse(Registery.UserRecord[Registery.UR.xNavigatorRowIndex], out Index);
             }
@@ -395,8 +396,8 @@ namespace Product
 
             SetSum();
             bool Result = this.Validate();
-            // eCancel is created here and never set, so the check after it doesn't return.
             System.ComponentModel.CancelEventArgs eCancel = new System.ComponentModel.CancelEventArgs();
+            Datum.SetDVC(DVCs, bsProduct, eCancel);
             if (eCancel.Cancel)
                 return;
             this.Navigator.Editable = false;
@@ -430,7 +431,7 @@ namespace Product
                     decimal.TryParse(r["xFee"].ToString(), out xUniteFee);
                     xTotalPrice += xUniteFee * xFee;
                 }
-                decimal.TryParse(Navigator["Expense"].ToString(), out xExpense);
+                decimal.TryParse(Navigator["xExpense"].ToString(), out xExpense);
 
                 xTotalPrice += xExpense;
                 this.tbFinalValue.Price = Math.Floor(xTotalPrice).ToString(GUI.RialFormat);
@@ -513,7 +514,7 @@ namespace Product
             string Val = "";
             if (dsProduct1.spMatterProduct_Combo.Count > 0)
             {
-                Val = dsProduct1.spMatter_Combo.Select("Max=MAX(ID)")[0]["ID"].ToString();
+                Val = dsProduct1.spMatterProduct_Combo.Select("ID=MAX(ID)")[0]["ID"].ToString();
                 cmxMatterCode.SelectedValue = Val;
             }
 
@@ -537,7 +538,7 @@ namespace Product
             string Val = "";
             if (dsProduct1.spMatterProduct_Combo.Count > 0)
             {
-                Val = dsProduct1.spMatterProduct_Combo.Select("Max=MAX(ID)")[0]["ID"].ToString();
+                Val = dsProduct1.spMatterProduct_Combo.Select("ID=MAX(ID)")[0]["ID"].ToString();
                 cmxMatterCode.SelectedValue = Val;
             }
 
@@ -554,7 +555,7 @@ namespace Product
             frm.ShowDialog();
             int xMatterId;
             int.TryParse(Convert.ToString(frm.xMatter_), out xMatterId);
-            DataTable xTable = DataTier.GetTableData("SELECT * FROM DTProduct WHERE xMade_Matter=" + xMatterId, System.Data.CommandType.Text);
+            DataTable xTable = Lib.DataTier.GetTableData("SELECT * FROM DTProduct WHERE xMade_Matter=" + xMatterId, System.Data.CommandType.Text);
             if (xTable.Rows.Count == 0)
                 return;
             int i = (int)xTable.Rows[0]["ID"];
@@ -583,7 +584,7 @@ namespace Product
                 Val = (obneniaNavigator2["xAccMatter"]).ToString();
             else
                 Val = dgvProductDerives.EditingControl.Text;
-            rows = dsProduct1.spMatter_Combo.Select(" xAccMatter=" + Val + " order by xAccMatter,PublicMatter desc");
+            rows = dsProduct1.spMatter_Combo.Select(" xAccMatter='" + Val.Replace("'", "''") + "'", "xAccMatter,PublicMatter desc");
 
 
             if (e.ColumnIndex == xMatterCodeDataGridViewTextBoxColumn.Index)
@@ -613,8 +614,8 @@ namespace Product
             if (rows.Length > 0)
             {
                 Val = rows[0]["xAccMatter"].ToString();
-                if (!(calvezaDatagrid1.EditingControl != null && e.ColumnIndex == xMatterCodeDataGridViewTextBoxColumn.Index ||
-                 Val == obneniaNavigator2["xAccMatter"]))
+                if (!(dgvProductDerives.EditingControl != null && e.ColumnIndex == xMatterCodeDataGridViewTextBoxColumn.Index ||
+                 Val == obneniaNavigator2["xAccMatter"].ToString()))
                     obneniaNavigator2["xAccMatter"] = Val;
 
                 // A new match stores its ID and refills the row, then returns before the lookup

@@ -40,6 +40,10 @@ namespace Restaurant
             /// کالاهای منوی محصولات و ادغام شده
             /// </summary>
             ProductAndMerg = -3,
+            /// <summary>
+            /// کالاهای آخر (غير سرگروه)، همه نوع؛ محصولات: کالای محصول
+            /// </summary>
+            LastKid = -4, LastNotProductKid = -5, ProductKind = Product,
 
             /// <summary>
             /// همه حسابها و کالاها
