@@ -435,7 +435,8 @@ create function dbo.spMatterProduct_Combo(p_xMatter_ int default null, p_xUser_ 
     left join dbo.tMatter h on h.x_ = m.xMatterHeader_
     where not m.xIsHeader
       and (coalesce(p_xMatterHeader_, -2) = -2 or m.xMatterHeader_ = p_xMatterHeader_)
-      and (coalesce(p_MatterKind_, -2) = -2 or (p_MatterKind_ = -3 and m.xMatterKind_ in (3, 6)) or m.xMatterKind_ = p_MatterKind_)
+      and (coalesce(p_MatterKind_, -2) in (-2, -4) or (p_MatterKind_ = -3 and m.xMatterKind_ in (3, 6))
+           or (p_MatterKind_ = -5 and m.xMatterKind_ not in (3, 6)) or m.xMatterKind_ = p_MatterKind_)
     order by m.xMatterCode
 $$;
 
