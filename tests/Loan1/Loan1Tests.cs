@@ -113,7 +113,7 @@ namespace Tests.Loan1
         public void The_person_chooser_picks_a_person_from_the_person_list()
         {
             var host = new Form();
-            var combo = new Components.UPersonCombo();
+            var combo = new global::Components.UPersonCombo();
             host.Controls.Add(combo);
             string name = null;
             object chosen = null;
@@ -150,7 +150,7 @@ namespace Tests.Loan1
             int person = -1;
             using (var ui = new Ui())
             {
-                ui.Then(() => f.Visible && Later(f, () => f.Navigator.btnInsert_Click(null, EventArgs.Empty)))
+                ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Insert)))
                   .Then(() =>
                   {
                       frmPerson p = Ui.Open<frmPerson>();
@@ -185,5 +185,55 @@ namespace Tests.Loan1
             }
         }
 
+        [Fact]
+        public void A_person_edited_from_the_person_list_opens_with_its_details_and_the_list_shows_the_new_name()
+        {
+            DataRow before = Lib.DataTier.GetTableData("select Name as xName, Family as xLastName, NationalCode from persons where PersonNumber = 3").Rows[0];
+            var f = new frmPersonListNew(3);
+            string family = null;
+            object shown = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () => f.Navigator.Editable = true))
+                  .Then(() =>
+                  {
+                      frmPerson p = Ui.Open<frmPerson>();
+                      if (p == null) return false;
+                      family = Ui.Field<TextBox>(p, "tbFamily").Text;
+                      Ui.Field<TextBox>(p, "tbFamily").Text = "حسنی";
+                      p.btnOk.PerformClick();
+                      return true;
+                  })
+                  .Then(() =>
+                  {
+                      if (Ui.Open<frmPerson>() != null) return false;
+                      shown = Current(f, "spPersonListBindingSource", "FullName");
+                      f.Close();
+                      return true;
+                  });
+                f.ShowDialog();
+            }
+            try
+            {
+                Assert.Equal(before["xLastName"], family);
+                Assert.Equal(before["xName"] + " حسنی", shown);
+            }
+            finally
+            {
+                Lib.DataTier.GetTableData("exec dbo.spPerson_Update 3, N'" + before["xName"] + "', N'" + before["xLastName"] + "', N'', N'"
+                                          + before["NationalCode"] + "', 1");
+            }
+        }
+
+        [Fact]
+        public void The_code_cache_knows_the_accounts_without_children_and_with_all_levels_the_parents_too()
+        {
+            CMPAction.UpdateCodeCombo(false);
+            Assert.True(CMPAction.CodeValidation("101"));
+            Assert.False(CMPAction.CodeValidation("1"));
+            CMPAction.UpdateCodeCombo(true);
+            Assert.True(CMPAction.CodeValidation("1"));
+            Assert.False(CMPAction.CodeValidation("9999"));
+        }
     }
 }
