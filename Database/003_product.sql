@@ -100,7 +100,7 @@ $$;
 create function dbo.spDepotNo_Combo()
     returns table ("x_" int, "ID" int, "Code" int, "xDepotNo" int, "xNo" varchar, "xCode" int, "xDepot_Name" varchar,
                    "Depot_Name" varchar) language sql as $$
-    select x_, x_, x_, x_, x_::varchar, x_, xDepot_Name, xDepot_Name from dbo.tDepot order by x_
+    select d.x_, d.x_, d.x_, d.x_, d.x_::varchar, d.x_, d.xDepot_Name, d.xDepot_Name from dbo.tDepot d order by 1
 $$;
 
 create function dbo.spPriceType_Combo(p_OnlyToSale_ int default 0)

@@ -1,7 +1,6 @@
 /*
  * Typed dataset of the product recipe (Product.frmProduct): the recipe (spProduct_Select) with its
- * ingredient (spProductDetails_Select) and by-product (spProductDerives_Select) rows, related by
- * ID = xProduct, and the lists the form looks up: matters, products, amount and price types, depots, users.
+ * ingredient (spProductDetails_Select) and by-product (spProductDerives_Select) rows, and the lists the form looks up: matters, products, amount and price types, depots, users.
  */
 #pragma warning disable 1591
 
@@ -103,8 +102,6 @@ namespace Product.def.ds {
             base.Tables.Add(this.tabletDepot);
             this.tabletUser = new tUserDataTable();
             base.Tables.Add(this.tabletUser);
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Product_Details", new global::System.Data.DataColumn[] {this.tablespProduct_Select.IDColumn}, new global::System.Data.DataColumn[] {this.tablespProductDetails_Select.xProductColumn}, false));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Product_Derives", new global::System.Data.DataColumn[] {this.tablespProduct_Select.IDColumn}, new global::System.Data.DataColumn[] {this.tablespProductDerives_Select.xProductColumn}, false));
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 /*
  * Typed dataset of the production voucher (Product.frmProductFactor) and the product picker
- * (SelectProduct): the voucher (spProductFactor_Select) with its consumed materials and by-products,
- * related by x_ = x_Factor, the chosen product's recipe lines, and the lists: matters, depots, products, users.
+ * (SelectProduct): the voucher (spProductFactor_Select) with its consumed materials and by-products, the chosen product's recipe lines, and the lists: matters, depots, products, users.
  */
 #pragma warning disable 1591
 
@@ -103,8 +102,6 @@ namespace Product.Input.ds {
             base.Tables.Add(this.tablespProductDetails_Select);
             this.tablespProductDerives_Select = new spProductDerives_SelectDataTable();
             base.Tables.Add(this.tablespProductDerives_Select);
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Factor_Details", new global::System.Data.DataColumn[] {this.tablespProductFactor_Select.x_Column}, new global::System.Data.DataColumn[] {this.tablespProductFactorDetails_Select.x_FactorColumn}, false));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Factor_Derives", new global::System.Data.DataColumn[] {this.tablespProductFactor_Select.x_Column}, new global::System.Data.DataColumn[] {this.tablespProductFactorDerives_Select.x_FactorColumn}, false));
         }
 
         /// <summary>

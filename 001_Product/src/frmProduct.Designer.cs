@@ -141,11 +141,11 @@ namespace Product
             this.sqlInsertCommand1.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlInsertCommand1.Connection = this.sqlConnection1;
             this.sqlInsertCommand1.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@xMatter_", System.Data.SqlDbType.Int, 4, "@xMatter_"),
-            new System.Data.SqlClient.SqlParameter("@xAmount", System.Data.SqlDbType.Decimal, 9, "@xAmount"),
-            new System.Data.SqlClient.SqlParameter("@xExpense", System.Data.SqlDbType.Decimal, 9, "@xExpense"),
-            new System.Data.SqlClient.SqlParameter("@TotalPrice", System.Data.SqlDbType.Decimal, 9, "@TotalPrice"),
-            new System.Data.SqlClient.SqlParameter("@xIsWightFormul", System.Data.SqlDbType.Bit, 1, "@xIsWightFormul"),
+            new System.Data.SqlClient.SqlParameter("@xMatter_", System.Data.SqlDbType.Int, 4, "xMatter_"),
+            new System.Data.SqlClient.SqlParameter("@xAmount", System.Data.SqlDbType.Decimal, 9, "xAmount"),
+            new System.Data.SqlClient.SqlParameter("@xExpense", System.Data.SqlDbType.Decimal, 9, "xExpense"),
+            new System.Data.SqlClient.SqlParameter("@TotalPrice", System.Data.SqlDbType.Decimal, 9, "TotalPrice"),
+            new System.Data.SqlClient.SqlParameter("@xIsWightFormul", System.Data.SqlDbType.Bit, 1, "xIsWightFormul"),
             new System.Data.SqlClient.SqlParameter("@User_", System.Data.SqlDbType.Int, 4)});
             // 
             // sqlUpdateCommand1
@@ -154,12 +154,12 @@ namespace Product
             this.sqlUpdateCommand1.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlUpdateCommand1.Connection = this.sqlConnection1;
             this.sqlUpdateCommand1.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "@ID"),
-            new System.Data.SqlClient.SqlParameter("@xMatter_", System.Data.SqlDbType.Int, 4, "@xMatter_"),
-            new System.Data.SqlClient.SqlParameter("@xAmount", System.Data.SqlDbType.Decimal, 9, "@xAmount"),
-            new System.Data.SqlClient.SqlParameter("@xExpense", System.Data.SqlDbType.Decimal, 9, "@xExpense"),
-            new System.Data.SqlClient.SqlParameter("@TotalPrice", System.Data.SqlDbType.Decimal, 9, "@TotalPrice"),
-            new System.Data.SqlClient.SqlParameter("@xIsWightFormul", System.Data.SqlDbType.Bit, 1, "@xIsWightFormul"),
+            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "ID"),
+            new System.Data.SqlClient.SqlParameter("@xMatter_", System.Data.SqlDbType.Int, 4, "xMatter_"),
+            new System.Data.SqlClient.SqlParameter("@xAmount", System.Data.SqlDbType.Decimal, 9, "xAmount"),
+            new System.Data.SqlClient.SqlParameter("@xExpense", System.Data.SqlDbType.Decimal, 9, "xExpense"),
+            new System.Data.SqlClient.SqlParameter("@TotalPrice", System.Data.SqlDbType.Decimal, 9, "TotalPrice"),
+            new System.Data.SqlClient.SqlParameter("@xIsWightFormul", System.Data.SqlDbType.Bit, 1, "xIsWightFormul"),
             new System.Data.SqlClient.SqlParameter("@User_", System.Data.SqlDbType.Int, 4)});
             // 
             // sqlDeleteCommand1
@@ -168,7 +168,7 @@ namespace Product
             this.sqlDeleteCommand1.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlDeleteCommand1.Connection = this.sqlConnection1;
             this.sqlDeleteCommand1.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "@ID")});
+            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "ID")});
             // 
             // sqldaProductDetails
             // 
@@ -194,13 +194,13 @@ namespace Product
             this.sqlCommand4.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand4.Connection = this.sqlConnection1;
             this.sqlCommand4.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@xProduct", System.Data.SqlDbType.Int, 4, "@xProduct"),
-            new System.Data.SqlClient.SqlParameter("@xDerMatter", System.Data.SqlDbType.Int, 4, "@xDerMatter"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xAmountType", System.Data.SqlDbType.Int, 4, "@xAmountType"),
-            new System.Data.SqlClient.SqlParameter("@xQty", System.Data.SqlDbType.Decimal, 9, "@xQty"),
-            new System.Data.SqlClient.SqlParameter("@xPriceType", System.Data.SqlDbType.Int, 4, "@xPriceType"),
-            new System.Data.SqlClient.SqlParameter("@xFee", System.Data.SqlDbType.Decimal, 9, "@xFee"),
+            new System.Data.SqlClient.SqlParameter("@xProduct", System.Data.SqlDbType.Int, 4, "xProduct"),
+            new System.Data.SqlClient.SqlParameter("@xDerMatter", System.Data.SqlDbType.Int, 4, "xDerMatter"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xAmountType", System.Data.SqlDbType.Int, 4, "xAmountType"),
+            new System.Data.SqlClient.SqlParameter("@xQty", System.Data.SqlDbType.Decimal, 9, "xQty"),
+            new System.Data.SqlClient.SqlParameter("@xPriceType", System.Data.SqlDbType.Int, 4, "xPriceType"),
+            new System.Data.SqlClient.SqlParameter("@xFee", System.Data.SqlDbType.Decimal, 9, "xFee"),
             new System.Data.SqlClient.SqlParameter("@xIsDerive", System.Data.SqlDbType.Bit, 1, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "", System.Data.DataRowVersion.Current, false)});
             // 
             // sqlCommand5
@@ -209,14 +209,14 @@ namespace Product
             this.sqlCommand5.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand5.Connection = this.sqlConnection1;
             this.sqlCommand5.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "@ID"),
-            new System.Data.SqlClient.SqlParameter("@xProduct", System.Data.SqlDbType.Int, 4, "@xProduct"),
-            new System.Data.SqlClient.SqlParameter("@xDerMatter", System.Data.SqlDbType.Int, 4, "@xDerMatter"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xAmountType", System.Data.SqlDbType.Int, 4, "@xAmountType"),
-            new System.Data.SqlClient.SqlParameter("@xQty", System.Data.SqlDbType.Decimal, 9, "@xQty"),
-            new System.Data.SqlClient.SqlParameter("@xPriceType", System.Data.SqlDbType.Int, 4, "@xPriceType"),
-            new System.Data.SqlClient.SqlParameter("@xFee", System.Data.SqlDbType.Decimal, 9, "@xFee")});
+            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "ID"),
+            new System.Data.SqlClient.SqlParameter("@xProduct", System.Data.SqlDbType.Int, 4, "xProduct"),
+            new System.Data.SqlClient.SqlParameter("@xDerMatter", System.Data.SqlDbType.Int, 4, "xDerMatter"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xAmountType", System.Data.SqlDbType.Int, 4, "xAmountType"),
+            new System.Data.SqlClient.SqlParameter("@xQty", System.Data.SqlDbType.Decimal, 9, "xQty"),
+            new System.Data.SqlClient.SqlParameter("@xPriceType", System.Data.SqlDbType.Int, 4, "xPriceType"),
+            new System.Data.SqlClient.SqlParameter("@xFee", System.Data.SqlDbType.Decimal, 9, "xFee")});
             // 
             // sqlCommand6
             // 
@@ -224,7 +224,7 @@ namespace Product
             this.sqlCommand6.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand6.Connection = this.sqlConnection1;
             this.sqlCommand6.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "@ID")});
+            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "ID")});
             // 
             // sqldaProductDerives
             // 
@@ -250,13 +250,13 @@ namespace Product
             this.sqlCommand12.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand12.Connection = this.sqlConnection1;
             this.sqlCommand12.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@xProduct", System.Data.SqlDbType.Int, 4, "@xProduct"),
-            new System.Data.SqlClient.SqlParameter("@xDerMatter", System.Data.SqlDbType.Int, 4, "@xDerMatter"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xAmountType", System.Data.SqlDbType.Int, 4, "@xAmountType"),
-            new System.Data.SqlClient.SqlParameter("@xQty", System.Data.SqlDbType.Decimal, 9, "@xQty"),
-            new System.Data.SqlClient.SqlParameter("@xPriceType", System.Data.SqlDbType.Int, 4, "@xPriceType"),
-            new System.Data.SqlClient.SqlParameter("@xFee", System.Data.SqlDbType.Decimal, 9, "@xFee"),
+            new System.Data.SqlClient.SqlParameter("@xProduct", System.Data.SqlDbType.Int, 4, "xProduct"),
+            new System.Data.SqlClient.SqlParameter("@xDerMatter", System.Data.SqlDbType.Int, 4, "xDerMatter"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xAmountType", System.Data.SqlDbType.Int, 4, "xAmountType"),
+            new System.Data.SqlClient.SqlParameter("@xQty", System.Data.SqlDbType.Decimal, 9, "xQty"),
+            new System.Data.SqlClient.SqlParameter("@xPriceType", System.Data.SqlDbType.Int, 4, "xPriceType"),
+            new System.Data.SqlClient.SqlParameter("@xFee", System.Data.SqlDbType.Decimal, 9, "xFee"),
             new System.Data.SqlClient.SqlParameter("@xIsDerive", System.Data.SqlDbType.Bit, 1, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "", System.Data.DataRowVersion.Current, true)});
             // 
             // sqlCommand13
@@ -265,14 +265,14 @@ namespace Product
             this.sqlCommand13.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand13.Connection = this.sqlConnection1;
             this.sqlCommand13.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "@ID"),
-            new System.Data.SqlClient.SqlParameter("@xProduct", System.Data.SqlDbType.Int, 4, "@xProduct"),
-            new System.Data.SqlClient.SqlParameter("@xDerMatter", System.Data.SqlDbType.Int, 4, "@xDerMatter"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xAmountType", System.Data.SqlDbType.Int, 4, "@xAmountType"),
-            new System.Data.SqlClient.SqlParameter("@xQty", System.Data.SqlDbType.Decimal, 9, "@xQty"),
-            new System.Data.SqlClient.SqlParameter("@xPriceType", System.Data.SqlDbType.Int, 4, "@xPriceType"),
-            new System.Data.SqlClient.SqlParameter("@xFee", System.Data.SqlDbType.Decimal, 9, "@xFee")});
+            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "ID"),
+            new System.Data.SqlClient.SqlParameter("@xProduct", System.Data.SqlDbType.Int, 4, "xProduct"),
+            new System.Data.SqlClient.SqlParameter("@xDerMatter", System.Data.SqlDbType.Int, 4, "xDerMatter"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xAmountType", System.Data.SqlDbType.Int, 4, "xAmountType"),
+            new System.Data.SqlClient.SqlParameter("@xQty", System.Data.SqlDbType.Decimal, 9, "xQty"),
+            new System.Data.SqlClient.SqlParameter("@xPriceType", System.Data.SqlDbType.Int, 4, "xPriceType"),
+            new System.Data.SqlClient.SqlParameter("@xFee", System.Data.SqlDbType.Decimal, 9, "xFee")});
             // 
             // sqlCommand14
             // 
@@ -280,7 +280,7 @@ namespace Product
             this.sqlCommand14.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand14.Connection = this.sqlConnection1;
             this.sqlCommand14.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "@ID")});
+            new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.Int, 4, "ID")});
             // 
             // sqldaUser
             // 
@@ -373,13 +373,13 @@ namespace Product
             // 
             // bsProductDetails
             // 
-            this.bsProductDetails.DataMember = "FK_Product_Details";
-            this.bsProductDetails.DataSource = this.bsProduct;
+            this.bsProductDetails.DataMember = "spProductDetails_Select";
+            this.bsProductDetails.DataSource = this.dsProduct1;
             // 
             // bsProductDerives
             // 
-            this.bsProductDerives.DataMember = "FK_Product_Derives";
-            this.bsProductDerives.DataSource = this.bsProduct;
+            this.bsProductDerives.DataMember = "spProductDerives_Select";
+            this.bsProductDerives.DataSource = this.dsProduct1;
             // 
             // bsUser
             // 
@@ -473,6 +473,7 @@ namespace Product
             // 
             // cmxMatterCode
             // 
+            this.cmxMatterCode.xMatterHeader_ = -2;
             this.cmxMatterCode.Location = new System.Drawing.Point(380, 20);
             this.cmxMatterCode.Size = new System.Drawing.Size(310, 28);
             this.cmxMatterCode.TabIndex = 0;

@@ -151,16 +151,16 @@ namespace Product
             this.sqlInsertCommand.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlInsertCommand.Connection = this.sqlConnection1;
             this.sqlInsertCommand.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@xNo", System.Data.SqlDbType.NVarChar, 50, "@xNo"),
-            new System.Data.SqlClient.SqlParameter("@xDate", System.Data.SqlDbType.NVarChar, 50, "@xDate"),
-            new System.Data.SqlClient.SqlParameter("@xProduct_", System.Data.SqlDbType.Int, 4, "@xProduct_"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xCount", System.Data.SqlDbType.Decimal, 9, "@xCount"),
-            new System.Data.SqlClient.SqlParameter("@xAmount", System.Data.SqlDbType.Decimal, 9, "@xAmount"),
-            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "@xPrice"),
-            new System.Data.SqlClient.SqlParameter("@xPriceSum", System.Data.SqlDbType.Decimal, 9, "@xPriceSum"),
-            new System.Data.SqlClient.SqlParameter("@xExpense", System.Data.SqlDbType.Decimal, 9, "@xExpense"),
-            new System.Data.SqlClient.SqlParameter("@xPeriod_", System.Data.SqlDbType.Int, 4, "@xPeriod_"),
+            new System.Data.SqlClient.SqlParameter("@xNo", System.Data.SqlDbType.NVarChar, 50, "xNo"),
+            new System.Data.SqlClient.SqlParameter("@xDate", System.Data.SqlDbType.NVarChar, 50, "xDate"),
+            new System.Data.SqlClient.SqlParameter("@xProduct_", System.Data.SqlDbType.Int, 4, "xProduct_"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xCount", System.Data.SqlDbType.Decimal, 9, "xCount"),
+            new System.Data.SqlClient.SqlParameter("@xAmount", System.Data.SqlDbType.Decimal, 9, "xAmount"),
+            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "xPrice"),
+            new System.Data.SqlClient.SqlParameter("@xPriceSum", System.Data.SqlDbType.Decimal, 9, "xPriceSum"),
+            new System.Data.SqlClient.SqlParameter("@xExpense", System.Data.SqlDbType.Decimal, 9, "xExpense"),
+            new System.Data.SqlClient.SqlParameter("@xPeriod_", System.Data.SqlDbType.Int, 4, "xPeriod_"),
             new System.Data.SqlClient.SqlParameter("@xCreator_", System.Data.SqlDbType.Int, 4)});
             // 
             // sqlUpdateCommand
@@ -169,17 +169,17 @@ namespace Product
             this.sqlUpdateCommand.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlUpdateCommand.Connection = this.sqlConnection1;
             this.sqlUpdateCommand.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "@x_"),
-            new System.Data.SqlClient.SqlParameter("@xNo", System.Data.SqlDbType.NVarChar, 50, "@xNo"),
-            new System.Data.SqlClient.SqlParameter("@xDate", System.Data.SqlDbType.NVarChar, 50, "@xDate"),
-            new System.Data.SqlClient.SqlParameter("@xProduct_", System.Data.SqlDbType.Int, 4, "@xProduct_"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xCount", System.Data.SqlDbType.Decimal, 9, "@xCount"),
-            new System.Data.SqlClient.SqlParameter("@xAmount", System.Data.SqlDbType.Decimal, 9, "@xAmount"),
-            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "@xPrice"),
-            new System.Data.SqlClient.SqlParameter("@xPriceSum", System.Data.SqlDbType.Decimal, 9, "@xPriceSum"),
-            new System.Data.SqlClient.SqlParameter("@xExpense", System.Data.SqlDbType.Decimal, 9, "@xExpense"),
-            new System.Data.SqlClient.SqlParameter("@xPeriod_", System.Data.SqlDbType.Int, 4, "@xPeriod_"),
+            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "x_"),
+            new System.Data.SqlClient.SqlParameter("@xNo", System.Data.SqlDbType.NVarChar, 50, "xNo"),
+            new System.Data.SqlClient.SqlParameter("@xDate", System.Data.SqlDbType.NVarChar, 50, "xDate"),
+            new System.Data.SqlClient.SqlParameter("@xProduct_", System.Data.SqlDbType.Int, 4, "xProduct_"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xCount", System.Data.SqlDbType.Decimal, 9, "xCount"),
+            new System.Data.SqlClient.SqlParameter("@xAmount", System.Data.SqlDbType.Decimal, 9, "xAmount"),
+            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "xPrice"),
+            new System.Data.SqlClient.SqlParameter("@xPriceSum", System.Data.SqlDbType.Decimal, 9, "xPriceSum"),
+            new System.Data.SqlClient.SqlParameter("@xExpense", System.Data.SqlDbType.Decimal, 9, "xExpense"),
+            new System.Data.SqlClient.SqlParameter("@xPeriod_", System.Data.SqlDbType.Int, 4, "xPeriod_"),
             new System.Data.SqlClient.SqlParameter("@xCreator_", System.Data.SqlDbType.Int, 4)});
             // 
             // sqlDeleteCommand
@@ -188,7 +188,7 @@ namespace Product
             this.sqlDeleteCommand.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlDeleteCommand.Connection = this.sqlConnection1;
             this.sqlDeleteCommand.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "@x_")});
+            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "x_")});
             // 
             // sqldaProductFactorDetails
             // 
@@ -218,13 +218,13 @@ namespace Product
             this.sqlCommand7.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand7.Connection = this.sqlConnection1;
             this.sqlCommand7.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@x_Factor", System.Data.SqlDbType.Int, 4, "@x_Factor"),
-            new System.Data.SqlClient.SqlParameter("@yRecId", System.Data.SqlDbType.Int, 4, "@yRecId"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xMatter", System.Data.SqlDbType.Int, 4, "@xMatter"),
-            new System.Data.SqlClient.SqlParameter("@xMath", System.Data.SqlDbType.Decimal, 9, "@xMath"),
-            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "@xPrice"),
-            new System.Data.SqlClient.SqlParameter("@xMathSum", System.Data.SqlDbType.Decimal, 9, "@xMathSum"),
+            new System.Data.SqlClient.SqlParameter("@x_Factor", System.Data.SqlDbType.Int, 4, "x_Factor"),
+            new System.Data.SqlClient.SqlParameter("@yRecId", System.Data.SqlDbType.Int, 4, "yRecId"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xMatter", System.Data.SqlDbType.Int, 4, "xMatter"),
+            new System.Data.SqlClient.SqlParameter("@xMath", System.Data.SqlDbType.Decimal, 9, "xMath"),
+            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "xPrice"),
+            new System.Data.SqlClient.SqlParameter("@xMathSum", System.Data.SqlDbType.Decimal, 9, "xMathSum"),
             new System.Data.SqlClient.SqlParameter("@xIsDerive", System.Data.SqlDbType.Bit, 1, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "", System.Data.DataRowVersion.Current, false)});
             // 
             // sqlCommand8
@@ -233,14 +233,14 @@ namespace Product
             this.sqlCommand8.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand8.Connection = this.sqlConnection1;
             this.sqlCommand8.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "@x_"),
-            new System.Data.SqlClient.SqlParameter("@x_Factor", System.Data.SqlDbType.Int, 4, "@x_Factor"),
-            new System.Data.SqlClient.SqlParameter("@yRecId", System.Data.SqlDbType.Int, 4, "@yRecId"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xMatter", System.Data.SqlDbType.Int, 4, "@xMatter"),
-            new System.Data.SqlClient.SqlParameter("@xMath", System.Data.SqlDbType.Decimal, 9, "@xMath"),
-            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "@xPrice"),
-            new System.Data.SqlClient.SqlParameter("@xMathSum", System.Data.SqlDbType.Decimal, 9, "@xMathSum")});
+            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "x_"),
+            new System.Data.SqlClient.SqlParameter("@x_Factor", System.Data.SqlDbType.Int, 4, "x_Factor"),
+            new System.Data.SqlClient.SqlParameter("@yRecId", System.Data.SqlDbType.Int, 4, "yRecId"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xMatter", System.Data.SqlDbType.Int, 4, "xMatter"),
+            new System.Data.SqlClient.SqlParameter("@xMath", System.Data.SqlDbType.Decimal, 9, "xMath"),
+            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "xPrice"),
+            new System.Data.SqlClient.SqlParameter("@xMathSum", System.Data.SqlDbType.Decimal, 9, "xMathSum")});
             // 
             // sqlCommand10
             // 
@@ -248,7 +248,7 @@ namespace Product
             this.sqlCommand10.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand10.Connection = this.sqlConnection1;
             this.sqlCommand10.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "@x_")});
+            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "x_")});
             // 
             // sqldaProductFactorDerives
             // 
@@ -276,13 +276,13 @@ namespace Product
             this.sqlCommand13.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand13.Connection = this.sqlConnection1;
             this.sqlCommand13.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@x_Factor", System.Data.SqlDbType.Int, 4, "@x_Factor"),
-            new System.Data.SqlClient.SqlParameter("@yRecId", System.Data.SqlDbType.Int, 4, "@yRecId"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xMatter", System.Data.SqlDbType.Int, 4, "@xMatter"),
-            new System.Data.SqlClient.SqlParameter("@xMath", System.Data.SqlDbType.Decimal, 9, "@xMath"),
-            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "@xPrice"),
-            new System.Data.SqlClient.SqlParameter("@xMathSum", System.Data.SqlDbType.Decimal, 9, "@xMathSum"),
+            new System.Data.SqlClient.SqlParameter("@x_Factor", System.Data.SqlDbType.Int, 4, "x_Factor"),
+            new System.Data.SqlClient.SqlParameter("@yRecId", System.Data.SqlDbType.Int, 4, "yRecId"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xMatter", System.Data.SqlDbType.Int, 4, "xMatter"),
+            new System.Data.SqlClient.SqlParameter("@xMath", System.Data.SqlDbType.Decimal, 9, "xMath"),
+            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "xPrice"),
+            new System.Data.SqlClient.SqlParameter("@xMathSum", System.Data.SqlDbType.Decimal, 9, "xMathSum"),
             new System.Data.SqlClient.SqlParameter("@xIsDerive", System.Data.SqlDbType.Bit, 1, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "", System.Data.DataRowVersion.Current, true)});
             // 
             // sqlCommand14
@@ -291,14 +291,14 @@ namespace Product
             this.sqlCommand14.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand14.Connection = this.sqlConnection1;
             this.sqlCommand14.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "@x_"),
-            new System.Data.SqlClient.SqlParameter("@x_Factor", System.Data.SqlDbType.Int, 4, "@x_Factor"),
-            new System.Data.SqlClient.SqlParameter("@yRecId", System.Data.SqlDbType.Int, 4, "@yRecId"),
-            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "@xDepot_"),
-            new System.Data.SqlClient.SqlParameter("@xMatter", System.Data.SqlDbType.Int, 4, "@xMatter"),
-            new System.Data.SqlClient.SqlParameter("@xMath", System.Data.SqlDbType.Decimal, 9, "@xMath"),
-            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "@xPrice"),
-            new System.Data.SqlClient.SqlParameter("@xMathSum", System.Data.SqlDbType.Decimal, 9, "@xMathSum")});
+            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "x_"),
+            new System.Data.SqlClient.SqlParameter("@x_Factor", System.Data.SqlDbType.Int, 4, "x_Factor"),
+            new System.Data.SqlClient.SqlParameter("@yRecId", System.Data.SqlDbType.Int, 4, "yRecId"),
+            new System.Data.SqlClient.SqlParameter("@xDepot_", System.Data.SqlDbType.Int, 4, "xDepot_"),
+            new System.Data.SqlClient.SqlParameter("@xMatter", System.Data.SqlDbType.Int, 4, "xMatter"),
+            new System.Data.SqlClient.SqlParameter("@xMath", System.Data.SqlDbType.Decimal, 9, "xMath"),
+            new System.Data.SqlClient.SqlParameter("@xPrice", System.Data.SqlDbType.Decimal, 9, "xPrice"),
+            new System.Data.SqlClient.SqlParameter("@xMathSum", System.Data.SqlDbType.Decimal, 9, "xMathSum")});
             // 
             // sqlCommand15
             // 
@@ -306,7 +306,7 @@ namespace Product
             this.sqlCommand15.CommandType = System.Data.CommandType.StoredProcedure;
             this.sqlCommand15.Connection = this.sqlConnection1;
             this.sqlCommand15.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
-            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "@x_")});
+            new System.Data.SqlClient.SqlParameter("@x_", System.Data.SqlDbType.Int, 4, "x_")});
             // 
             // sqldaUser
             // 
@@ -417,13 +417,13 @@ namespace Product
             // 
             // bsFactorDetails
             // 
-            this.bsFactorDetails.DataMember = "FK_Factor_Details";
-            this.bsFactorDetails.DataSource = this.bsFactor;
+            this.bsFactorDetails.DataMember = "spProductFactorDetails_Select";
+            this.bsFactorDetails.DataSource = this.dsProductFactor1;
             // 
             // bsFactorDerives
             // 
-            this.bsFactorDerives.DataMember = "FK_Factor_Derives";
-            this.bsFactorDerives.DataSource = this.bsFactor;
+            this.bsFactorDerives.DataMember = "spProductFactorDerives_Select";
+            this.bsFactorDerives.DataSource = this.dsProductFactor1;
             // 
             // bsUser
             // 

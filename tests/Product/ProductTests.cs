@@ -1,0 +1,86 @@
+// Product recipes (Product.frmProduct) and production vouchers (Product.frmProductFactor) behind the
+// login: Login.SetSession, then the form, on the seeded database and the matters each test adds.
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using Lib;
+using Product;
+using Tests.Start;
+using Xunit;
+
+namespace Tests.Product
+{
+    [Collection("Database")]
+    public class ProductTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static object Sql(string text, params object[] values)
+        {
+            using (var cn = new SqlConnection(Datum.Organ.GetConnectionStr()))
+            using (var cmd = new SqlCommand(text, cn))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>A matter of kind (1 matter, 3 product) with its code and buy price; its id.</summary>
+        static int Matter(int kind, string code, string name, decimal price)
+        {
+            return Convert.ToInt32(Sql("insert into tMatter (xMatterKind_, xMatterCode, xMatterName, xUnit_, xBuyPrice) values (@p0, @p1, @p2, 1, @p3) returning x_",
+                kind, code, name, price));
+        }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        static void Pump()
+        {
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void A_recipe_is_saved_with_its_lines_and_its_total()
+        {
+            Login.SetSession(1, 1);
+            int bread = Matter(3, "3101", "نان", 0), flour = Matter(1, "1101", "آرد", 1200), salt = Matter(1, "1102", "نمک", 500);
+            using (var ui = new Ui())
+            using (var f = new frmProduct())
+            {
+                // Mono's grid opens an empty line of its own on its new-row line, and trips when its
+                // binding source adds one; the test gives the lines to the grid's table.
+                Field<DataGridView>(f, "calvezaDatagrid1").AllowUserToAddRows = false;
+                f.Show();
+                Pump();
+                f.Navigator.btnInsert_Click(f, EventArgs.Empty);
+                // What the header's boxes hand to the row when they are left (mono's forms do not
+                // validate their boxes on a save).
+                Field<Accounting.SelectMatter>(f, "cmxMatterCode").SelectedValue = bread;
+                f.Navigator["xMatter_"] = bread;
+                f.Navigator["xAmount"] = 10;
+                f.Navigator["xExpense"] = 300;
+                DataTable lines = ((DataView)Field<BindingSource>(f, "bsProductDetails").List).Table;
+                foreach (var line in new[] { new object[] { flour, 2m, 1200m }, new object[] { salt, 0.5m, 500m } })
+                {
+                    DataRow r = lines.NewRow();
+                    r["xDerMatter"] = line[0];
+                    r["xQty"] = line[1];
+                    r["xFee"] = line[2];
+                    lines.Rows.Add(r);
+                }
+                var saved = f.Navigator.Save();
+                Assert.Equal(new string[0], ui.Messages);
+                Assert.Equal(obneniaNavigator.SaveResult.Success, saved);
+                Assert.False(f.Navigator.Editable);
+                f.Close();
+            }
+            int id = Convert.ToInt32(Sql("select ID from DTProduct where xMade_Matter = @p0", bread));
+            Assert.Equal(2950m, Convert.ToDecimal(Sql("select TotalPrice from DTProduct where ID = @p0", id)));
+            Assert.Equal(2L, Convert.ToInt64(Sql("select count(*) from DTProductDetails where xProduct = @p0 and not xIsDerive", id)));
+            Assert.Equal(2.5m, Convert.ToDecimal(Sql("select sum(xQty) from DTProductDetails where xProduct = @p0", id)));
+        }
+    }
+}
