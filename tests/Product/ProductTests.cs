@@ -81,6 +81,101 @@ namespace Tests.Product
             Assert.Equal(2950m, Convert.ToDecimal(Sql("select TotalPrice from DTProduct where ID = @p0", id)));
             Assert.Equal(2L, Convert.ToInt64(Sql("select count(*) from DTProductDetails where xProduct = @p0 and not xIsDerive", id)));
             Assert.Equal(2.5m, Convert.ToDecimal(Sql("select sum(xQty) from DTProductDetails where xProduct = @p0", id)));
+            // Opened for it, the form shows the recipe with its lines again.
+            using (var f = new frmProduct(ProductKind.Product, id))
+            {
+                f.Show();
+                Pump();
+                Assert.Equal(bread, f.Navigator["xMatter_"]);
+                Assert.Equal(2, ((DataView)Field<BindingSource>(f, "bsProductDetails").List).Table.Rows.Count);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_second_recipe_for_the_same_made_matter_is_refused()
+        {
+            Login.SetSession(1, 1);
+            int cake = Matter(3, "3201", "کیک", 0);
+            Sql("insert into DTProduct (xMade_Matter, xAmount) values (@p0, 1)", cake);
+            using (var ui = new Ui())
+            using (var f = new frmProduct())
+            {
+                f.Show();
+                Pump();
+                f.Navigator.btnInsert_Click(f, EventArgs.Empty);
+                Field<Accounting.SelectMatter>(f, "cmxMatterCode").SelectedValue = cake;
+                f.Navigator["xMatter_"] = cake;
+                Assert.Equal(obneniaNavigator.SaveResult.Cancel, f.Navigator.Save());
+                Assert.Single(ui.Messages);
+                Assert.True(f.Navigator.Editable);
+                f.Close();
+            }
+            Assert.Equal(1L, Convert.ToInt64(Sql("select count(*) from DTProduct where xMade_Matter = @p0", cake)));
+        }
+
+        [Fact]
+        public void A_merged_matter_takes_only_waste_matters()
+        {
+            Login.SetSession(1, 1);
+            int scrap = Matter(1, "1301", "خرده نان", 100);
+            using (var ui = new Ui())
+            using (var f = new frmProduct(ProductKind.MergedMatter, -1))
+            {
+                Field<DataGridView>(f, "calvezaDatagrid1").AllowUserToAddRows = false;
+                f.Show();
+                Pump();
+                Assert.Equal("ترکيبي", f.Text);
+                f.Navigator.btnInsert_Click(f, EventArgs.Empty);
+                DataTable lines = ((DataView)Field<BindingSource>(f, "bsProductDetails").List).Table;
+                DataRow line = lines.NewRow();
+                line["xDerMatter"] = scrap;
+                lines.Rows.Add(line);
+                Field<BindingSource>(f, "bsProductDetails").Position = 0;
+                f.SetNames(scrap.ToString(), 0);
+                Assert.Equal(new[] { Error.MatterIsNotZayeat }, ui.Messages);
+                Assert.Equal(DBNull.Value, Field<obneniaNavigator>(f, "NvgtrDetails")["xDerMatter"]);
+                f.Close();
+            }
+        }
+
+        /// <summary>The production voucher without its constructor, for what needs none of its controls.</summary>
+        static frmProductFactor Voucher()
+        {
+            var f = (frmProductFactor)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmProductFactor));
+            GC.SuppressFinalize(f);
+            return f;
+        }
+
+        [Fact]
+        public void The_production_voucher_stops_at_its_product_pickers_hidden_strings()
+        {
+            Login.SetSession(1, 1);
+            var e = Assert.Throws<TypeInitializationException>(() => new frmProductFactor());
+            Assert.Equal("Resources.StringTable", e.TypeName);
+        }
+
+        [Fact]
+        public void A_new_voucher_takes_the_number_after_the_periods_last()
+        {
+            Login.SetSession(1, 2);
+            MethodInfo newNo = typeof(frmProductFactor).GetMethod("GetNewNo", Any);
+            Assert.Equal("20001", newNo.Invoke(Voucher(), null));
+            Sql("insert into ProductFactor (xNo, xPeriod_) values ('20001', 2), ('20007', 2), ('10009', 1)");
+            Assert.Equal("20008", newNo.Invoke(Voucher(), null));
+        }
+
+        [Fact]
+        public void After_a_voucher_is_saved_its_cost_and_unit_price_are_recalculated()
+        {
+            Login.SetSession(1, 1);
+            int tea = Matter(3, "3301", "چای", 0), leaf = Matter(1, "1401", "برگ", 100);
+            int recipe = Convert.ToInt32(Sql("insert into DTProduct (xMade_Matter, xAmount) values (@p0, 1) returning ID", tea));
+            int voucher = Convert.ToInt32(Sql("insert into ProductFactor (xNo, xPeriod_, xProduct_, xAmount, xExpense) values ('V1', 1, @p0, 4, 18) returning x_", recipe));
+            Sql("insert into ProductFactorDetails (x_Factor, xMatter, xMathSum, xIsDerive) values (@p0, @p1, 400, false), (@p0, @p1, 600, false), (@p0, @p1, 50, true)", voucher, leaf);
+            Accounting.DataTier.CalcProductFinishedPrice(new System.Collections.ArrayList { "V1ProductFactor_Math" });
+            Assert.Equal(1018m, Convert.ToDecimal(Sql("select xPriceSum from ProductFactor where x_ = @p0", voucher)));
+            Assert.Equal(254m, Convert.ToDecimal(Sql("select xPrice from ProductFactor where x_ = @p0", voucher)));
         }
     }
 }
