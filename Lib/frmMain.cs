@@ -24,7 +24,6 @@ namespace Lib
         {
             // 001_Product
             { "Product", "فرمول ساخت محصول", "Product.frmProduct" },
-            { "Product", "برگه توليد", "Product.frmProductFactor" },
 
             // 002_Restaurant
             { "Restaurant", "کالاها", "Restaurant.frmMatterList" },
