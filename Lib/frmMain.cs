@@ -37,8 +37,15 @@ namespace Lib
             { "تقویم", "احکام معاملات", "ZendaNo.frmAhkam" },
 
             // 005_DatabaseSynchronizer
+            { "پایگاه داده", "به روز رسانی پایگاه داده", "DatabaseSynchronizer.frmDatabaseSynchronizer" },
 
             // 006_Salary
+            { "Salary", "حقوق ماهانه", "Salary.frmSalary" },
+            { "Salary", "قوانین حقوق", "Salary.frmSalaryRules" },
+            { "Salary", "ورود کارکرد", "Salary.frmDuty" },
+            { "Salary", "لیست کارکرد", "Salary.frmDutyList" },
+            { "Salary", "کارکرد به تفکیک مراکز", "Salary.frmDutyListStatistics" },
+            { "Salary", "ماه جاری", "Salary.frmCurrentMonth" },
 
             // 007_Loan
             { "Loan", "ليست افراد", "Loan.frmPersonListNew" },
@@ -72,9 +79,9 @@ namespace Lib
             Text = Info.ApplicationName;
             Font = new Font("Tahoma", 8.25F);
             FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
-            StartPosition = FormStartPosition.CenterScreen;
-            Size = new Size(1024, 700);
         }
 
         /// <summary>Opens a tile's form, or brings it forward when it is open already.</summary>

@@ -1,7 +1,8 @@
 // Behind the login: Login.SetSession (what the login does when both checks pass), then the main window.
+using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Components;
 using Lib;
@@ -19,19 +20,42 @@ namespace Tests.Start
             Login.SetSession(1, 1);
             Assert.Equal(1, Util.xCurUser_);
             Assert.Equal("1405/01/01", CMP.xStartPeriod);
+            using (var ui = new Ui())
             using (frmMain main = new frmMain())
             {
                 main.Show();
                 List<RadTileElement> tiles = main.Panorama.Groups.Cast<TileGroupElement>().SelectMany(g => g.Items.Cast<RadTileElement>()).ToList();
                 Assert.Equal(frmMain.Tiles.GetLength(0), tiles.Count);
+                int opened = 0;
+                Exception loadError = null; // an error of a form's Load event reaches the program's thread-exception handler
+                System.Threading.ThreadExceptionEventHandler onError = (s, e) => loadError = e.Exception;
+                Application.ThreadException += onError;
                 for (int i = 0; i < tiles.Count; i++)
                 {
                     Assert.Equal(frmMain.Tiles[i, 1], tiles[i].Text);
-                    tiles[i].PerformClick();
+                    loadError = null;
+                    try
+                    {
+                        tiles[i].PerformClick();
+                    }
+                    catch (TargetInvocationException e) when ((e.InnerException as TypeInitializationException)?.TypeName == "Resources.StringTable")
+                    {
+                        continue; // a form that reads the hidden strings fails to open (README)
+                    }
+                    if ((loadError as TypeInitializationException)?.TypeName == "Resources.StringTable")
+                    {
+                        ShowForms.frmList[frmMain.Tiles[i, 2]].Close(); // ... or to load (README)
+                        continue;
+                    }
+                    Assert.Null(loadError);
                     Form f = ShowForms.frmList[frmMain.Tiles[i, 2]];
                     Assert.True(f.Visible);
                     f.Close();
+                    opened++;
                 }
+                Application.ThreadException -= onError;
+                Assert.True(opened > 0);
+                Assert.Empty(ui.Messages);
                 main.Close();
             }
         }
