@@ -172,6 +172,7 @@ namespace Product.def.ds {
                 base.Columns.Add(this.columnTotalPrice);
                 this.columnxIsWightFormul = new global::System.Data.DataColumn("xIsWightFormul", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnxIsWightFormul);
+                this.columnxIsWightFormul.DefaultValue = ((bool)(false));
                 this.columnxUser_Creator_ = new global::System.Data.DataColumn("xUser_Creator_", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnxUser_Creator_);
                 this.columnxUser_Editor_ = new global::System.Data.DataColumn("xUser_Editor_", typeof(int), null, global::System.Data.MappingType.Element);

@@ -216,6 +216,7 @@ namespace Product.Input.ds {
                 base.Columns.Add(this.columnxAleki);
                 this.columnxFreez = new global::System.Data.DataColumn("xFreez", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnxFreez);
+                this.columnxFreez.DefaultValue = ((bool)(false));
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {this.columnx_}, true));
                 this.columnx_.AutoIncrement = true;
                 this.columnx_.AutoIncrementSeed = -1;

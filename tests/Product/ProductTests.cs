@@ -56,12 +56,9 @@ namespace Tests.Product
                 f.Show();
                 Pump();
                 f.Navigator.btnInsert_Click(f, EventArgs.Empty);
-                // What the header's boxes hand to the row when they are left (mono's forms do not
-                // validate their boxes on a save).
                 Field<Accounting.SelectMatter>(f, "cmxMatterCode").SelectedValue = bread;
-                f.Navigator["xMatter_"] = bread;
-                f.Navigator["xAmount"] = 10;
-                f.Navigator["xExpense"] = 300;
+                Field<TextBox>(f, "tbAmount").Text = "10";
+                Field<global::Components.CalvezaPrice>(f, "tbExpense").Price = "300";
                 DataTable lines = ((DataView)Field<BindingSource>(f, "bsProductDetails").List).Table;
                 foreach (var line in new[] { new object[] { flour, 2m, 1200m }, new object[] { salt, 0.5m, 500m } })
                 {
@@ -105,7 +102,6 @@ namespace Tests.Product
                 Pump();
                 f.Navigator.btnInsert_Click(f, EventArgs.Empty);
                 Field<Accounting.SelectMatter>(f, "cmxMatterCode").SelectedValue = cake;
-                f.Navigator["xMatter_"] = cake;
                 Assert.Equal(obneniaNavigator.SaveResult.Cancel, f.Navigator.Save());
                 Assert.Single(ui.Messages);
                 Assert.True(f.Navigator.Editable);
