@@ -23,6 +23,7 @@ namespace Lib
         public static readonly string[,] Tiles =
         {
             // 001_Product
+            { "Product", "فرمول ساخت محصول", "Product.frmProduct" },
 
             // 002_Restaurant
             { "Restaurant", "کالاها", "Restaurant.frmMatterList" },
