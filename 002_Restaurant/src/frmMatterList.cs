@@ -298,7 +298,8 @@ namespace Restaurant
             this.calvezaDatagrid1.AllowUserToAddRows = false;
             this.calvezaDatagrid1.AllowUserToOrderColumns = false;
             this.calvezaDatagrid1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.calvezaDatagrid1.ColumnHeadersDefaultCellStyle = null;
+            // Back to the default header style: .NET reads null so, mono would paint with no style at all.
+            using (var xDefault = new DataGridView()) this.calvezaDatagrid1.ColumnHeadersDefaultCellStyle = xDefault.ColumnHeadersDefaultCellStyle;
             this.calvezaDatagrid1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
 
 

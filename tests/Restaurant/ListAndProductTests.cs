@@ -27,7 +27,7 @@ namespace Tests.Restaurant
             }
         }
 
-        [Fact(Skip = "Under Mono the list's grid (DataGridViewMrg, VirtualMode, ColumnHeadersDefaultCellStyle = null in FillMatterList) has no columns or rows at run time, so no row can be picked (see the report)")]
+        [Fact]
         public void An_item_is_found_in_the_list_by_typed_text_and_picked()
         {
             Session();
