@@ -389,8 +389,8 @@ namespace Restaurant
             // 
             // bsProductDetails
             // 
-            this.bsProductDetails.DataMember = "FK_spProduct_Select_spProductDetails_Select";
             this.bsProductDetails.DataSource = this.bsProduct;
+            this.bsProductDetails.DataMember = "FK_spProduct_Select_spProductDetails_Select";
             // 
             // tbAleki
             // 
