@@ -261,6 +261,8 @@ namespace Restaurant
             // whole selected group row.
             GUI.SetDataGridView(dataGridView1, false, Color.WhiteSmoke);
             dataGridView1.ReadOnly = true;
+            // No new-row line: under mono a read-only grid breaks on the navigator's AddNew through it.
+            dataGridView1.AllowUserToAddRows = false;
             dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             // Tax rates and weight accept a decimal point; the other price boxes are left as they
             // are.
@@ -833,7 +835,8 @@ namespace Restaurant
         /// </summary>
         private void obneniaNavigator1_AfterPositionChange(object sender, EventArgs e)
         {
-            if (bsMatter.Current == null)
+            // In group mode the navigator walks bsMatterInfo, whose refill raises this while it has no row.
+            if (bsMatter.Current == null || Navigator["x_"] == null)
                 return;
             attachment1.ShowAttachment("tMatterAttachment", Navigator["x_"].ToString());
         }

@@ -114,7 +114,7 @@ namespace Tests.Restaurant
                             + (barcode == null ? "null" : "'" + barcode + "'") + ", false) returning x_").Rows[0][0];
         }
 
-        [Fact(Skip = "Under Mono the group grid keeps its old rows after vMatterInfoTableAdapter.Fill and the group card's position handler reads the item row while the grid has none (see the report)")]
+        [Fact(Skip = "Under Mono the group card now inserts and refills, but the item made under the group is saved with only its child code (001 for 001001), and a run this far leaves state that fails two other item tests (see the report)")]
         public void A_group_and_an_item_under_it_are_defined_and_the_group_card_walks_into_it_and_back()
         {
             Session();
