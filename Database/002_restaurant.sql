@@ -163,9 +163,10 @@ from dbo.tMatter m left join dbo.tUnit u on u.x_ = m.xUnit_;
 
 -- ---- item card (frmMatter) -------------------------------------------------------------------------
 
--- An item's full code: the code box may hand back only the part after the group's code.
+-- An item's full code: the code box may hand back only the part after the group's code (which can
+-- itself begin like the group's code: 001 under group 001); a full code is longer than the group's.
 create function dbo.fxFullCode(p_xCode varchar, p_xAccCode varchar) returns varchar language sql as $$
-    select case when coalesce(p_xAccCode, '') <> '' and p_xCode not like p_xAccCode || '%' then p_xAccCode || p_xCode else p_xCode end
+    select case when coalesce(p_xAccCode, '') <> '' and (p_xCode not like p_xAccCode || '%' or length(p_xCode) <= length(p_xAccCode)) then p_xAccCode || p_xCode else p_xCode end
 $$;
 
 create function dbo.spMatter_Select(p_tMatterx_ int) returns setof dbo.tMatter language sql as $$

@@ -320,6 +320,9 @@ namespace Lib
 
         void Bindingsrc_PositionChanged(object sender, EventArgs e)
         {
+            // Mono also raises this midway through a list's reset, at position -1 over rows already
+            // there, where no row can be read; the change to the real position follows.
+            if (bindingsrc.Position < 0 && bindingsrc.Count > 0) return;
             SetEnablityButtons();
             AfterPositionChange?.Invoke(this, EventArgs.Empty);
         }

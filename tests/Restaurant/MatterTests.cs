@@ -114,7 +114,7 @@ namespace Tests.Restaurant
                             + (barcode == null ? "null" : "'" + barcode + "'") + ", false) returning x_").Rows[0][0];
         }
 
-        [Fact(Skip = "Under Mono the group card now inserts and refills, but the item made under the group is saved with only its child code (001 for 001001), and a run this far leaves state that fails two other item tests (see the report)")]
+        [Fact]
         public void A_group_and_an_item_under_it_are_defined_and_the_group_card_walks_into_it_and_back()
         {
             Session();
@@ -161,6 +161,8 @@ namespace Tests.Restaurant
                 Assert.True(g._MatterHeader <= 0);
                 Assert.Equal(group, (int)((DataRowView)info.Current)["x_"]);
             }
+            // The other tests' item cards open on the last item: without its prices they start from none.
+            Sql("delete from tMatterSellPrice where xMatter_ in (select x_ from tMatter where xMatterName = 'قهوه') returning x_");
         }
 
         [Fact]
