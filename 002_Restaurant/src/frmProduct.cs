@@ -135,6 +135,9 @@ namespace Restaurant
 
             BindingSource bs = new BindingSource(dsProduct1, "spMatterProduct_Combo");
             GUI.SetDataGridView(calvezaDatagrid1, false, System.Drawing.Color.WhiteSmoke, false);
+            // Lines come from the lines' navigator, as in the designer: mono's grid breaks on an
+            // AddNew through a grid that has its own new-row line.
+            calvezaDatagrid1.AllowUserToAddRows = false;
 
             GUI.DigitizeWithDecimalPoint(tbAmount);
 
@@ -569,6 +572,9 @@ namespace Restaurant
 
         private void NvgtrMaster_AfterInsert(object sender, EventArgs e)
         {
+            // Commits the new row, so the detail rows have a master to hang on (mono's binding
+            // source gives an uncommitted master no detail list).
+            bsProduct.EndEdit();
         }
 
 

@@ -96,7 +96,7 @@ namespace Tests.Restaurant
             }
         }
 
-        [Fact(Skip = "Under Mono the navigator's insert now adds the recipe row, but the lines do not reach it: mono gives an uncommitted master no detail list, its grid breaks on an AddNew while it has a new-row line, and the adapter's Update then fails with an open DataReader (see the report)")]
+        [Fact]
         public void A_recipe_is_saved_with_its_ingredients_and_refused_when_another_recipe_makes_that_item()
         {
             Session();
