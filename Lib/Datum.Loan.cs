@@ -21,7 +21,7 @@ namespace Lib
             }
         }
 
-        public static class Transmit
+        public static partial class Transmit
         {
             public static bool Fill(SqlDataAdapter Adapter, DataTable Table)
             {

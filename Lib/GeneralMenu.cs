@@ -12,7 +12,7 @@ namespace Lib
     {
         public enum Enablity { Always, Editable, NotEditable }
 
-        public class mnItem
+        public partial class mnItem
         {
             public readonly string Text;
             public readonly EventHandler Click;

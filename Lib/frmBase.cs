@@ -69,13 +69,13 @@ namespace Lib
         /// <summary>Loads the form's data; called on Load and by the navigator's refresh.</summary>
         public virtual bool FillAction()
         {
-            return true;
+            return FillPdats();
         }
 
         /// <summary>Writes the form's changes; called by the navigator's save when the form has no OnSave handler.</summary>
         public virtual bool UpdateAction()
         {
-            return true;
+            return UpdatePdats();
         }
 
         /// <summary>Moves to the row that the form was opened for; called on Load after FillAction.</summary>

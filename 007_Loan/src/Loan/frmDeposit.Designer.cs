@@ -477,7 +477,7 @@ namespace Loan
             // tbSum
             // 
             this.tbSum.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.tbSum.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDeposit, "xMablagh", true));
+            this.tbSum.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDeposit, "xSumPrice", true));
             this.tbSum.IsBenefitPrice = false;
             this.tbSum.IsBuyPrice = false;
             this.tbSum.Location = new System.Drawing.Point(9, 452);

@@ -65,8 +65,8 @@ namespace Loan
 
 
             // Turns xSumPrice into a computed column that ADO.NET evaluates from this expression
-            // instead of storing a value.
-            dsDeposit1.spDeposit_Select.xSumPriceColumn.Expression = "Sum([Mablagh])";
+            // instead of storing a value: the sum of the deposit's depositor amounts.
+            dsDeposit1.spDeposit_Select.xSumPriceColumn.Expression = "Sum(Child.Price_)";
 
 
             ControlArray = new List<Control>{tbDate,
@@ -332,11 +332,11 @@ namespace Loan
 
                 // Reloads the code list so that a person added or changed in the picker can be
                 // found by SetNames.
-                pdats["spDepositCodeList"].RefreshTable();
+                spDepositCodeListTableAdapter.Fill(dsDeposit1.spDepositCodeList);
 
                 if (f.xPerson_ != -1)
                 {
-                    obneniaNavigator2["Customer_bid_"] = f.xPerson_.ToString();
+                    obneniaNavigator2["Code_"] = f.xPerson_.ToString();
                     SetNames(f.xPerson_, dataGridView1.CurrentRow.Index);
                     bsDepositDetails.EndEdit();
                 }

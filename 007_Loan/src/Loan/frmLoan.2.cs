@@ -83,7 +83,7 @@ namespace Loan
             // The connection string is set again before every fill so that the cheque and payment
             // list always reads from the current organisation's database.
             spLoanChequeAndPayment_SelectTableAdapter.Connection.ConnectionString = Datum.Organ.GetConnectionStr();
-            int InsertUpdateRowCount = spLoanChequeAndPayment_SelectTableAdapter.Fill(dsLoan1.spLoanChequeAndPayment_Select, (int?)Navigator["x@_xRec"]);
+            int InsertUpdateRowCount = spLoanChequeAndPayment_SelectTableAdapter.Fill(dsLoan1.spLoanChequeAndPayment_Select, (int?)Navigator["xRec"]);
            
             // In edit mode only the cheque list is reloaded. The details, the flow and the status
             // keep what the user is working on.
@@ -94,10 +94,10 @@ namespace Loan
             {
                 // RefreshTable reloads the flow grid through this adapter, so both parameters have
                 // to be set before it runs. Afterwards @LoanCode is put back to -1.
-                sqldaLoanCodeFlow.SelectCommand.Parameters["@LoanCode"].Value = Navigator["x@_xRec"].ToString();
+                sqldaLoanCodeFlow.SelectCommand.Parameters["@LoanCode"].Value = Navigator["xRec"].ToString();
                 sqldaLoanCodeFlow.SelectCommand.Parameters["@Year"].Value = Util.xCurPeriod_.ToString();
-                dsLoan1.spLoanCodeFlow_Select.Clear();
-                Navigator.RefreshTable("dgLoanFlow");
+                dsLoan1._LoanCodeFlow_Select.Clear();
+                Navigator.RefreshTable("_LoanCodeFlow_Select");
                 sqldaLoanCodeFlow.SelectCommand.Parameters["@LoanCode"].Value = -1;
             }
             GetLoanStatus();
@@ -111,7 +111,7 @@ namespace Loan
             // totals compared.
             tbPayment_Validated_1(sender, e);
             dsLoan1.spLoan_Select.xLoanTypeColumn.DefaultValue = 1;
-            sqldaLoan.UpdateCommand.Parameters["@xUser_"].Value = Util.xCurUser_;
+            sqldaLoan.UpdateCommand.Parameters["xUser"].Value = Util.xCurUser_;
             bsLoanDetails.EndEdit();
             Datum.SetDVC(DVCs, bsLoan, e);
             tbAccountNo_Validating(sender, e);
@@ -176,7 +176,7 @@ namespace Loan
             // The next number is the highest numeric xNo among type-1 loans plus 1. When there are
             // no such loans the ISNULL makes it 1.
             string query = "select isnull(max(convert(int,xNo)),0)+1  from tloan where xloanType=1 ";
-            DataRow dr = DataTier.GetTableData(query, CommandType.Text).Rows[0];
+            DataRow dr = Lib.DataTier.GetTableData(query, CommandType.Text).Rows[0];
             return dr[0].ToString();
             
         }
@@ -194,7 +194,7 @@ namespace Loan
         protected override void SetPositionWithKey()
         {
             if (ShowForms.xKey_ != "")
-                Navigator.Position = ShowDialog.GetPosition(bsLoan, "xRec", ShowForms.xKey_);
+                Navigator.Position = Lib.ShowDialog.GetPosition(bsLoan, "xRec", ShowForms.xKey_);
             else
                 Navigator.Position = bsLoan.Count - 1;
         }
@@ -234,8 +234,9 @@ namespace Loan
 
         /// <summary>
         /// Expects yyyy/MM/dd with separators at positions 4 and 7 and returns the same day one
-        /// month later. For example, 1402/12/15 becomes 1403/01/15, and 1402/06/31 becomes
-        /// 1402/07/30 because months 7 to 12 are cut to 30 days.
+        /// month later. For example, 1402/12/15 becomes 1403/01/15, 1402/06/31 becomes
+        /// 1402/07/30 because months 7 to 11 have 30 days, and 1402/11/30 becomes 1402/12/29
+        /// because Esfand has 29 days in a common year.
         /// </summary>
         string GetNextDate(string date)
         {
@@ -248,8 +249,7 @@ namespace Loan
                 month = 1;
                 year++;
             }
-            if (month > 6 && day > 30)
-                day = 30;
+            day = Math.Min(day, new PersianCalendar().GetDaysInMonth(year, month));
             date = year.ToString().PadLeft(4, '0') + "/" + month.ToString().PadLeft(2, '0') + "/" + day.ToString().PadLeft(2, '0');
             return date.ToString();
         }
@@ -262,7 +262,7 @@ namespace Loan
             // unpaid total, the first unpaid cheque date, the debit and credit sums and the
             // balance.
             DataTable dt = new DataTable();
-            Datum.Transmit.Fill(sqldaGetPaymentStatus, dt, new Datum.Organ.SqlInParameter[] { new Datum.Organ.SqlInParameter("@LoanCode", Navigator["x@_xRec"].ToString()), new Datum.Organ.SqlInParameter("@Year", Util.xCurPeriod_.ToString()) }, null, false);
+            Datum.Transmit.Fill(sqldaGetPaymentStatus, dt, new Datum.Organ.SqlInParameter[] { new Datum.Organ.SqlInParameter("@LoanCode", Navigator["xRec"].ToString()), new Datum.Organ.SqlInParameter("@Year", Util.xCurPeriod_.ToString()) }, null, false);
             tbCountPaid.Price = dt.Rows[0]["Paid"].ToString();
             tbCountRemained.Price = dt.Rows[0]["Remained"].ToString();
             int sumUnpaid = 0;
@@ -306,13 +306,13 @@ namespace Loan
                     year = year + 1300;
                 month = pc.GetMonth(myDate);
                 
-                // day is overwritten and never restored, so after the first month past 6 every
-                // later row uses day 30. For example, from 1402/05/31 with period 1 the rows are
-                // 1402/05/31, 1402/06/31, 1402/07/30 and then 1403/01/30 onward.
-                if ( day>30 && month>6 )//شهرهای اول تا ششم 31 روزه و بقیه 30 روزه هستند و در آخر اسفند برای سالهای سی و یک روزه سی و یک و برای سی روزه سی محاسبه میشود
-                    day = 30;
+                // The day is cut to the month's length, and the next month starts from the first
+                // date's day again. For example, from 1402/05/31 with period 1 the rows are
+                // 1402/05/31, 1402/06/31, 1402/07/30, …, 1402/12/29 and then 1403/01/31.
+                //شهرهای اول تا ششم 31 روزه و بقیه 30 روزه هستند و در آخر اسفند برای سالهای سی و یک روزه سی و یک و برای سی روزه سی محاسبه میشود
+                int dayOfMonth = Math.Min(day, pc.GetDaysInMonth(year, month));
 
-                String date1 = year.ToString().Substring(0, 4) + '/' + month.ToString().PadLeft(2, '0') + '/' + day.ToString().PadLeft(2, '0');
+                String date1 = year.ToString().Substring(0, 4) + '/' + month.ToString().PadLeft(2, '0') + '/' + dayOfMonth.ToString().PadLeft(2, '0');
 
                 // The procedure writes one instalment per call, so its result table is cleared
                 // each time. Rows are numbered from 1 through the last argument.
@@ -321,14 +321,14 @@ namespace Loan
                 // The amount depends on NeteEndRecord. When it equals FunctionMatbooNoRecord, the
                 // first instalment gets xPayment_. When it equals FyNo, the last one does. In all
                 // other cases every instalment is tbPayment.
-                int InsertUpdateRowCount = spLoanDetails_InsertUpdateTableAdapter.Fill(dsLoan1.spLoanDetails_InsertUpdate, (int?)obneniaNavigator1["x@_xRec"],
+                int InsertUpdateRowCount = spLoanDetails_InsertUpdateTableAdapter.Fill(dsLoan1.spLoanDetails_InsertUpdate, (int?)obneniaNavigator1["xRec"],
                             recType == FunctionMatbooNoRecord ? (i == 0 ? (long?)obneniaNavigator1["xPayment_"] : long.Parse(tbPayment.Price))
                             : recType == FyNo ? (i == count - 1 ? (long?)obneniaNavigator1["xPayment_"] : long.Parse(tbPayment.Price)) : long.Parse(tbPayment.Price), date1, i + 1);
                 myDate = pc.AddMonths(myDate, (int)tbPeriod.Value);
             }
             if (bsLoan.Count > 0)
             {
-                Navigator.RefreshTable("dgLoanDetails");
+                Navigator.RefreshTable("spLoanDetails_Select");
             }
         }
 
@@ -345,7 +345,7 @@ namespace Loan
                 DateTime myDate = pc.ToDateTime(year, month, day, 0, 0, 0, 0, 0);
                 // The query is used only to get the tloanrep column layout. Clear empties the rows
                 // so the report holds just this loan's schedule.
-                DataTable dt1 = DataTier.GetTableData("select * from tloanrep", System.Data.CommandType.Text);
+                DataTable dt1 = Lib.DataTier.GetTableData("select * from tloanrep", System.Data.CommandType.Text);
                 dt1.Clear();
                 
                 for (int i = 0; i < count; i++)
@@ -354,13 +354,12 @@ namespace Loan
                         tbPeriod.Value = 1;
                     year = pc.GetYear(myDate);
                     month = pc.GetMonth(myDate);
-                    if (day > 30 && month > 6)
-                        day = 30;
-                    String date1 = year.ToString() + '/' + month.ToString().PadLeft(2, '0') + '/' + day.ToString().PadLeft(2, '0');
+                    int dayOfMonth = Math.Min(day, pc.GetDaysInMonth(year, month));
+                    String date1 = year.ToString() + '/' + month.ToString().PadLeft(2, '0') + '/' + dayOfMonth.ToString().PadLeft(2, '0');
                     myDate = pc.AddMonths(myDate, (int)tbPeriod.Value);
                     // The loan-type name comes from the persondef row that the loan type's xlaw
                     // refers to. When there is none, an empty name is used.
-                    DataTable dt = DataTier.GetTableData("select persondef.* from loantype join persondef on loantype.xlaw=persondef.xrec" +
+                    DataTable dt = Lib.DataTier.GetTableData("select persondef.* from loantype join persondef on loantype.xlaw=persondef.xrec" +
                         " join tloan on loantype.xLoanType=tloan.xLoanType where tloan.xrec=" + Navigator["xrec"].ToString() + " ", CommandType.Text);
 
                     string loanCode = dt.Rows.Count > 0 ? dt.Rows[0]["xname"].ToString() : "";
@@ -369,12 +368,12 @@ namespace Loan
                     // The due date of instalment i is read from the stored details, so
                     // GenerateLoanDetails must already have saved at least count rows for this
                     // loan.
-                    int row = tb.Fill(dsLoan1.tLoanDetails, (int)Navigator["x@_xRec"]);
+                    int row = tb.Fill(dsLoan1.tLoanDetails, (int)Navigator["xRec"]);
                     // Row columns are person, loan-type name, number, loan date, amount, count,
                     // sum, due date, instalment number and the amount in Farsi words. The first
                     // row's amount is always xPayment_.
                     dt1.Rows.Add(cmxPerson.Text, loanCode, tbNo.Text,
-                        tbDate.Text, i == 0 ? Navigator["xPayment_"] : tbPayment.Price, tbCount.Value, tbSumPrice.Price, dsLoan1.tLoanDetails.ToList()[i].xUsanceDate, i + 1,Util.Num2Farsi(i==0 ? tbPayment.Price : tbPayment.Price));
+                        tbDate.Text, i == 0 ? Navigator["xPayment_"] : tbPayment.Price, tbCount.Value, tbSumPrice.Price, dsLoan1.tLoanDetails.ToList()[i].xUsanceDate, i + 1,Util.Num2Farsi((i == 0 ? Navigator["xPayment_"] : tbPayment.Price).ToString()));
                 }
                 FReport.RegisterData(dt1, "dtLoanRep");
             }

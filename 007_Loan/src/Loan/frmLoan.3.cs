@@ -36,7 +36,7 @@ namespace Loan
 
         private void btnViewPayments_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult = new frmShowLoanDetails((int)this.Navigator["xLoan_"]).ShowDialog();
+            DialogResult dialogResult = new frmShowLoanDetails((int)this.Navigator["xRec"]).ShowDialog();
         }
 
         private void cmxPerson_SelectedIndexChange(object sender, EventArgs e)
@@ -87,7 +87,7 @@ namespace Loan
 
 
             frmCheque frm = new Accounting.frmCheque(-1, null, frmCheque.ChequeType.Receive, (int)this.cmxPersonAccount.SelectedValue,
-                frmCheque.Which.OtherPayment, false, (int)Navigator["xLoan_"]);
+                frmCheque.Which.OtherPayment, false, (int)Navigator["xRec"]);
 
             frm.StartPosition = FormStartPosition.Manual;
             // Price must parse as a long, or this throws.
@@ -102,7 +102,7 @@ namespace Loan
 
             spLoanChequeAndPayment_SelectTableAdapter.Connection.ConnectionString = Datum.Organ.GetConnectionStr();
             // Refills after the dialog closes, so the total includes any cheque just recorded.
-            spLoanChequeAndPayment_SelectTableAdapter.Fill(dsLoan1.spLoanChequeAndPayment_Select, (int)Navigator["xLoan_"]);
+            spLoanChequeAndPayment_SelectTableAdapter.Fill(dsLoan1.spLoanChequeAndPayment_Select, (int)Navigator["xRec"]);
             // Takes the sum from the first row, so the query must return at least one row.
             calvezaPrice2.Price = Convert.ToString((from t in dsLoan1.spLoanChequeAndPayment_Select select t).First().xSumChequePrice);
         }

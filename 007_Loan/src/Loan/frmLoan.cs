@@ -10,8 +10,8 @@
 using System;
 using System.Windows.Forms;
 using Lib;
-using Lib.Datum;
-using Lib.GeneralMenu;
+using static Lib.Datum;
+using static Lib.GeneralMenu;
 using Components;
 using System.Collections.Generic;
 using Accounting;
@@ -41,7 +41,7 @@ namespace Loan
         private System.Windows.Forms.Label label16;
         private Components.CalvezaPrice tbSumDebit;
         private Components.CalvezaPrice tbSumCredit;
-        private ShowRemain srRemain;
+        private Accounting.Hesab.ShowRemain srRemain;
         private System.Windows.Forms.Label lbCreditRemain;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.Label label19;
@@ -133,6 +133,14 @@ namespace Loan
         public int _State = -1;
         public int LastCode = -1;
         /// <summary>
+        /// Opens on the current period's loans as a user screen (a tile, or the debtors list's
+        /// insert key, which then starts a new loan).
+        /// </summary>
+        public frmLoan()
+            : this(ShowForms.Which.User, Util.xCurPeriod_.ToString(), "")
+        {
+        }
+        /// <summary>
         /// xWhich decides whether ShowForms.ReSet runs first, and xLoan_ becomes the loan-number
         /// filter of the main select.
         /// </summary>
@@ -155,9 +163,9 @@ namespace Loan
             // The navigator receives this same list object, so an entry added to pdats later is
             // visible to the navigator too.
             Navigator.pdats = pdats;
-            sqldaLoanCodeFlow.SelectCommand.Parameters["xCodePID"].Value = -1;
+            sqldaLoanCodeFlow.SelectCommand.Parameters["@LoanCode"].Value = -1;
             sqldaLoan.SelectCommand.Parameters["xNo"].Value = xLoan_;
-            sqldaLoanCodeFlow.SelectCommand.Parameters["xPeriod_"].Value = Util.xCurPeriod_.ToString();
+            sqldaLoanCodeFlow.SelectCommand.Parameters["@Year"].Value = Util.xCurPeriod_.ToString();
             // The chained assignment gives the insert and update commands the same user value, so
             // new and edited loans both carry the current user.
             sqldaLoan.InsertCommand.Parameters["xUser"].Value = sqldaLoan.UpdateCommand.Parameters["xUser"].Value = Util.xCurUser_;

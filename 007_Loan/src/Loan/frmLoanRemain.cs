@@ -15,7 +15,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Components;
 using Lib;
-using Lib.Datum;
+using static Lib.Datum;
 using Lib.Permission;
 using System.Data.SqlClient;
 using FastReport;
@@ -660,26 +660,26 @@ namespace Loan
         #endregion
         private void frmUser_Load(object sender, EventArgs e)
         {
-            // Builds the insert and edit shortcuts from the shortcut rows of type BoRang. A
+            // Builds the insert and edit shortcuts from the shortcut rows of form BoRang. A
             // modifier flag counts as set only when its column text is exactly "1".
-            foreach (DataRow dr in DataTier.ShortcutTable.Select("type = 'BoRang'"))
+            foreach (DataRow dr in DataTier.ShortcutTable.Select("Form = 'BoRang'"))
             {
                 Keys modifier = Keys.None;
 
                 // For example, flags of 1, 0 and 1 give Keys.Control | Keys.Shift.
-                modifier = dr["csDataGridView1trol"].ToString() == "1" ? Keys.Control : Keys.None;
-                modifier |= dr["ALT"].ToString() == "1" ? Keys.Alt : Keys.None;
-                modifier |= dr["shift"].ToString() == "1" ? Keys.Shift : Keys.None;
+                modifier = dr["Ctrl"].ToString() == "1" ? Keys.Control : Keys.None;
+                modifier |= dr["Alt"].ToString() == "1" ? Keys.Alt : Keys.None;
+                modifier |= dr["Shift"].ToString() == "1" ? Keys.Shift : Keys.None;
 
                 // If several rows share a value, the last one read overwrites the earlier ones.
-                switch (dr["value"].ToString())
+                switch (dr["Command"].ToString())
                 {
                     case "Insert":
-                        InsertKey = dr["key"].ToString();
+                        InsertKey = dr["Key"].ToString();
                         modifier1 = modifier;
                         break;
                     case "Edit":
-                        EditKey = dr["key"].ToString();
+                        EditKey = dr["Key"].ToString();
                         modifier2 = modifier;
                         break;
                 }
@@ -800,9 +800,10 @@ namespace Loan
         }
         private void CheckedChange()
         {
-            // The suffix is non-empty only while rbAll is unchecked. An empty suffix removes the
-            // extra condition. SetSum runs afterwards so the totals follow the new row set.
-            filterView1.FilterSuffixTextAnd = !rbAll.Checked ? "PriceRemain <=0" + Lib.Util.xCurDate + "'" : "";
+            // The suffix is non-empty only while rbAll is unchecked: then only the loans with an
+            // unpaid instalment due by today show. An empty suffix removes the extra condition.
+            // SetSum runs afterwards so the totals follow the new row set.
+            filterView1.FilterSuffixTextAnd = !rbAll.Checked ? "FirstDate <= '" + Lib.Util.xCurDate + "'" : "";
             SetSum();
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -823,10 +824,10 @@ namespace Loan
             }
             else if (s == EditKey && Control.ModifierKeys == modifier2)
             {
-                // Takes the BoRangId of the navigator's current row to open that record in edit
+                // Takes the loan number of the navigator's current row to open that loan in edit
                 // mode.
-                var id = Navigator["BoRangId"].ToString();
-                frmLoan frm = new frmLoan(Lib.ShowForms.Which.Edit, "BoRangId", id);
+                var id = Navigator["loan"].ToString();
+                frmLoan frm = new frmLoan(Lib.ShowForms.Which.Edit, Lib.Util.xCurPeriod_.ToString(), id);
                 frm._State = frmBoRang.AcState.Edit;
                 var dr = frm.ShowDialog();
                 Navigator.RefreshTable("Table");

@@ -454,7 +454,7 @@ namespace Loan
             // cmxPerson
             // 
             this.cmxPerson.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cmxPerson.DataBindings.Add(new System.Windows.Forms.Binding("xKeyValue_ID", this.bsLoanReturn, "xPerson_Column", true));
+            this.cmxPerson.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bsLoanReturn, "xPerson_Column", true));
             this.cmxPerson.Font = new System.Drawing.Font("B Lotus", 10F);
             this.cmxPerson.ForeColor = System.Drawing.SystemColors.WindowText;
             this.cmxPerson.Location = new System.Drawing.Point(122, 21);
@@ -463,7 +463,6 @@ namespace Loan
             this.cmxPerson.ReadOnly = false;
             this.cmxPerson.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.cmxPerson.SelectedIndex = -1;
-            this.cmxPerson.SelectedValue = ((object)(resources.GetObject("cmxPerson.SelectedValue")));
             this.cmxPerson.Size = new System.Drawing.Size(314, 31);
             this.cmxPerson.TabIndex = 10000057;
             this.cmxPerson.WithAll = false;
@@ -507,7 +506,7 @@ namespace Loan
             // 
             // tbBenefitPrice
             // 
-            this.tbBenefitPrice.DataBindings.Add(new System.Windows.Forms.Binding("dValue", this.bsLoanReturn, "xBenefitPrice_Column", true));
+            this.tbBenefitPrice.DataBindings.Add(new System.Windows.Forms.Binding("Price", this.bsLoanReturn, "xBenefitPrice_Column", true));
             this.tbBenefitPrice.Font = new System.Drawing.Font("B Titr", 14.25F, System.Drawing.FontStyle.Bold);
             this.tbBenefitPrice.IsBenefitPrice = false;
             this.tbBenefitPrice.IsBuyPrice = false;
@@ -531,7 +530,7 @@ namespace Loan
             // 
             // tbPaymentPrice
             // 
-            this.tbPaymentPrice.DataBindings.Add(new System.Windows.Forms.Binding("dValue", this.bsLoanReturn, "xPaymentPrice_Column", true));
+            this.tbPaymentPrice.DataBindings.Add(new System.Windows.Forms.Binding("Price", this.bsLoanReturn, "xPaymentPrice_Column", true));
             this.tbPaymentPrice.Font = new System.Drawing.Font("B Titr", 14.25F, System.Drawing.FontStyle.Bold);
             this.tbPaymentPrice.IsBenefitPrice = false;
             this.tbPaymentPrice.IsBuyPrice = false;
@@ -548,7 +547,7 @@ namespace Loan
             // 
             // tbFinePrice
             // 
-            this.tbFinePrice.DataBindings.Add(new System.Windows.Forms.Binding("dValue", this.bsLoanReturn, "xFinePrice_Column", true));
+            this.tbFinePrice.DataBindings.Add(new System.Windows.Forms.Binding("Price", this.bsLoanReturn, "xFinePrice_Column", true));
             this.tbFinePrice.Font = new System.Drawing.Font("B Titr", 14.25F, System.Drawing.FontStyle.Bold);
             this.tbFinePrice.IsBenefitPrice = false;
             this.tbFinePrice.IsBuyPrice = false;
@@ -719,7 +718,7 @@ namespace Loan
             // 
             this.cmxLoan.AutoDropDown = false;
             this.cmxLoan.BackColor = System.Drawing.SystemColors.Window;
-            this.cmxLoan.DataBindings.Add(new System.Windows.Forms.Binding("xKeyValue_ID", this.bsLoanReturn, "xLoan_Column", true));
+            this.cmxLoan.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bsLoanReturn, "xLoan_Column", true));
             this.cmxLoan.DataSource = this.bsLoanCombo;
             this.cmxLoan.DisplayMember = "xNameComboBox";
             this.cmxLoan.Font = new System.Drawing.Font("B Titr", 14.25F, System.Drawing.FontStyle.Bold);
@@ -1399,6 +1398,7 @@ namespace Loan
             // record before edit mode ends.
             Validate();
             CancelEventArgs r = new CancelEventArgs();
+            Lib.Datum.SetDVC(DVCs, bsLoanReturn, r);
             if (r .Cancel )
                 return ;
 
@@ -1407,9 +1407,8 @@ namespace Loan
 
         private void obneniaNavigator1_AfterSave(object sender, EventArgs e)
         {
-            // After a save, the details are reloaded and the status is shown with HasSaved true.
-            // The stored balance then appears without the unsaved-edit adjustment.
-            Navigator.RefreshTable("spLoanReturnDetails_Select");
+            // After a save the status is shown with HasSaved true. The stored balance then
+            // appears without the unsaved-edit adjustment.
             GetLoanStatus(true);        
         }
 
@@ -1603,7 +1602,7 @@ namespace Loan
                 return;
             if (Navigator.Editable)
             {
-                DataTable d = Lib.DataTier.GetTableData("select * from spLoan_Select where xID_Column = " + cmxLoan.SelectedValue .ToString() + " and xPeriod_Column = " + Navigator["xID_Column"].ToString(), CommandType.Text);
+                DataTable d = Lib.DataTier.GetTableData("select * from spLoan_Select where xID_Column = " + cmxLoan.SelectedValue .ToString() + " and xPeriod_Column = " + Util.xCurPeriod_, CommandType.Text);
 
                 long PaymentPrice = 0, BenefitPrice = 0 , xIsFullPayed = 1;
                 bool boo1 = long.TryParse(tbPaymentPrice.Price, out PaymentPrice);
@@ -1655,9 +1654,7 @@ namespace Loan
             string xSelectCommand1 = "select *" +
                     "  from spLoanReturn_Select where xID_Column = "
                     + xLoanReturnID.ToString()
-                    + " or xID_Column = "
-                    + xLoanReturnID.ToString()
-                    + " and xPeriod_Column = "
+                    + " or xPeriod_Column = "
                     + Util.xCurPeriod_
                     + "";
 
@@ -1702,7 +1699,7 @@ namespace Loan
                 dsLoanReturn1.spLoanDetails_Select.Dispose();
                 dsLoanReturn1.spLoanReturn_Select.Dispose();
                 dsLoanReturn1.spLoan_Combo.Dispose();
-                Navigator.RefreshTable("spLoanReturn_Select", "spLoanDetails_Select");
+                Navigator.RefreshTable("spLoanReturn_Select");
                 FillLoanCombo();
             }
             return;

@@ -27,6 +27,12 @@ namespace Loan
         /// </summary>
         private int xCurLoanReturnGroup_=-1;
 
+        /// <summary>Opens on the current period's groups as a user screen (a tile).</summary>
+        public frmLoanReturnGroup()
+            : this(ShowForms.Which.User, Util.xCurPeriod_.ToString(), -1)
+        {
+        }
+
         public frmLoanReturnGroup(ShowForms.Which xWhich, string xPeriod_, int xLoanReturnGroup_)
         {
             xCurLoanReturnGroup_ = xLoanReturnGroup_;
@@ -121,7 +127,7 @@ namespace Loan
 
                 // The query returns one row carrying the total count, the position reached and
                 // that position's group key.
-                DataRow dr = DataTier.GetTableData(str, CommandType.Text).Rows[0];
+                DataRow dr = Lib.DataTier.GetTableData(str, CommandType.Text).Rows[0];
                 Navigator.Count = int.Parse(dr["xCount"].ToString());
                 Navigator.Position = int.Parse(dr["xPosition"].ToString());
 

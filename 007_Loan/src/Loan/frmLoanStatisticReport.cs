@@ -18,10 +18,10 @@ namespace Loan
         /// boxes.
         /// </summary>
         private void frmLoanStatisticReport_Load(object sender, EventArgs e) {
-            ds.dsAll.spCode_RemainRow cashHesab = DataTier.GetCodeRemainTable(HesabLib.LinkerCode[HesabLib.LnkEnum.Cash]);
+            ds.dsAll.spCode_RemainRow cashHesab = Accounting.DataTier.GetCodeRemainTable(HesabLib.LinkerCode[HesabLib.LnkEnum.Cash]);
             // Cash uses the single-code query, while deposit and loan use the parent-code query.
-            ds.dsAll.spParentCodeRemainRow loanDepositCode = DataTier.GetParentCodeRemainTable(HesabLib.LinkerCode[HesabLib.LnkEnum.LoanDeposit]);
-            ds.dsAll.spParentCodeRemainRow loanCode = DataTier.GetParentCodeRemainTable(HesabLib.LinkerCode[HesabLib.LnkEnum.Loan]);
+            ds.dsAll.spParentCodeRemainRow loanDepositCode = Accounting.DataTier.GetParentCodeRemainTable(HesabLib.LinkerCode[HesabLib.LnkEnum.LoanDeposit]);
+            ds.dsAll.spParentCodeRemainRow loanCode = Accounting.DataTier.GetParentCodeRemainTable(HesabLib.LinkerCode[HesabLib.LnkEnum.Loan]);
             tbDepositRem.Number = (decimal)loanDepositCode.xRemain;
             // One loan row feeds three boxes: its remain, its debit flow and its credit flow.
             tbLoanRem.Number = (decimal)loanCode.xRemain;
