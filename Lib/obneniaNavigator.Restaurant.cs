@@ -19,7 +19,7 @@ namespace Lib
         /// </summary>
         public string GetfxCommand(string where, string orderBy, int move, string curId, string sortValue)
         {
-            string key = Regex.IsMatch(sortValue ?? "", @"^\w+$") ? sortValue : orderBy;
+            string key = Regex.IsMatch(sortValue ?? "", @"^\w+$") ? sortValue : Regex.Replace(orderBy ?? "", @"^\s*order\s+by\s+", "", RegexOptions.IgnoreCase);
             string table = MaintblName;
             string keyRef = key;
             var head = Regex.Match(table ?? "", @"^\s*(\w+)\s+inner\s+join", RegexOptions.IgnoreCase);

@@ -660,26 +660,26 @@ namespace Loan
         #endregion
         private void frmUser_Load(object sender, EventArgs e)
         {
-            // Builds the insert and edit shortcuts from the shortcut rows of form BoRang. A
+            // Builds the insert and edit shortcuts from the shortcut rows of type BoRang. A
             // modifier flag counts as set only when its column text is exactly "1".
-            foreach (DataRow dr in DataTier.ShortcutTable.Select("Form = 'BoRang'"))
+            foreach (DataRow dr in DataTier.ShortcutTable.Select("type = 'BoRang'"))
             {
                 Keys modifier = Keys.None;
 
                 // For example, flags of 1, 0 and 1 give Keys.Control | Keys.Shift.
-                modifier = dr["Ctrl"].ToString() == "1" ? Keys.Control : Keys.None;
-                modifier |= dr["Alt"].ToString() == "1" ? Keys.Alt : Keys.None;
-                modifier |= dr["Shift"].ToString() == "1" ? Keys.Shift : Keys.None;
+                modifier = dr["Control"].ToString() == "1" ? Keys.Control : Keys.None;
+                modifier |= dr["ALT"].ToString() == "1" ? Keys.Alt : Keys.None;
+                modifier |= dr["shift"].ToString() == "1" ? Keys.Shift : Keys.None;
 
                 // If several rows share a value, the last one read overwrites the earlier ones.
-                switch (dr["Command"].ToString())
+                switch (dr["value"].ToString())
                 {
                     case "Insert":
-                        InsertKey = dr["Key"].ToString();
+                        InsertKey = dr["key"].ToString();
                         modifier1 = modifier;
                         break;
                     case "Edit":
-                        EditKey = dr["Key"].ToString();
+                        EditKey = dr["key"].ToString();
                         modifier2 = modifier;
                         break;
                 }
