@@ -33,11 +33,19 @@ namespace Lib
         protected override void OnShown(EventArgs e)
         {
             if (AutoInsertAfterSave && Navigator != null)
-                Navigator.AfterSave += (s, ee) =>
+            {
+                // AfterSave comes while still editing; the new record starts once edit mode has ended.
+                bool saved = false;
+                Navigator.AfterSave += (s, ee) => saved = true;
+                Navigator.AfterEditableChange += (s, ee) =>
                 {
-                    if (!Navigator.Editable && Navigator.EnableInsert && !IsDisposed)
+                    if (saved && !Navigator.Editable && Navigator.EnableInsert && !IsDisposed)
+                    {
+                        saved = false;
                         Navigator.btnInsert_Click(this, EventArgs.Empty);
+                    }
                 };
+            }
             base.OnShown(e);
         }
     }

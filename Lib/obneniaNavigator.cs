@@ -396,7 +396,7 @@ namespace Lib
 
         /// <summary>
         /// Saves the pending changes: BeforeSave, the form's DVCs, then OnSave (or the form's
-        /// UpdateAction). On success edit mode ends and AfterSave follows.
+        /// UpdateAction). On success AfterSave runs, still in edit mode, and then edit mode ends.
         /// </summary>
         public SaveResult Save()
         {
@@ -426,8 +426,8 @@ namespace Lib
             {
                 btnSaveClicked = false;
             }
-            if (editable) ChangeEditable(false);
             AfterSave?.Invoke(this, EventArgs.Empty);
+            if (editable) ChangeEditable(false);
             return SaveStatus = SaveResult.Success;
         }
 

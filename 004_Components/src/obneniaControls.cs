@@ -50,8 +50,12 @@ namespace Components
     /// A flat button in the custom colours; focus paints it in the border colour and leaving gives
     /// the back colour back, unless NotChangeBakColorOnFocus / NotChangeBakColorOnLeave are set.
     /// </summary>
-    public class obneniaShowButton : Button
+    public class obneniaShowButton : Button, ISupportInitialize
     {
+        // The designers of 007 (frmLoanReturn) open and close its initialisation like a component's.
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private Color backColorCustom, borderColorCustom, foreColorCustom;
 
         public Color BackColorCustom
