@@ -27,7 +27,9 @@
 #   p_return_value (or return_value) gives the procedure's return value, which is 0 otherwise;
 #   RETURNS void -> nothing;  any other scalar -> a one-row, one-column result set (ExecuteScalar reads it).
 # - Types: bit -> boolean, int/bigint/smallint, numeric, float8/real, text/varchar, timestamp/date, bytea.
-# - T-SQL's string '+' works through the operator text + text in 000_base.sql.
+# - T-SQL's string '+' works through the operator text + text in 000_base.sql; the T-SQL that the stand-in
+#   rewrites (TOP, ISNULL, CONVERT, [names], GETDATE, N'', name = expr, COUNT as int, EXEC) is listed at the top
+#   of stubs/SqlServer/Translator.cs. SQL in these files is PostgreSQL and is not rewritten.
 set -euo pipefail
 REPO=$(cd "$(dirname "$0")/.." && pwd)
 DB_DIR=${DB_DIR:-$REPO/.db}
@@ -43,7 +45,12 @@ fi
 export PGHOST=$DB_DIR PGUSER=postgres DB_NAME SQL_PORT
 
 stop() {
-  if [ -f "$DB_DIR/sqlserver.pid" ]; then kill "$(cat "$DB_DIR/sqlserver.pid")" 2>/dev/null || true; rm -f "$DB_DIR/sqlserver.pid"; fi
+  if [ -f "$DB_DIR/sqlserver.pid" ]; then
+    local pid; pid=$(cat "$DB_DIR/sqlserver.pid")
+    kill "$pid" 2>/dev/null || true
+    for _ in $(seq 1 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.1; done
+    rm -f "$DB_DIR/sqlserver.pid"
+  fi
   if [ -f "$DB_DIR/data/postmaster.pid" ]; then as_pg "$(pgbin)/pg_ctl" -D "$DB_DIR/data" -m fast -w stop >/dev/null || true; fi
 }
 
@@ -53,6 +60,7 @@ start() {
   fi
   local bin; bin=$(pgbin)
   stop
+  if (exec 3<>"/dev/tcp/127.0.0.1/$SQL_PORT") 2>/dev/null; then echo "db.sh: port $SQL_PORT is taken: choose another SQL_PORT" >&2; exit 1; fi
   mkdir -p "$DB_DIR"
   [ "$(id -u)" = 0 ] && chown postgres: "$DB_DIR"
   if [ ! -f "$DB_DIR/data/PG_VERSION" ]; then

@@ -31,12 +31,16 @@ namespace Lib
             { "Restaurant", "فرمول محصول", "Restaurant.frmProduct" },
 
             // 003_ZendaNo
+            { "تقویم", "تقویم", "ZendaNo.frmCalendar" },
+            { "تقویم", "اوقات شرعی", "oghat_sharei.frmOghatSharei" },
+            { "تقویم", "احکام معاملات", "ZendaNo.frmAhkam" },
 
             // 005_DatabaseSynchronizer
 
             // 006_Salary
 
             // 007_Loan
+            { "Loan", "ليست افراد", "Loan.frmPersonListNew" },
 
         };
 
