@@ -34,14 +34,14 @@ namespace Lib
             int cur;
             if (!int.TryParse(curId, out cur))
                 cur = -1;
-            string rows = "select " + keyRef + " as k, row_number() over (order by " + keyRef + ") as p, count(*) over () as n from " + table + " where " + cond;
+            string rows = "select " + keyRef + " as k, row_number() over (order by " + keyRef + ") as p from " + table + " where " + cond;
             string pick;
             switch (move)
             {
                 case 1: pick = "p = 1"; break;
-                case 2: case 5: pick = "p = n"; break;
+                case 2: case 5: pick = "p = (select count(*) from r)"; break;
                 case 3: pick = "p = coalesce((select max(p) from r where k < " + cur + "), 1)"; break;
-                case 4: pick = "p = coalesce((select min(p) from r where k > " + cur + "), n)"; break;
+                case 4: pick = "p = coalesce((select min(p) from r where k > " + cur + "), (select count(*) from r))"; break;
                 default: pick = cur > 0 ? "k = " + cur : "p = 1"; break;
             }
             string n = "(select count(*) from r)", p = "coalesce((select p from r where " + pick + " limit 1), 0)", k = "(select k from r where " + pick + " limit 1)";

@@ -31,8 +31,9 @@ namespace Tests.Loan2
         static void Enter(Form f, Control c, Action change)
         {
             c.Select();
+            Application.DoEvents();
             change();
-            f.Validate();
+            f.SelectNextControl(c, true, true, true, true);
             Application.DoEvents();
         }
 
@@ -48,6 +49,7 @@ namespace Tests.Loan2
             using (var ui = new Ui())
             {
                 f.Show();
+                f.Activate();
                 Application.DoEvents();
                 var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
                 nav.btnInsert_Click(f, EventArgs.Empty);
@@ -58,13 +60,113 @@ namespace Tests.Loan2
                 Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
                 Assert.Empty(ui.Messages);
                 int loan = (int)nav["xRec"];
-                Assert.True(loan > 0);
+                System.IO.File.WriteAllText("/tmp/l2/dbg1.txt", "loan=" + loan + " rows=" + Lib.DataTier.GetTableData("select string_agg(xRec || ':' || xPerson_ || ':' || xNo, ',') from tloan").Rows[0][0]);
+                Assert.True(loan > 1);
                 DataTable d = Sql("select xRow, xUsanceDate, xPrice from tLoanDetails where xLoan_ = " + loan + " order by xRow");
                 Assert.Equal(12, d.Rows.Count);
                 Assert.Equal(new[] { "1405/06/31", "1405/07/30", "1405/11/30", "1405/12/29", "1406/01/31" },
                     new[] { 0, 1, 5, 6, 7 }.Select(i => d.Rows[i]["xUsanceDate"].ToString()).ToArray());
                 Assert.All(d.Rows.Cast<DataRow>().Take(11), r => Assert.Equal(830000L, Convert.ToInt64(r["xPrice"])));
                 Assert.Equal(870000L, Convert.ToInt64(d.Rows[11]["xPrice"]));
+                f.Close();
+            }
+        }
+
+        /// <summary>A new loan of type loanType for person 2: price, count and commission typed in that order.</summary>
+        static frmLoan NewLoan(int loanType, string price, int count, string commission)
+        {
+            var f = new frmLoan();
+            f.Show();
+            f.Activate();
+            Application.DoEvents();
+            F<obneniaNavigator>(f, "obneniaNavigator1").btnInsert_Click(f, EventArgs.Empty);
+            Enter(f, F<UPersonCombo>(f, "cmxPerson"), () => F<UPersonCombo>(f, "cmxPerson").SelectedValue = 2);
+            Enter(f, F<obneniaComboBoxPro>(f, "cmxLoanType"), () => F<obneniaComboBoxPro>(f, "cmxLoanType").SelectedValue = loanType);
+            Enter(f, F<CalvezaPrice>(f, "tbPrice"), () => F<CalvezaPrice>(f, "tbPrice").Price = price);
+            Enter(f, F<global::Components.NumericUpDown>(f, "tbCount"), () => F<global::Components.NumericUpDown>(f, "tbCount").Value = count);
+            Enter(f, F<CalvezaPrice>(f, "tbCommission"), () => F<CalvezaPrice>(f, "tbCommission").Price = commission);
+            Enter(f, F<obneniaDateTextbox>(f, "tbFirstPaymentDate"), () => { });
+            return f;
+        }
+
+        [Fact]
+        public void A_commission_under_30_is_an_annual_rate_over_the_equal_payments_and_the_instalment_is_rounded_down_to_5000()
+        {
+            using (var ui = new Ui())
+            {
+                var f = NewLoan(2, "12000000", 12, "12");
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                Assert.Equal("790000", F<CalvezaPrice>(f, "tbCommission").Price);
+                Assert.Equal("12790000", F<CalvezaPrice>(f, "tbSumPrice").Price);
+                Assert.Equal("1065000", F<CalvezaPrice>(f, "tbPayment").Price);
+                Assert.Equal(1075000L, Convert.ToInt64(nav["xPayment_"]));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_rate_typed_before_the_count_is_flat_over_the_months_and_the_instalment_is_rounded_down_to_10000()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmLoan();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                Enter(f, F<CalvezaPrice>(f, "tbPrice"), () => F<CalvezaPrice>(f, "tbPrice").Price = "10000000");
+                F<CalvezaPrice>(f, "tbCommission").Price = "12";
+                Enter(f, F<global::Components.NumericUpDown>(f, "tbCount"), () => F<global::Components.NumericUpDown>(f, "tbCount").Value = 12);
+                Assert.Equal("600000", F<CalvezaPrice>(f, "tbCommission").Price);
+                Assert.Equal("830000", F<CalvezaPrice>(f, "tbPayment").Price);
+                Assert.Equal(870000L, Convert.ToInt64(nav["xPayment_"]));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_loan_whose_typed_instalments_exceed_its_amount_is_not_saved()
+        {
+            int before = Sql("select * from tloan").Rows.Count;
+            using (var ui = new Ui())
+            {
+                var f = NewLoan(1, "10000000", 12, "0");
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                Enter(f, F<global::Components.CheckBox>(f, "chbRegPaymentManual"), () => F<global::Components.CheckBox>(f, "chbRegPaymentManual").Checked = true);
+                Enter(f, F<CalvezaPrice>(f, "tbPayment"), () => F<CalvezaPrice>(f, "tbPayment").Price = "1000000");
+                Assert.Equal(obneniaNavigator.SaveResult.Cancel, nav.Save());
+                Assert.Contains(ui.Messages, m => m.StartsWith("قسط وام در دوره"));
+                Assert.True(nav.Editable);
+                Assert.Equal(before, Sql("select * from tloan").Rows.Count);
+                nav.Editable = false;
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_repayment_of_two_instalments_is_computed_from_the_schedule_saved_and_posted()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmLoanReturn();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                var person = F<UPersonCombo>(f, "cmxPerson");
+                Enter(f, person, () => person.SelectedValue = 1);
+                Assert.Equal(1, F<obneniaComboBoxPro>(f, "cmxLoan").SelectedValue);
+                Enter(f, F<System.Windows.Forms.NumericUpDown>(f, "tbCount"), () => F<System.Windows.Forms.NumericUpDown>(f, "tbCount").Value = 2);
+                Assert.Equal("", string.Join("|", ui.Messages));
+                Assert.Equal("1000000", F<CalvezaPrice>(f, "tbPaymentPrice").Price);
+                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                DataTable r = Sql("select xLoanReturn_, xPaymentPrice, xCountPayment from tLoanReturn where xLoan_ = 1 order by xLoanReturn_ desc");
+                Assert.Equal(1000000L, Convert.ToInt64(r.Rows[0]["xPaymentPrice"]));
+                Assert.Equal(2, Convert.ToInt32(r.Rows[0]["xCountPayment"]));
+                DataTable a = Sql("select sum(Debit) d, sum(Credit) c from tArticleDetails where Kind = 4 and Ref = " + r.Rows[0]["xLoanReturn_"]);
+                Assert.Equal(1000000L, Convert.ToInt64(a.Rows[0]["c"]));
                 f.Close();
             }
         }

@@ -105,7 +105,7 @@ namespace Loan
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(147, 30);
             this.label1.TabIndex = 1000000083;
-            this.label1.Text = "";
+            this.label1.Text = "مانده سپرده ها :";
             // 
             // label2
             // 
@@ -114,7 +114,7 @@ namespace Loan
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(70, 30);
             this.label2.TabIndex = 1000000084;
-            this.label2.Text = "";
+            this.label2.Text = "جمع وامهای پرداختی :";
             // 
             // label3
             // 
@@ -123,7 +123,7 @@ namespace Loan
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(91, 30);
             this.label3.TabIndex = 1000000085;
-            this.label3.Text = "";
+            this.label3.Text = "جمع بازپرداختها :";
             // 
             // label4
             // 
@@ -132,7 +132,7 @@ namespace Loan
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(95, 30);
             this.label4.TabIndex = 1000000086;
-            this.label4.Text = "";
+            this.label4.Text = "مانده وامها :";
             // 
             // label5
             // 
@@ -141,7 +141,7 @@ namespace Loan
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(126, 30);
             this.label5.TabIndex = 1000000087;
-            this.label5.Text = "";
+            this.label5.Text = "مانده صندوق :";
             // 
             // frmLoanStatisticReport
             // 
@@ -164,7 +164,7 @@ namespace Loan
             this.MinimizeBox = false;
             this.Name = "frmLoanStatisticReport";
             this.Tag = "frmLoanStatisticReport";
-            this.Text = "";
+            this.Text = "آمار صندوق";
             this.Load += new System.EventHandler(this.frmLoanStatisticReport_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
