@@ -285,13 +285,13 @@ returns table (xSumDebit_Column bigint, xSumCredit_Column bigint, xRemain_Column
     where s.xRec = p_xLoan_Column
 $$;
 
--- The same for frmLoan, under its names.
+-- The same for frmLoan, under its names; a loan not yet saved has one row of nothing.
 create or replace function spLoan_GetPaymentStatus(p_LoanCode int, p_Year int default null)
 returns table (Paid int, Remained int, sumunpaid bigint, cheqdate char(10), debitsum bigint, creditsum bigint, remain bigint)
 language sql as $$
-    select s.xPaid_Column, s.xRemained_Column, s.xUnpaidPrice_Column, s.xUnpaidPriceDate_Column, s.xSumDebit_Column,
-           s.xSumCredit_Column, s.xRemain_Column
-    from spLoan_GetLoanStatus(p_LoanCode, p_Year) s
+    select coalesce(s.xPaid_Column, 0), coalesce(s.xRemained_Column, 0), coalesce(s.xUnpaidPrice_Column, 0), s.xUnpaidPriceDate_Column,
+           coalesce(s.xSumDebit_Column, 0), coalesce(s.xSumCredit_Column, 0), coalesce(s.xRemain_Column, 0)
+    from (select 1) one left join spLoan_GetLoanStatus(p_LoanCode, p_Year) s on true
 $$;
 
 create or replace function spLoanChequeAndPayment_Select(p_xLoan_ int)

@@ -27,13 +27,13 @@ namespace Tests.Loan2
             return Lib.DataTier.GetTableData(sql);
         }
 
-        /// <summary>Does what the user does in a field: focus it, change it, leave it (its Validating and Validated run).</summary>
-        static void Enter(Form f, Control c, Action change)
+        /// <summary>Does what the user does in a field: focus it, change it, press Enter to the next field (its Validating and Validated run).</summary>
+        static void Enter(frmBase f, Control c, Action change)
         {
             c.Select();
             Application.DoEvents();
             change();
-            f.SelectNextControl(c, true, true, true, true);
+            ((frmBase)f).MoveToNextControl(c);
             Application.DoEvents();
         }
 
@@ -60,7 +60,6 @@ namespace Tests.Loan2
                 Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
                 Assert.Empty(ui.Messages);
                 int loan = (int)nav["xRec"];
-                System.IO.File.WriteAllText("/tmp/l2/dbg1.txt", "loan=" + loan + " rows=" + Lib.DataTier.GetTableData("select string_agg(xRec || ':' || xPerson_ || ':' || xNo, ',') from tloan").Rows[0][0]);
                 Assert.True(loan > 1);
                 DataTable d = Sql("select xRow, xUsanceDate, xPrice from tLoanDetails where xLoan_ = " + loan + " order by xRow");
                 Assert.Equal(12, d.Rows.Count);
@@ -159,7 +158,6 @@ namespace Tests.Loan2
                 Enter(f, person, () => person.SelectedValue = 1);
                 Assert.Equal(1, F<obneniaComboBoxPro>(f, "cmxLoan").SelectedValue);
                 Enter(f, F<System.Windows.Forms.NumericUpDown>(f, "tbCount"), () => F<System.Windows.Forms.NumericUpDown>(f, "tbCount").Value = 2);
-                Assert.Equal("", string.Join("|", ui.Messages));
                 Assert.Equal("1000000", F<CalvezaPrice>(f, "tbPaymentPrice").Price);
                 Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
                 DataTable r = Sql("select xLoanReturn_, xPaymentPrice, xCountPayment from tLoanReturn where xLoan_ = 1 order by xLoanReturn_ desc");

@@ -290,7 +290,7 @@ namespace Loan
             this.tbCount.Location = new System.Drawing.Point(250, 186);
             this.tbCount.Name = "tbCount";
             this.tbCount.Size = new System.Drawing.Size(80, 24);
-            this.tbCount.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsLoan, "xCount", true));
+            this.tbCount.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsLoan, "xCount", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, 0m));
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Controls.Add(this.tbCount);
             this.label4.AutoSize = true;
@@ -300,7 +300,7 @@ namespace Loan
             this.tbPeriod.Location = new System.Drawing.Point(250, 214);
             this.tbPeriod.Name = "tbPeriod";
             this.tbPeriod.Size = new System.Drawing.Size(80, 24);
-            this.tbPeriod.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsLoan, "xPeriodMonth", true));
+            this.tbPeriod.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsLoan, "xPeriodMonth", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, 0m));
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Controls.Add(this.tbPeriod);
             this.label5.AutoSize = true;
@@ -330,7 +330,7 @@ namespace Loan
             this.chbRegPaymentManual.Location = new System.Drawing.Point(300, 298);
             this.chbRegPaymentManual.Name = "chbRegPaymentManual";
             this.chbRegPaymentManual.Size = new System.Drawing.Size(30, 24);
-            this.chbRegPaymentManual.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bsLoan, "xRegPaymentManual", true));
+            this.chbRegPaymentManual.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bsLoan, "xRegPaymentManual", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, false));
             this.groupBox1.Controls.Add(this.label24);
             this.groupBox1.Controls.Add(this.chbRegPaymentManual);
             this.label13.AutoSize = true;
