@@ -30,7 +30,11 @@ namespace Lib
         {
             dgv.AutoGenerateColumns = autoGenerateColumns;
             dgv.ReadOnly = readOnly;
-            dgv.AllowUserToAddRows = dgv.AllowUserToDeleteRows = !readOnly;
+            // An editable grid keeps the new-row line its designer gave it (the Loan part's grids add rows
+            // by the Insert key through their navigator instead).
+            if (readOnly)
+                dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToDeleteRows = !readOnly;
             dgv.AllowUserToResizeRows = false;
             dgv.RightToLeft = RightToLeft.Yes;
             dgv.MultiSelect = false;

@@ -320,6 +320,7 @@ namespace Lib
 
         void Bindingsrc_PositionChanged(object sender, EventArgs e)
         {
+            SyncDetails();
             SetEnablityButtons();
             AfterPositionChange?.Invoke(this, EventArgs.Empty);
         }
@@ -362,7 +363,7 @@ namespace Lib
         #region moving
         void MoveTo(int code, Action local)
         {
-            if (editable && GuarantySave() != SaveResult.Success) return;
+            if (editable && Save() != SaveResult.Success) return;
             if (GetX != null) GetX(code);
             else if (bindingsrc != null) local();
         }
@@ -467,6 +468,11 @@ namespace Lib
         /// </summary>
         public SaveResult Save()
         {
+            return Save(true);
+        }
+
+        SaveResult Save(bool leaveEditing)
+        {
             var f = FindForm() as frmBase;
             var e = new CancelEventArgs();
             btnSaveClicked = true;
@@ -496,14 +502,17 @@ namespace Lib
                 btnSaveClicked = writing = false;
             }
             AfterSave?.Invoke(this, EventArgs.Empty);
-            if (editable) ChangeEditable(false);
+            if (editable && leaveEditing) ChangeEditable(false);
             return SaveStatus = SaveResult.Success;
         }
 
-        /// <summary>Makes sure nothing is left unsaved: saves when in edit mode.</summary>
+        /// <summary>
+        /// Makes sure nothing is left unsaved: saves when in edit mode and goes on editing (a document
+        /// saved before it is referred to, a group saved line by line as its lines are added).
+        /// </summary>
         public SaveResult GuarantySave()
         {
-            return editable ? Save() : SaveResult.Success;
+            return editable ? Save(false) : SaveResult.Success;
         }
 
         /// <summary>Deletes the current row after the user confirms, and writes the deletion.</summary>
@@ -534,7 +543,7 @@ namespace Lib
         /// <summary>Reloads the form's data (FillAction) unless BeforeRefresh refuses.</summary>
         public void RefreshData()
         {
-            if (editable && GuarantySave() != SaveResult.Success) return;
+            if (editable && Save() != SaveResult.Success) return;
             var e = new CancelEventArgs();
             BeforeRefresh?.Invoke(this, e);
             if (e.Cancel) return;

@@ -168,5 +168,98 @@ namespace Tests.Loan2
                 f.Close();
             }
         }
+
+        [Fact]
+        public void Group_repayment_fills_a_line_a_loan_with_its_due_instalment_and_saves_them_under_the_group()
+        {
+            DataTable due = Sql("select xLoan_, xPaymentPrice from dbo.spGetLoanRemainList('1405/12/29') order by xLoan_");
+            Assert.NotEqual(0, due.Rows.Count);
+            using (var ui = new Ui())
+            {
+                var f = new frmLoanReturnGroup();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                Enter(f, F<obneniaDateTextbox>(f, "tbDate"), () => F<obneniaDateTextbox>(f, "tbDate").Date = "1405/12/29");
+                F<Button>(f, "btnInsert").PerformClick();
+                Application.DoEvents();
+                // Each line is saved as it is added (GuarantySave); the group stays open for more.
+                Assert.Empty(ui.Messages);
+                int group = Convert.ToInt32(Sql("select max(xLoanReturnGroup_) from tLoanReturnGroup").Rows[0][0]);
+                DataTable saved = Sql("select xLoan_, xPaymentPrice, xCountPayment from tLoanReturn where xLoanReturnGroup_ = " + group + " order by xLoan_");
+                Assert.Equal(due.Rows.Count, saved.Rows.Count);
+                for (int i = 0; i < due.Rows.Count; i++)
+                {
+                    Assert.Equal(Convert.ToInt32(due.Rows[i]["xLoan_"]), Convert.ToInt32(saved.Rows[i]["xLoan_"]));
+                    Assert.Equal(Convert.ToInt64(due.Rows[i]["xPaymentPrice"]), Convert.ToInt64(saved.Rows[i]["xPaymentPrice"]));
+                    Assert.Equal(1, Convert.ToInt32(saved.Rows[i]["xCountPayment"]));
+                }
+                Assert.Equal("1405/12/29", Sql("select xDate from tLoanReturnGroup where xLoanReturnGroup_ = " + group).Rows[0][0].ToString());
+                f.Close();
+            }
+        }
+
+        static decimal Figure(frmLoanStatisticReport f, string name)
+        {
+            return F<Accounting.Hesab.ShowRemain>(f, name).Number;
+        }
+
+        [Fact]
+        public void The_debtors_list_and_the_fund_figures_follow_a_repayment()
+        {
+            Func<(decimal debts, decimal loanRemain, decimal returns)> read = () =>
+            {
+                var list = new frmLoanRemain();
+                list.Show();
+                Application.DoEvents();
+                decimal debts = decimal.Parse(F<CalvezaPrice>(list, "tbTotalPrice").Price);
+                list.Close();
+                var figures = new frmLoanStatisticReport();
+                figures.Show();
+                Application.DoEvents();
+                var r = (debts, Figure(figures, "tbLoanRem"), Figure(figures, "tbSumLoanReturn"));
+                figures.Close();
+                return r;
+            };
+            using (var ui = new Ui())
+            {
+                var before = read();
+                Assert.Equal(Convert.ToDecimal(Sql("select sum(PriceRemain) from dbo.SP_SELECT_LOAN_REMAIN()").Rows[0][0]), before.debts);
+                Sql("select * from dbo.spLoanReturn_Insert(p_xDate_Column => '1405/09/01', p_xPeriod_Column => 1, p_xLoan_Column => 1, p_xPaymentPrice_Column => 250000, p_xBankCode_Column => 2)");
+                var after = read();
+                Assert.Equal(before.debts - 250000, after.debts);
+                Assert.Equal(before.loanRemain - 250000, after.loanRemain);
+                Assert.Equal(before.returns + 250000, after.returns);
+                Assert.Empty(ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void A_deposit_adds_its_depositors_with_the_amount_a_year_of_service_and_saves_with_its_cash_document()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmDeposit();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                F<Button>(f, "btnInsert").PerformClick();
+                Application.DoEvents();
+                var lines = F<BindingSource>(f, "bsDepositDetails").Cast<DataRowView>().ToList();
+                Assert.Equal(new[] { 300000L, 400000L, 500000L }, lines.Select(r => Convert.ToInt64(r["Price_"])).ToArray());
+                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                Assert.Empty(ui.Messages);
+                int deposit = (int)nav["xDeposit_"];
+                Assert.Equal(3, Sql("select * from tLoanDepositDetails where xKind_ = " + deposit).Rows.Count);
+                DataTable cash = Sql("select sum(Debit) d, sum(Credit) c from tArticleDetails where Kind = 7 and Ref = " + deposit);
+                Assert.Equal(1200000L, Convert.ToInt64(cash.Rows[0]["d"]));
+                Assert.Equal(1200000L, Convert.ToInt64(cash.Rows[0]["c"]));
+                f.Close();
+            }
+        }
     }
 }

@@ -232,7 +232,7 @@ namespace Loan.Input.ds.dsLoanReturnGroupTableAdapters {
             da.UpdateCommand.UpdatedRowSource = UpdateRowSource.None;
             da.DeleteCommand = new SqlCommand("dbo.spLoanReturn_Delete", Connection) { CommandType = CommandType.StoredProcedure };
             da.DeleteCommand.Parameters.Add(new SqlParameter("@xID_Column", SqlDbType.Int) { SourceColumn = "xLoanReturn_", SourceVersion = DataRowVersion.Original });
-            da.TableMappings.Add("Table", dataTable.TableName).ColumnMappings.Add("xID_Column", "xLoanReturn_");
+            da.TableMappings.Add("Table", dataTable.TableName).ColumnMappings.Add("xid_column", "xLoanReturn_");
             return da.Update(dataTable);
         }
 

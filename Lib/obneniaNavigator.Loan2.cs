@@ -1,0 +1,31 @@
+/*
+ * The details of a master row under Mono: Mono's BindingSource drops a DataMember set before its
+ * DataSource (as the designers set them) and does not follow its parent's current row, so a details
+ * navigator's binding source chained to the master's would list the master's rows. SyncDetails
+ * hands it the current master row's child rows (its one child relation) instead; on .NET the chained
+ * binding source does this itself and nothing is changed.
+ */
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Lib
+{
+    public partial class obneniaNavigator
+    {
+        static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
+
+        void SyncDetails()
+        {
+            var details = nvgtrDetails?.Bindingsrc;
+            var table = Table;
+            if (!OnMono || details == null || table == null || table.ChildRelations.Count != 1)
+                return;
+            if (details.DataSource != bindingsrc && !(details.DataSource is DataView dv && dv.Table == table.ChildRelations[0].ChildTable))
+                return;
+            var row = bindingsrc.Current as DataRowView;
+            details.DataSource = row != null ? row.CreateChildView(table.ChildRelations[0])
+                                             : new DataView(table.ChildRelations[0].ChildTable) { RowFilter = "1 = 0" };
+        }
+    }
+}
