@@ -3,11 +3,12 @@
  * DataSource (as the designers set them) and does not follow its parent's current row, so a details
  * navigator's binding source chained to the master's would list the master's rows. SyncDetails
  * hands it the current master row's child rows (its one child relation) instead; on .NET the chained
- * binding source does this itself and nothing is changed.
+ * binding source does this itself and nothing is changed. EndDetailsEdit commits the details' rows
+ * still being added before a save (Mono's AddNew does not make its row the current one, so ending
+ * the current edit misses it).
  */
 using System;
 using System.Data;
-using System.Windows.Forms;
 
 namespace Lib
 {
@@ -26,6 +27,14 @@ namespace Lib
             var row = bindingsrc.Current as DataRowView;
             details.DataSource = row != null ? row.CreateChildView(table.ChildRelations[0])
                                              : new DataView(table.ChildRelations[0].ChildTable) { RowFilter = "1 = 0" };
+        }
+
+        void EndDetailsEdit()
+        {
+            if (nvgtrDetails?.Bindingsrc?.List is DataView view)
+                foreach (DataRowView r in view)
+                    if (r.IsNew)
+                        r.EndEdit();
         }
     }
 }

@@ -479,6 +479,7 @@ namespace Lib
             try
             {
                 EndEdit();
+                EndDetailsEdit();
                 SaveStatus = SaveResult.Success;
                 BeforeSave?.Invoke(this, e);
                 if (!e.Cancel && SaveStatus != SaveResult.Cancel && f != null)
