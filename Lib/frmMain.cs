@@ -41,6 +41,13 @@ namespace Lib
 
             // 007_Loan
             { "Loan", "ليست افراد", "Loan.frmPersonListNew" },
+            { "Loan", "تسهيلات (وام)", "Loan.frmLoan" },
+            { "Loan", "بازپرداخت وام", "Loan.frmLoanReturn" },
+            { "Loan", "بازپرداخت گروهی", "Loan.frmLoanReturnGroup" },
+            { "Loan", "واريز سپرده", "Loan.frmDeposit" },
+            { "Loan", "بدهکاری", "Loan.frmLoanRemain" },
+            { "Loan", "آمار صندوق", "Loan.frmLoanStatisticReport" },
+            { "Loan", "بازگشت سپرده", "Loan.frmDepositReturn" },
 
         };
 

@@ -15,11 +15,21 @@ using Xunit;
 namespace Tests.Loan2
 {
     [Collection("Database")]
-    public class LoanTests
+    public class LoanTests : IDisposable
     {
         public LoanTests()
         {
             Login.SetSession(1, 1);
+        }
+
+        /// <summary>Takes away the documents a test wrote (all but the seeded loan and repayment), so the other parts' tests meet the seeded ledger.</summary>
+        public void Dispose()
+        {
+            foreach (string sql in new[] {
+                "delete from tArticleDetails where Kind in (3, 4, 7)", "delete from tCash", "delete from tLoanDepositDetails", "delete from tLoanDeposit",
+                "delete from tLoanReturn where xLoanReturn_ > 1", "delete from tLoanReturnGroup", "delete from tLoanDetails where xLoan_ > 1",
+                "delete from tloan where xRec > 1" })
+                Sql(sql);
         }
 
         static DataTable Sql(string sql)
@@ -67,6 +77,13 @@ namespace Tests.Loan2
                     new[] { 0, 1, 5, 6, 7 }.Select(i => d.Rows[i]["xUsanceDate"].ToString()).ToArray());
                 Assert.All(d.Rows.Cast<DataRow>().Take(11), r => Assert.Equal(830000L, Convert.ToInt64(r["xPrice"])));
                 Assert.Equal(870000L, Convert.ToInt64(d.Rows[11]["xPrice"]));
+                nav.Print();
+                DataTable printed = f.FReport.DataSources.Single(t => t.TableName == "dtLoanRep");
+                Assert.Equal(12, printed.Rows.Count);
+                Assert.Equal("1405/12/29", printed.Rows[6]["xUsanceDate"].ToString());
+                Assert.Equal(Util.Num2Farsi("870000"), printed.Rows[0]["xPriceText"].ToString());
+                foreach (Form preview in Application.OpenForms.Cast<Form>().Where(x => x.Text.StartsWith("گزارش")).ToList())
+                    preview.Close();
                 f.Close();
             }
         }
