@@ -254,6 +254,7 @@ namespace Lib
                         && Differs(b.Control.GetType().GetProperty(b.PropertyName)?.GetValue(b.Control, null), row[b.BindingMemberInfo.BindingField]))
                         b.WriteValue();
             bindingsrc.EndEdit();
+            ShowDetailsRows();
         }
 
         static System.Collections.Generic.IEnumerable<Binding> Bindings(Control root)
@@ -502,6 +503,7 @@ namespace Lib
             {
                 btnSaveClicked = writing = false;
             }
+            SyncDetails();
             AfterSave?.Invoke(this, EventArgs.Empty);
             if (editable && leaveEditing) ChangeEditable(false);
             return SaveStatus = SaveResult.Success;

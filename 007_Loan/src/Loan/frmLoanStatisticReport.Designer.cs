@@ -105,7 +105,7 @@ namespace Loan
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(147, 30);
             this.label1.TabIndex = 1000000083;
-            this.label1.Text = "مانده سپرده ها :";
+            this.label1.Text = "سپرده ها :";
             // 
             // label2
             // 
@@ -114,7 +114,7 @@ namespace Loan
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(70, 30);
             this.label2.TabIndex = 1000000084;
-            this.label2.Text = "جمع وامهای پرداختی :";
+            this.label2.Text = "وامها :";
             // 
             // label3
             // 
@@ -123,7 +123,7 @@ namespace Loan
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(91, 30);
             this.label3.TabIndex = 1000000085;
-            this.label3.Text = "جمع بازپرداختها :";
+            this.label3.Text = "بازپرداختها :";
             // 
             // label4
             // 
@@ -132,7 +132,7 @@ namespace Loan
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(95, 30);
             this.label4.TabIndex = 1000000086;
-            this.label4.Text = "مانده وامها :";
+            this.label4.Text = "مانده وام :";
             // 
             // label5
             // 
@@ -141,7 +141,7 @@ namespace Loan
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(126, 30);
             this.label5.TabIndex = 1000000087;
-            this.label5.Text = "مانده صندوق :";
+            this.label5.Text = "صندوق :";
             // 
             // frmLoanStatisticReport
             // 
