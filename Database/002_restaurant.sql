@@ -22,7 +22,8 @@ create table dbo.tMatterSellLevel (
     xMatterSellLevel_Name varchar(50) not null
 );
 
--- Items and groups; a group's children point at it through xMatterHeader_.
+-- Items and groups; a group's children point at it through xMatterHeader_. xCode is the full code,
+-- xAccCode the group's part of it and xMatterCode the part after it.
 create table dbo.tMatter (
     x_                  serial primary key,
     xMatterKind_        int references dbo.tMatterKind (x_),
@@ -155,11 +156,17 @@ create sequence dbo.sqMatterBarcode start 1;
 
 -- Item rows with the names the group browser shows; GROUP_ is the parent group.
 create view dbo.vMatterInfo as
-select m.x_, m.xMatterHeader_ as GROUP_, m.xMatterCode, m.xMatterName, m.xIsHeader, u.xUnit_Name as xUnitName,
+select m.x_, m.xMatterHeader_ as GROUP_, coalesce(m.xCode, m.xMatterCode) as xMatterCode, m.xMatterName, m.xCode, m.xAccCode, m.xHeader,
+       m.xIsHeader, u.xUnit_Name as xUnitName,
        m.xBuyPrice, m.xSellPrice1, m.xBarCode
 from dbo.tMatter m left join dbo.tUnit u on u.x_ = m.xUnit_;
 
 -- ---- item card (frmMatter) -------------------------------------------------------------------------
+
+-- An item's full code: the code box may hand back only the part after the group's code.
+create function dbo.fxFullCode(p_xCode varchar, p_xAccCode varchar) returns varchar language sql as $$
+    select case when coalesce(p_xAccCode, '') <> '' and p_xCode not like p_xAccCode || '%' then p_xAccCode || p_xCode else p_xCode end
+$$;
 
 create function dbo.spMatter_Select(p_tMatterx_ int) returns setof dbo.tMatter language sql as $$
     select * from dbo.tMatter where x_ = p_tMatterx_
@@ -177,7 +184,8 @@ create function dbo.spMatter_Insert(p_xMatterKind_ int, p_xMatterName varchar, p
         xUnit_, xBuyPrice, xSellPrice1, xCustomerPrice, xTax1Rate, xTax2Rate, xIsTaxable, xSellDiscount, xVisitorRate,
         xWeight, xHasWeight, xBarCode, xIsActive, xHasSerialFlow, xComments, xShelfNo, xExpiredTime, xGuarantee, xIsHeader,
         xIsInherited, xRegDate, xUser_Creator_, xUser_Editor_, xMinOrder, xMaxOrder, xRizeHesab_Code_Buy, xRizeHesab_Code_Sell)
-    values (p_xMatterKind_, p_xMatterName, p_xLatinName, coalesce(p_xMatterCode, p_xCode), coalesce(p_xCode, p_xMatterCode),
+    values (p_xMatterKind_, p_xMatterName, p_xLatinName,
+        coalesce(p_xMatterCode, substr(dbo.fxFullCode(p_xCode, p_xAccCode), length(coalesce(p_xAccCode, '')) + 1)), dbo.fxFullCode(p_xCode, p_xAccCode),
         p_xAccCode, p_xHeader, p_xMatterHeader_, p_xUnit_, coalesce(p_xBuyPrice, 0), coalesce(p_xSellPrice1, 0),
         p_xCustomerPrice, coalesce(p_xTax1Rate, 0), coalesce(p_xTax2Rate, 0), coalesce(p_xIsTaxable, 0),
         coalesce(p_xSellDiscount, 0), coalesce(p_xVisitorRate, 0), p_xWeight, coalesce(p_xHasWeight, false), p_xBarCode,
@@ -197,7 +205,8 @@ create function dbo.spMatter_Update(p_x_ int, p_xMatterKind_ int, p_xMatterName 
     p_xUser_Editor_ int, p_xMinOrder float8, p_xMaxOrder float8, p_xRizeHesab_Code_Buy int, p_xRizeHesab_Code_Sell int,
     p_xUser_Maintainer int) returns setof dbo.tMatter language sql as $$
     update dbo.tMatter set xMatterKind_ = p_xMatterKind_, xMatterName = p_xMatterName, xLatinName = p_xLatinName,
-        xMatterCode = coalesce(p_xMatterCode, p_xCode), xCode = coalesce(p_xCode, p_xMatterCode), xAccCode = p_xAccCode,
+        xMatterCode = coalesce(p_xMatterCode, substr(dbo.fxFullCode(p_xCode, p_xAccCode), length(coalesce(p_xAccCode, '')) + 1)),
+        xCode = dbo.fxFullCode(p_xCode, p_xAccCode), xAccCode = p_xAccCode,
         xHeader = p_xHeader, xMatterHeader_ = p_xMatterHeader_, xUnit_ = p_xUnit_, xBuyPrice = coalesce(p_xBuyPrice, 0),
         xSellPrice1 = coalesce(p_xSellPrice1, 0), xCustomerPrice = p_xCustomerPrice, xTax1Rate = coalesce(p_xTax1Rate, 0),
         xTax2Rate = coalesce(p_xTax2Rate, 0), xIsTaxable = coalesce(p_xIsTaxable, 0), xSellDiscount = coalesce(p_xSellDiscount, 0),
@@ -272,21 +281,21 @@ create function dbo.spMatterHeader_Select(p_x_ int default 0, p_xIsHeader boolea
         select m.x_, (p.xName || ' > ' || m.xMatterName)::varchar from dbo.tMatter m join path p on m.xMatterHeader_ = p.x_ where m.xIsHeader)
     select null::int, ''::varchar, ''::varchar, 1
     union all
-    select m.x_, m.xMatterCode, p.xName, (1 + row_number() over (order by m.x_ desc))::int
+    select m.x_, m.xCode, p.xName, (1 + row_number() over (order by m.x_ desc))::int
     from dbo.tMatter m join path p on p.x_ = m.x_
     where m.xIsHeader = coalesce(p_xIsHeader, true) and (p_xIsActive is null or not p_xIsActive or m.xIsActive)
     order by 4
 $$;
 
--- The next code under a group: the group's code, then one more than the largest number its
--- children's codes carry after it, padded to p_len digits (code 101, children 101001 and 101002 give 101003).
+-- The next code under a group: the group's full code (xCode), then one more than the largest number
+-- its children's full codes carry after it, padded to p_len digits (code 101, children 101001 and 101002 give 101003).
 create function dbo.fxAuto_Code(p_isHeader int, p_header int, p_len int) returns varchar language sql as $$
-    with g as (select coalesce((select xMatterCode from dbo.tMatter where x_ = p_header), '') as code)
-    select g.code || lpad((coalesce(max(case when substr(m.xMatterCode, length(g.code) + 1) ~ '^[0-9]+$'
-                                              then substr(m.xMatterCode, length(g.code) + 1)::bigint end), 0) + 1)::text,
+    with g as (select coalesce((select xCode from dbo.tMatter where x_ = p_header), '') as code)
+    select g.code || lpad((coalesce(max(case when substr(m.xCode, length(g.code) + 1) ~ '^[0-9]+$'
+                                              then substr(m.xCode, length(g.code) + 1)::bigint end), 0) + 1)::text,
                           greatest(coalesce(p_len, 1), 1), '0')
     from g left join dbo.tMatter m
-         on coalesce(m.xMatterHeader_, -1) = case when p_header > 0 then p_header else -1 end and m.xMatterCode like g.code || '%'
+         on coalesce(m.xMatterHeader_, -1) = case when p_header > 0 then p_header else -1 end and m.xCode like g.code || '%'
     group by g.code
 $$;
 
@@ -310,7 +319,7 @@ $$;
 -- 1 when the group whose code is p_xCode has children other than the row p_x_.
 create function dbo.fxTafsilHasChild(p_xCode varchar, p_x_ int) returns int language sql as $$
     select case when exists (select 1 from dbo.tMatter c join dbo.tMatter m on m.x_ = c.xMatterHeader_
-                             where m.xMatterCode = p_xCode and c.x_ <> coalesce(p_x_, 0)) then 1 else 0 end
+                             where m.xCode = p_xCode and c.x_ <> coalesce(p_x_, 0)) then 1 else 0 end
 $$;
 
 -- xIsValid: -1 another item has the barcode, 0 a service has it, 1 it is free.
@@ -376,7 +385,7 @@ create function dbo.fnMatterRemain(p_xPeriod int, p_xMatter int, p_xDepot int)
 $$;
 
 create view dbo.vwMatterList_Select as
-select m.x_ as xMatter, m.xMatterCode, m.xMatterCode as MatterCode, m.xMatterName as MatterName, m.xMatterHeader_ as xMatterHeader,
+select m.x_ as xMatter, m.xMatterCode, coalesce(m.xCode, m.xMatterCode) as MatterCode, m.xMatterName as MatterName, m.xMatterHeader_ as xMatterHeader,
        m.xIsHeader, m.xHasSerialFlow
 from dbo.tMatter m where not m.xIsHeader;
 
@@ -386,17 +395,17 @@ create function dbo.spMatterList_Select(p_xPeriod int default null, p_xKol int d
     returns table ("xMatter" int, "xMatterCode" varchar, "MatterCode" varchar, "xDepot" varchar, "MatterName" varchar, "xMatterHeader" int,
                    "DiffDebit" numeric, "AvgRemain" numeric, "DiffCredit" numeric, "xMatterPath" varchar, "xIsInherited" boolean,
                    "xMatterInheritedPath" varchar, "xIsHeader" boolean, "xHasSerialFlow" boolean) language sql as $$
-    select m.x_, m.xMatterCode, m.xMatterCode, null::varchar, m.xMatterName, m.xMatterHeader_,
+    select m.x_, m.xMatterCode, coalesce(m.xCode, m.xMatterCode), null::varchar, m.xMatterName, m.xMatterHeader_,
            r."DiffDebit", r."AvgRemain", r."DiffCredit", h.xMatterName, m.xIsInherited, null::varchar, m.xIsHeader, m.xHasSerialFlow
     from dbo.tMatter m
     left join dbo.tMatter h on h.x_ = m.xMatterHeader_
     left join lateral (select * from dbo.fnMatterRemain(p_xPeriod, m.x_, -2) where coalesce(p_CalcRemain, false)) r on true
     where not m.xIsHeader and (coalesce(p_xSubject, 0) <= 0 or m.x_ = p_xSubject)
-    order by m.xMatterCode
+    order by coalesce(m.xCode, m.xMatterCode)
 $$;
 
 create function dbo.spMatterSerial_Select(p_xSubject int default -2) returns table ("xMatter" int, "MatterCode" varchar, "xSerial" varchar) language sql as $$
-    select s.xMatter_, m.xMatterCode, s.xSerial from dbo.tMatterSerial s join dbo.tMatter m on m.x_ = s.xMatter_
+    select s.xMatter_, coalesce(m.xCode, m.xMatterCode), s.xSerial from dbo.tMatterSerial s join dbo.tMatter m on m.x_ = s.xMatter_
     where p_xSubject = -2 or s.xMatter_ = p_xSubject
 $$;
 
@@ -427,7 +436,7 @@ create function dbo.spMatterProduct_Combo(p_xMatter_ int default null, p_xUser_ 
     returns table ("xMatter_Column" int, "Matter_Column" varchar, "fullname_Column" varchar, "MatterName_Column" varchar, "xUnit_Column" int,
                    "UnitName_Column" varchar, "xMatterHeader_Column" int, "MatterHeaderName_Column" varchar, "xMatterKind_Column" int,
                    "BuyPrice_Column" float8, "SellPrice_Column" float8, "Inventory_Column" float8, "IsActive_Column" boolean) language sql as $$
-    select m.x_, m.xMatterCode, (m.xMatterCode || ' - ' || m.xMatterName)::varchar, m.xMatterName, m.xUnit_, u.xUnit_Name,
+    select m.x_, coalesce(m.xCode, m.xMatterCode), (coalesce(m.xCode, m.xMatterCode) || ' - ' || m.xMatterName)::varchar, m.xMatterName, m.xUnit_, u.xUnit_Name,
            m.xMatterHeader_, h.xMatterName, m.xMatterKind_, m.xBuyPrice, m.xSellPrice1,
            (select coalesce(sum(xDebit - xCredit), 0) from dbo.tMasterRec r where r.xMatter_ = m.x_), m.xIsActive
     from dbo.tMatter m
@@ -436,7 +445,7 @@ create function dbo.spMatterProduct_Combo(p_xMatter_ int default null, p_xUser_ 
     where not m.xIsHeader
       and (coalesce(p_xMatterHeader_, -2) = -2 or m.xMatterHeader_ = p_xMatterHeader_)
       and (coalesce(p_MatterKind_, -2) = -2 or (p_MatterKind_ = -3 and m.xMatterKind_ in (3, 6)) or m.xMatterKind_ = p_MatterKind_)
-    order by m.xMatterCode
+    order by coalesce(m.xCode, m.xMatterCode)
 $$;
 
 create function dbo.spUser_Combo(p_xUser_ int default null) returns table ("xUser_Column" int, "UserName_Column" varchar) language sql as $$
@@ -476,7 +485,7 @@ $$;
 create function dbo.spProductDetails_Select(p_xProduct_Column int)
     returns table ("xProductDetails_Column" int, "xProduct_Column" int, "xMatter_Column" int, "xAmountColumn" numeric,
                    "MatterName_Column" varchar, "Matter_Column" varchar, "UnitName_Column" varchar) language sql as $$
-    select d.xProductDetails_Column, d.xProduct_Column, d.xMatter_Column, d.xAmountColumn, m.xMatterName, m.xMatterCode, u.xUnit_Name
+    select d.xProductDetails_Column, d.xProduct_Column, d.xMatter_Column, d.xAmountColumn, m.xMatterName, coalesce(m.xCode, m.xMatterCode), u.xUnit_Name
     from dbo.ProductDetails_tbl d join dbo.tMatter m on m.x_ = d.xMatter_Column left join dbo.tUnit u on u.x_ = m.xUnit_
     where d.xProduct_Column = p_xProduct_Column
     order by d.xProductDetails_Column

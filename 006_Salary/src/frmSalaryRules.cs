@@ -639,7 +639,8 @@ namespace Salary
             // 
             // panel1
             // 
-            panel1.AutoSize = true;
+            // A fixed size: sized to its content, under mono it counted none of its right-anchored inputs (0 x 0).
+            panel1.AutoSize = false;
             panel1.Controls.Add(xChildPriceTextBox);
             panel1.Controls.Add(xFoodPriceTextBox);
             panel1.Controls.Add(xAttractionPriceTextBox);
