@@ -214,6 +214,11 @@ namespace Tests.Loan2
                     Assert.Equal(1, Convert.ToInt32(saved.Rows[i]["xCountPayment"]));
                 }
                 Assert.Equal("1405/12/29", Sql("select xDate from tLoanReturnGroup where xLoanReturnGroup_ = " + group).Rows[0][0].ToString());
+                nav.Print();
+                Assert.Equal(due.Rows.Count, f.FReport.DataSources.Single(t => t.TableName == "DataTable").Rows.Count);
+                Assert.Equal("1405/12/29", f.FReport.GetParameterValue("xDate"));
+                foreach (Form preview in Application.OpenForms.Cast<Form>().Where(x => x.Text.StartsWith("گزارش")).ToList())
+                    preview.Close();
                 f.Close();
             }
         }
