@@ -66,16 +66,21 @@ namespace Lib
             set { Navigator[column] = value; }
         }
 
-        /// <summary>Loads the form's data; called on Load and by the navigator's refresh.</summary>
+        /// <summary>Loads the form's data; called on Load and by the navigator's refresh. By default the lists of pdats (its read-only organs).</summary>
         public virtual bool FillAction()
         {
-            return FillPdats();
+            // A form that pages through the database (GetX) reads its records there; the others read them here too.
+            foreach (Datum.Organ o in pdats.Where(o => !o.Updatable || Navigator?.GetX == null))
+                o.Fill();
+            return true;
         }
 
-        /// <summary>Writes the form's changes; called by the navigator's save when the form has no OnSave handler.</summary>
+        /// <summary>Writes the form's changes; called by the navigator's save when the form has no OnSave handler. By default the updatable organs of pdats, in their order.</summary>
         public virtual bool UpdateAction()
         {
-            return UpdatePdats();
+            foreach (Datum.Organ o in pdats.Where(o => o.Updatable))
+                o.Update();
+            return true;
         }
 
         /// <summary>Moves to the row that the form was opened for; called on Load after FillAction.</summary>
@@ -99,6 +104,7 @@ namespace Lib
             IsLoadingData = true;
             try
             {
+                BeforeFillData?.Invoke(this, EventArgs.Empty);
                 FillAction();
                 SetPositionWithKey();
             }
