@@ -48,6 +48,7 @@ namespace Lib
 
             // 007_Loan
             { "Loan", "ليست افراد", "Loan.frmPersonListNew" },
+            { "Loan", "فهرست حسابها", "Loan.frmCodeList" },
             { "Loan", "تسهيلات (وام)", "Loan.frmLoan" },
             { "Loan", "بازپرداخت وام", "Loan.frmLoanReturn" },
             { "Loan", "بازپرداخت گروهی", "Loan.frmLoanReturnGroup" },

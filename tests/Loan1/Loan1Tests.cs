@@ -1,6 +1,7 @@
-// Loan, part one: the person list and chooser, a person's accounts, the ledger and a voucher from
-// it, and defining a person, through the forms as the program opens them, behind the
-// login (Login.SetSession), on the seeded database (Database/007a_loan.sql).
+// Loan, part one: the person list and chooser, a person's accounts, the account list (an account found
+// and returned, its filters, an account defined with its insert key), the ledger and a voucher from them, and
+// defining a person, through the forms as the program opens them, behind the login (Login.SetSession), on the
+// seeded database (Database/007a_loan.sql).
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -234,6 +235,158 @@ namespace Tests.Loan1
             CMPAction.UpdateCodeCombo(true);
             Assert.True(CMPAction.CodeValidation("1"));
             Assert.False(CMPAction.CodeValidation("9999"));
+        }
+
+        [Fact]
+        public void The_account_list_finds_an_account_by_typed_text_and_returns_it()
+        {
+            var f = new frmCodeList();
+            int rows = -1;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق"; return true; })
+                  .Then(() => { rows = Grid(f, "calvezaDatagrid1").Rows.Count; f.btnOk.PerformClick(); return true; });
+                Assert.Equal(DialogResult.OK, f.ShowDialog());
+            }
+            Assert.Equal(1, rows);
+            Assert.Equal(Acc("101"), f.xCode_);
+            Assert.Equal(Acc("101"), frmCodeListBase._LastCode);
+        }
+
+        [Fact]
+        public void The_account_list_shows_the_accounts_or_the_persons_and_each_typed_word_finds_its_rows()
+        {
+            var f = new frmCodeList();
+            string[] accounts = null, persons = null, twoWords = null;
+            Func<string[]> codes = () => Grid(f, "calvezaDatagrid1").Rows.Cast<DataGridViewRow>()
+                .Select(r => ((DataRowView)r.DataBoundItem)["Code"].ToString()).OrderBy(c => c).ToArray();
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { if (!f.Visible) return false; accounts = codes(); return true; })
+                  .Then(() => { Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق کارمزد"; twoWords = codes(); return true; })
+                  .Then(() => { Ui.Field<TextBox>(f, "tbAccountNo").Text = ""; f.ListType = frmCodeListBase.CodeListType.frmPerson; return true; })
+                  .Then(() => { persons = codes(); f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal(new[] { "101", "102", "501" }, accounts);
+            Assert.Equal(new[] { "101", "501" }, twoWords);
+            Assert.Equal(new[] { "2001", "2002", "2003", "3001", "3002", "3003", "4001", "4002", "4003" }, persons);
+        }
+
+        [Fact]
+        public void The_virtual_accounts_box_adds_the_parent_accounts_to_the_list()
+        {
+            var f = new frmCodeList();
+            string[] with = null, without = null;
+            Func<string[]> codes = () => Grid(f, "calvezaDatagrid1").Rows.Cast<DataGridViewRow>()
+                .Select(r => ((DataRowView)r.DataBoundItem)["Code"].ToString()).OrderBy(c => c).ToArray();
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { if (!f.Visible) return false; Ui.Field<CheckBox>(f, "chbShowTotalCode").Checked = true; return true; })
+                  .Then(() => { with = codes(); Ui.Field<CheckBox>(f, "chbShowTotalCode").Checked = false; return true; })
+                  .Then(() => { without = codes(); f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal(new[] { "1", "101", "102", "2", "3", "4", "5", "501" }, with);
+            Assert.Equal(new[] { "101", "102", "501" }, without);
+        }
+
+        [Fact]
+        public void Changing_the_search_column_returns_to_the_account_the_list_was_opened_on_even_on_the_first_row()
+        {
+            // Sorted by name, the account 102 (بانک ملت) is the first row of the accounts.
+            var f = new frmCodeList(Acc("102"));
+            object after = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { if (!f.Visible) return false; Ui.Field<ComboBox>(f, "cmxBasedOn").SelectedIndex = 0; return true; })
+                  .Then(() => { f.Navigator.Position = 2; Ui.Field<ComboBox>(f, "cmxBasedOn").SelectedIndex = 1; return true; })
+                  .Then(() => { after = Current(f, "bsCodeList", "Acc"); f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal(Acc("102"), after);
+        }
+
+        [Fact]
+        public void The_plus_key_opens_the_ledger_of_the_account_and_a_ledger_row_opens_its_voucher()
+        {
+            var f = new frmCodeList();
+            string title = null, voucher = null;
+            string[] remains = null;
+            int voucherRows = -1;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق"; return true; })
+                  .Then(() => Later(f, () => Press(f, Keys.Add)))
+                  .Then(() =>
+                  {
+                      frmCodeBook book = Ui.Open<frmCodeBook>();
+                      if (book == null) return false;
+                      title = Ui.Field<Label>(book, "lbTitle").Text;
+                      DataGridView g = Grid(book, "dgvFlow");
+                      remains = g.Rows.Cast<DataGridViewRow>().Select(r => string.Format("{0:#,##0}", r.Cells["Remain"].Value)).ToArray();
+                      g.CurrentCell = g.Rows[2].Cells[0];
+                      return Later(book, () => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                                   .Invoke(g, new object[] { EventArgs.Empty }));
+                  })
+                  .Then(() =>
+                  {
+                      Form v = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text.StartsWith("سند حسابداری"));
+                      if (v == null) return false;
+                      voucher = v.Text;
+                      voucherRows = v.Controls.OfType<DataGridView>().Single().Rows.Count;
+                      v.Close();
+                      return true;
+                  })
+                  .Then(() => { Ui.Open<frmCodeBook>().Close(); return true; })
+                  .Then(() => { if (Ui.Open<frmCodeBook>() != null) return false; f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal("صندوق", title);
+            Assert.Equal(new[] { "5,000,000", "8,000,000", "2,000,000", "2,500,000" }, remains);
+            Assert.Equal("سند حسابداری 3", voucher);
+            Assert.Equal(2, voucherRows);
+        }
+
+        [Fact]
+        public void An_account_defined_with_the_lists_insert_key_is_saved_under_its_parent_and_selected()
+        {
+            var f = new frmCodeList();
+            int acc = -1;
+            object selected = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Insert)))
+                  .Then(() =>
+                  {
+                      frmCode c = Ui.Open<frmCode>();
+                      if (c == null) return false;
+                      Ui.Field<ComboBox>(c, "cmxParent").SelectedValue = Acc("5");
+                      Ui.Field<TextBox>(c, "tbCode").Text = "502";
+                      Ui.Field<TextBox>(c, "tbName").Text = "هزينه بانکی";
+                      c.btnOk.PerformClick();
+                      acc = c._Code;
+                      return true;
+                  })
+                  .Then(() =>
+                  {
+                      if (Ui.Open<frmCode>() != null) return false;
+                      selected = Current(f, "bsCodeList", "Acc");
+                      f.Close();
+                      return true;
+                  });
+                f.ShowDialog();
+            }
+            try
+            {
+                Assert.Equal(Acc("502"), acc);
+                Assert.Equal(acc, selected);
+                Assert.Equal("5-502", Lib.DataTier.GetTableData("select FCode from codes where Code = '502'").Rows[0][0]);
+            }
+            finally
+            {
+                Lib.DataTier.GetTableData("delete from codes where Code = '502'");
+            }
         }
     }
 }

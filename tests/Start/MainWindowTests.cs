@@ -74,11 +74,13 @@ namespace Tests.Start
         public void A_user_record_written_in_one_session_is_read_in_the_next()
         {
             Login.SetSession(1, 1);
-            Assert.Equal("", Registery.UserRecord[Registery.UR.CodeListBaseOn]);
+            Assert.Equal("", Registery.UserRecord[Registery.UR.xMatterOutput]); // a key with no row
+            string before = Registery.UserRecord[Registery.UR.CodeListBaseOn];
             Registery.UserRecord[Registery.UR.CodeListBaseOn] = "2";
             Registery.UserRecord[Registery.UR.CodeListBaseOn] = "3";
             Login.SetSession(1, 1);
             Assert.Equal("3", Registery.UserRecord[Registery.UR.CodeListBaseOn]);
+            Registery.UserRecord[Registery.UR.CodeListBaseOn] = before;
             Assert.Equal("0", Registery.UserRecord[Registery.UserRecordKey.HDayAdd]);
         }
 
