@@ -69,7 +69,8 @@ namespace Lib
         /// <summary>Loads the form's data; called on Load and by the navigator's refresh. By default the lists of pdats (its read-only organs).</summary>
         public virtual bool FillAction()
         {
-            foreach (Datum.Organ o in pdats.Where(o => !o.Updatable))
+            // A form that pages through the database (GetX) reads its records there; the others read them here too.
+            foreach (Datum.Organ o in pdats.Where(o => !o.Updatable || Navigator?.GetX == null))
                 o.Fill();
             return true;
         }

@@ -254,6 +254,7 @@ namespace Lib
                         && Differs(b.Control.GetType().GetProperty(b.PropertyName)?.GetValue(b.Control, null), row[b.BindingMemberInfo.BindingField]))
                         b.WriteValue();
             bindingsrc.EndEdit();
+            ShowDetailsRows();
         }
 
         static System.Collections.Generic.IEnumerable<Binding> Bindings(Control root)
@@ -323,6 +324,7 @@ namespace Lib
             // Mono also raises this midway through a list's reset, at position -1 over rows already
             // there, where no row can be read; the change to the real position follows.
             if (bindingsrc.Position < 0 && bindingsrc.Count > 0) return;
+            SyncDetails();
             SetEnablityButtons();
             AfterPositionChange?.Invoke(this, EventArgs.Empty);
         }
@@ -365,7 +367,7 @@ namespace Lib
         #region moving
         void MoveTo(int code, Action local)
         {
-            if (editable && GuarantySave() != SaveResult.Success) return;
+            if (editable && Save() != SaveResult.Success) return;
             if (GetX != null) GetX(code);
             else if (bindingsrc != null) local();
         }
@@ -466,9 +468,14 @@ namespace Lib
 
         /// <summary>
         /// Saves the pending changes: BeforeSave, the form's DVCs, then OnSave (or the form's
-        /// UpdateAction). On success edit mode ends and AfterSave follows.
+        /// UpdateAction). On success AfterSave runs, still in edit mode, and then edit mode ends.
         /// </summary>
         public SaveResult Save()
+        {
+            return Save(true);
+        }
+
+        SaveResult Save(bool leaveEditing)
         {
             var f = FindForm() as frmBase;
             var e = new CancelEventArgs();
@@ -476,6 +483,7 @@ namespace Lib
             try
             {
                 EndEdit();
+                EndDetailsEdit();
                 SaveStatus = SaveResult.Success;
                 BeforeSave?.Invoke(this, e);
                 if (!e.Cancel && SaveStatus != SaveResult.Cancel && f != null)
@@ -498,15 +506,19 @@ namespace Lib
             {
                 btnSaveClicked = writing = false;
             }
-            if (editable) ChangeEditable(false);
+            SyncDetails();
             AfterSave?.Invoke(this, EventArgs.Empty);
+            if (editable && leaveEditing) ChangeEditable(false);
             return SaveStatus = SaveResult.Success;
         }
 
-        /// <summary>Makes sure nothing is left unsaved: saves when in edit mode.</summary>
+        /// <summary>
+        /// Makes sure nothing is left unsaved: saves when in edit mode and goes on editing (a document
+        /// saved before it is referred to, a group saved line by line as its lines are added).
+        /// </summary>
         public SaveResult GuarantySave()
         {
-            return editable ? Save() : SaveResult.Success;
+            return editable ? Save(false) : SaveResult.Success;
         }
 
         /// <summary>Deletes the current row after the user confirms, and writes the deletion.</summary>
@@ -537,7 +549,7 @@ namespace Lib
         /// <summary>Reloads the form's data (FillAction) unless BeforeRefresh refuses.</summary>
         public void RefreshData()
         {
-            if (editable && GuarantySave() != SaveResult.Success) return;
+            if (editable && Save() != SaveResult.Success) return;
             var e = new CancelEventArgs();
             BeforeRefresh?.Invoke(this, e);
             if (e.Cancel) return;

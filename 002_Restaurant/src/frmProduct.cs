@@ -135,9 +135,6 @@ namespace Restaurant
 
             BindingSource bs = new BindingSource(dsProduct1, "spMatterProduct_Combo");
             GUI.SetDataGridView(calvezaDatagrid1, false, System.Drawing.Color.WhiteSmoke, false);
-            // Lines come from the lines' navigator, as in the designer: mono's grid breaks on an
-            // AddNew through a grid that has its own new-row line.
-            calvezaDatagrid1.AllowUserToAddRows = false;
 
             GUI.DigitizeWithDecimalPoint(tbAmount);
 

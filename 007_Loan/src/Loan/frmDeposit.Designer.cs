@@ -204,7 +204,7 @@ namespace Loan
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Size = new System.Drawing.Size(744, 525);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
@@ -477,7 +477,7 @@ namespace Loan
             // tbSum
             // 
             this.tbSum.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.tbSum.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDeposit, "xMablagh", true));
+            this.tbSum.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDeposit, "xSumPrice", true));
             this.tbSum.IsBenefitPrice = false;
             this.tbSum.IsBuyPrice = false;
             this.tbSum.Location = new System.Drawing.Point(9, 452);

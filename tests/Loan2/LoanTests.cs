@@ -1,0 +1,287 @@
+// Loan, part two: a loan granted with its instalment schedule, repaid singly and in a group, the
+// debtors list and the fund figures, a deposit with its depositors; through the forms as the
+// program opens them, behind the login (Login.SetSession), on the seeded database.
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Components;
+using Lib;
+using Loan;
+using Tests.Start;
+using Xunit;
+
+namespace Tests.Loan2
+{
+    [Collection("Database")]
+    public class LoanTests : IDisposable
+    {
+        public LoanTests()
+        {
+            Login.SetSession(1, 1);
+        }
+
+        /// <summary>Takes away the documents a test wrote (all but the seeded loan and repayment), so the other parts' tests meet the seeded ledger.</summary>
+        public void Dispose()
+        {
+            foreach (string sql in new[] {
+                "delete from tArticleDetails where Kind in (3, 4, 7)", "delete from tCash", "delete from tLoanDepositDetails", "delete from tLoanDeposit",
+                "delete from tLoanReturn where xLoanReturn_ > 1", "delete from tLoanReturnGroup", "delete from tLoanDetails where xLoan_ > 1",
+                "delete from tloan where xRec > 1" })
+                Sql(sql);
+        }
+
+        static DataTable Sql(string sql)
+        {
+            return Lib.DataTier.GetTableData(sql);
+        }
+
+        /// <summary>Does what the user does in a field: focus it, change it, press Enter to the next field (its Validating and Validated run).</summary>
+        static void Enter(frmBase f, Control c, Action change)
+        {
+            c.Select();
+            Application.DoEvents();
+            change();
+            ((frmBase)f).MoveToNextControl(c);
+            Application.DoEvents();
+        }
+
+        static T F<T>(Form f, string name)
+        {
+            return Ui.Field<T>(f, name);
+        }
+
+        [Fact]
+        public void A_loan_saved_writes_its_schedule_with_the_equal_instalments_the_last_one_and_the_persian_due_dates()
+        {
+            var f = new frmLoan();
+            using (var ui = new Ui())
+            {
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                Enter(f, F<UPersonCombo>(f, "cmxPerson"), () => F<UPersonCombo>(f, "cmxPerson").SelectedValue = 2);
+                Enter(f, F<CalvezaPrice>(f, "tbPrice"), () => F<CalvezaPrice>(f, "tbPrice").Price = "10000000");
+                Enter(f, F<global::Components.NumericUpDown>(f, "tbCount"), () => F<global::Components.NumericUpDown>(f, "tbCount").Value = 12);
+                Enter(f, F<obneniaDateTextbox>(f, "tbFirstPaymentDate"), () => F<obneniaDateTextbox>(f, "tbFirstPaymentDate").Date = "1405/06/31");
+                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                Assert.Empty(ui.Messages);
+                int loan = (int)nav["xRec"];
+                Assert.True(loan > 1);
+                DataTable d = Sql("select xRow, xUsanceDate, xPrice from tLoanDetails where xLoan_ = " + loan + " order by xRow");
+                Assert.Equal(12, d.Rows.Count);
+                Assert.Equal(new[] { "1405/06/31", "1405/07/30", "1405/11/30", "1405/12/29", "1406/01/31" },
+                    new[] { 0, 1, 5, 6, 7 }.Select(i => d.Rows[i]["xUsanceDate"].ToString()).ToArray());
+                Assert.All(d.Rows.Cast<DataRow>().Take(11), r => Assert.Equal(830000L, Convert.ToInt64(r["xPrice"])));
+                Assert.Equal(870000L, Convert.ToInt64(d.Rows[11]["xPrice"]));
+                nav.Print();
+                DataTable printed = f.FReport.DataSources.Single(t => t.TableName == "dtLoanRep");
+                Assert.Equal(12, printed.Rows.Count);
+                Assert.Equal("1405/12/29", printed.Rows[6]["xUsanceDate"].ToString());
+                Assert.Equal(Util.Num2Farsi("870000"), printed.Rows[0]["xPriceText"].ToString());
+                foreach (Form preview in Application.OpenForms.Cast<Form>().Where(x => x.Text.StartsWith("گزارش")).ToList())
+                    preview.Close();
+                f.Close();
+            }
+        }
+
+        /// <summary>A new loan of type loanType for person 2: price, count and commission typed in that order.</summary>
+        static frmLoan NewLoan(int loanType, string price, int count, string commission)
+        {
+            var f = new frmLoan();
+            f.Show();
+            f.Activate();
+            Application.DoEvents();
+            F<obneniaNavigator>(f, "obneniaNavigator1").btnInsert_Click(f, EventArgs.Empty);
+            Enter(f, F<UPersonCombo>(f, "cmxPerson"), () => F<UPersonCombo>(f, "cmxPerson").SelectedValue = 2);
+            Enter(f, F<obneniaComboBoxPro>(f, "cmxLoanType"), () => F<obneniaComboBoxPro>(f, "cmxLoanType").SelectedValue = loanType);
+            Enter(f, F<CalvezaPrice>(f, "tbPrice"), () => F<CalvezaPrice>(f, "tbPrice").Price = price);
+            Enter(f, F<global::Components.NumericUpDown>(f, "tbCount"), () => F<global::Components.NumericUpDown>(f, "tbCount").Value = count);
+            Enter(f, F<CalvezaPrice>(f, "tbCommission"), () => F<CalvezaPrice>(f, "tbCommission").Price = commission);
+            Enter(f, F<obneniaDateTextbox>(f, "tbFirstPaymentDate"), () => { });
+            return f;
+        }
+
+        [Fact]
+        public void A_commission_under_30_is_an_annual_rate_over_the_equal_payments_and_the_instalment_is_rounded_down_to_5000()
+        {
+            using (var ui = new Ui())
+            {
+                var f = NewLoan(2, "12000000", 12, "12");
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                Assert.Equal("790000", F<CalvezaPrice>(f, "tbCommission").Price);
+                Assert.Equal("12790000", F<CalvezaPrice>(f, "tbSumPrice").Price);
+                Assert.Equal("1065000", F<CalvezaPrice>(f, "tbPayment").Price);
+                Assert.Equal(1075000L, Convert.ToInt64(nav["xPayment_"]));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_rate_typed_before_the_count_is_flat_over_the_months_and_the_instalment_is_rounded_down_to_10000()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmLoan();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                Enter(f, F<CalvezaPrice>(f, "tbPrice"), () => F<CalvezaPrice>(f, "tbPrice").Price = "10000000");
+                F<CalvezaPrice>(f, "tbCommission").Price = "12";
+                Enter(f, F<global::Components.NumericUpDown>(f, "tbCount"), () => F<global::Components.NumericUpDown>(f, "tbCount").Value = 12);
+                Assert.Equal("600000", F<CalvezaPrice>(f, "tbCommission").Price);
+                Assert.Equal("830000", F<CalvezaPrice>(f, "tbPayment").Price);
+                Assert.Equal(870000L, Convert.ToInt64(nav["xPayment_"]));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_loan_whose_typed_instalments_exceed_its_amount_is_not_saved()
+        {
+            int before = Sql("select * from tloan").Rows.Count;
+            using (var ui = new Ui())
+            {
+                var f = NewLoan(1, "10000000", 12, "0");
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                Enter(f, F<global::Components.CheckBox>(f, "chbRegPaymentManual"), () => F<global::Components.CheckBox>(f, "chbRegPaymentManual").Checked = true);
+                Enter(f, F<CalvezaPrice>(f, "tbPayment"), () => F<CalvezaPrice>(f, "tbPayment").Price = "1000000");
+                Assert.Equal(obneniaNavigator.SaveResult.Cancel, nav.Save());
+                Assert.Contains(ui.Messages, m => m.StartsWith("قسط وام در دوره"));
+                Assert.True(nav.Editable);
+                Assert.Equal(before, Sql("select * from tloan").Rows.Count);
+                nav.Editable = false;
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_repayment_of_two_instalments_is_computed_from_the_schedule_saved_and_posted()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmLoanReturn();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                var person = F<UPersonCombo>(f, "cmxPerson");
+                Enter(f, person, () => person.SelectedValue = 1);
+                Assert.Equal(1, F<obneniaComboBoxPro>(f, "cmxLoan").SelectedValue);
+                Enter(f, F<System.Windows.Forms.NumericUpDown>(f, "tbCount"), () => F<System.Windows.Forms.NumericUpDown>(f, "tbCount").Value = 2);
+                Assert.Equal("1000000", F<CalvezaPrice>(f, "tbPaymentPrice").Price);
+                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                DataTable r = Sql("select xLoanReturn_, xPaymentPrice, xCountPayment from tLoanReturn where xLoan_ = 1 order by xLoanReturn_ desc");
+                Assert.Equal(1000000L, Convert.ToInt64(r.Rows[0]["xPaymentPrice"]));
+                Assert.Equal(2, Convert.ToInt32(r.Rows[0]["xCountPayment"]));
+                DataTable a = Sql("select sum(Debit) d, sum(Credit) c from tArticleDetails where Kind = 4 and Ref = " + r.Rows[0]["xLoanReturn_"]);
+                Assert.Equal(1000000L, Convert.ToInt64(a.Rows[0]["c"]));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void Group_repayment_fills_a_line_a_loan_with_its_due_instalment_and_saves_them_under_the_group()
+        {
+            DataTable due = Sql("select xLoan_, xPaymentPrice from dbo.spGetLoanRemainList('1405/12/29') order by xLoan_");
+            Assert.NotEqual(0, due.Rows.Count);
+            using (var ui = new Ui())
+            {
+                var f = new frmLoanReturnGroup();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                Enter(f, F<obneniaDateTextbox>(f, "tbDate"), () => F<obneniaDateTextbox>(f, "tbDate").Date = "1405/12/29");
+                F<Button>(f, "btnInsert").PerformClick();
+                Application.DoEvents();
+                // Each line is saved as it is added (GuarantySave); the group stays open for more.
+                Assert.Empty(ui.Messages);
+                int group = Convert.ToInt32(Sql("select max(xLoanReturnGroup_) from tLoanReturnGroup").Rows[0][0]);
+                DataTable saved = Sql("select xLoan_, xPaymentPrice, xCountPayment from tLoanReturn where xLoanReturnGroup_ = " + group + " order by xLoan_");
+                Assert.Equal(due.Rows.Count, saved.Rows.Count);
+                for (int i = 0; i < due.Rows.Count; i++)
+                {
+                    Assert.Equal(Convert.ToInt32(due.Rows[i]["xLoan_"]), Convert.ToInt32(saved.Rows[i]["xLoan_"]));
+                    Assert.Equal(Convert.ToInt64(due.Rows[i]["xPaymentPrice"]), Convert.ToInt64(saved.Rows[i]["xPaymentPrice"]));
+                    Assert.Equal(1, Convert.ToInt32(saved.Rows[i]["xCountPayment"]));
+                }
+                Assert.Equal("1405/12/29", Sql("select xDate from tLoanReturnGroup where xLoanReturnGroup_ = " + group).Rows[0][0].ToString());
+                nav.Print();
+                Assert.Equal(due.Rows.Count, f.FReport.DataSources.Single(t => t.TableName == "DataTable").Rows.Count);
+                Assert.Equal("1405/12/29", f.FReport.GetParameterValue("xDate"));
+                foreach (Form preview in Application.OpenForms.Cast<Form>().Where(x => x.Text.StartsWith("گزارش")).ToList())
+                    preview.Close();
+                f.Close();
+            }
+        }
+
+        static decimal Figure(frmLoanStatisticReport f, string name)
+        {
+            return F<Accounting.Hesab.ShowRemain>(f, name).Number;
+        }
+
+        [Fact]
+        public void The_debtors_list_and_the_fund_figures_follow_a_repayment()
+        {
+            Func<(decimal debts, decimal loanRemain, decimal returns)> read = () =>
+            {
+                var list = new frmLoanRemain();
+                list.Show();
+                Application.DoEvents();
+                decimal debts = decimal.Parse(F<CalvezaPrice>(list, "tbTotalPrice").Price);
+                list.Close();
+                var figures = new frmLoanStatisticReport();
+                figures.Show();
+                Application.DoEvents();
+                var r = (debts, Figure(figures, "tbLoanRem"), Figure(figures, "tbSumLoanReturn"));
+                figures.Close();
+                return r;
+            };
+            using (var ui = new Ui())
+            {
+                var before = read();
+                Assert.Equal(Convert.ToDecimal(Sql("select sum(PriceRemain) from dbo.SP_SELECT_LOAN_REMAIN()").Rows[0][0]), before.debts);
+                Sql("select * from dbo.spLoanReturn_Insert(p_xDate_Column => '1405/09/01', p_xPeriod_Column => 1, p_xLoan_Column => 1, p_xPaymentPrice_Column => 250000, p_xBankCode_Column => 2)");
+                var after = read();
+                Assert.Equal(before.debts - 250000, after.debts);
+                Assert.Equal(before.loanRemain - 250000, after.loanRemain);
+                Assert.Equal(before.returns + 250000, after.returns);
+                Assert.Empty(ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void A_deposit_adds_its_depositors_with_the_amount_a_year_of_service_and_saves_with_its_cash_document()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmDeposit();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                F<Button>(f, "btnInsert").PerformClick();
+                Application.DoEvents();
+                var lines = F<BindingSource>(f, "bsDepositDetails").Cast<DataRowView>().ToList();
+                Assert.Equal(new[] { 300000L, 400000L, 500000L }, lines.Select(r => Convert.ToInt64(r["Price_"])).ToArray());
+                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                Assert.Empty(ui.Messages);
+                int deposit = (int)nav["xDeposit_"];
+                Assert.Equal(3, Sql("select * from tLoanDepositDetails where xKind_ = " + deposit).Rows.Count);
+                DataTable cash = Sql("select sum(Debit) d, sum(Credit) c from tArticleDetails where Kind = 7 and Ref = " + deposit);
+                Assert.Equal(1200000L, Convert.ToInt64(cash.Rows[0]["d"]));
+                Assert.Equal(1200000L, Convert.ToInt64(cash.Rows[0]["c"]));
+                f.Close();
+            }
+        }
+    }
+}
