@@ -96,7 +96,7 @@ namespace Tests.Restaurant
             }
         }
 
-        [Fact(Skip = "Under Mono the recipe and its lines reach the tables, but after the save the navigator's SyncDetails gives the lines' grid a new list while a cell is in edit, and mono's grid then fails (DetachEditingControl on a row already gone, OnCellLeave on a removed row) (see the report)")]
+        [Fact]
         public void A_recipe_is_saved_with_its_ingredients_and_refused_when_another_recipe_makes_that_item()
         {
             Session();
