@@ -132,6 +132,17 @@ language sql as $$
     order by c.Code
 $$;
 
+-- The persons of the person chooser (UPersonCombo), 006's spPerson_Combo with each person's code (the
+-- number of its own account), which a typed code matches.
+drop function if exists spPerson_Combo(int, int);
+create function spPerson_Combo(p_xWithAll int default 0, p_xKind int default -2)
+returns table (xPerson int, xNameAndFamily varchar, xID int, FullName varchar, Code varchar) language sql as $$
+    select 0, 'همه'::varchar, 0, 'همه'::varchar, ''::varchar where p_xWithAll = 1
+    union all
+    select * from (select p.x, (p.xName || ' ' || p.xLastName)::varchar, p.x, (p.xName || ' ' || p.xLastName)::varchar, c.Code
+                   from tPersonel p left join codes c on c.Person = p.x and c.AccountType = 0 order by p.xLastName, p.xName) s
+$$;
+
 -- A person's accounts of one type (frmPersonAccountList): Code is the Acc, FCode the number.
 create or replace function spPersonAccountList(p_Person int, p_AccountType int)
 returns table (Code int, FCode int, CodeName varchar, CCodeName varchar, RegDate char(10)) language sql as $$

@@ -46,6 +46,21 @@ namespace Tests.Loan1
             f.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
         }
 
+        /// <summary>
+        /// Types a key as the message loop hands it to the control that has the focus: the key-down goes through
+        /// the forms' key processing (ProcessCmdKey) first, then to the control with its character.
+        /// </summary>
+        static void Type(Keys key, char ch = '\0')
+        {
+            object focus = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, null);
+            Control c = Control.FromHandle((IntPtr)focus);
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            var m = Message.Create(c.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
+            if (c.PreProcessMessage(ref m)) return;
+            wndProc.Invoke(c, new object[] { m });
+            if (ch != '\0') wndProc.Invoke(c, new object[] { Message.Create(c.Handle, 0x102, (IntPtr)ch, IntPtr.Zero) });
+        }
+
         /// <summary>Runs a step that opens a dialog after the current one returns, so the dialog's own steps follow.</summary>
         static bool Later(Form f, Action a)
         {
@@ -144,11 +159,84 @@ namespace Tests.Loan1
         }
 
         [Fact]
+        public void A_search_typed_key_by_key_stays_in_the_search_box_and_the_grid_shows_all_again_once_cleared()
+        {
+            var f = new frmPersonListNew(0);
+            TextBox tb = Ui.Field<TextBox>(f, "tbAccountNo");
+            string typed = null;
+            int found = -1, cleared = -1;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { if (!f.Visible) return false; tb.Select(); return true; });
+                foreach (char k in "4002")
+                    ui.Then(() => { Type(Keys.D0 + (k - '0'), k); return true; });
+                ui.Then(() => { typed = tb.Text; found = Grid(f, "spCodeListDataGridView").Rows.Count; tb.Text = "zzz"; tb.Text = ""; return true; })
+                  .Then(() => { cleared = Grid(f, "spCodeListDataGridView").Rows.Count; f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal("4002", typed);
+            Assert.Equal(1, found);
+            Assert.Equal(3, cleared);
+        }
+
+        [Fact]
+        public void The_plus_key_on_a_person_opens_the_persons_accounts()
+        {
+            var f = new frmPersonListNew(2);
+            object person = null;
+            int rows = -1;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Add)))
+                  .Then(() =>
+                  {
+                      frmPersonAccountList a = Ui.Open<frmPersonAccountList>();
+                      if (a == null) return false;
+                      person = a.xPerson_;
+                      rows = Grid(a, "spCodeListDataGridView").Rows.Count;
+                      a.Close();
+                      return true;
+                  })
+                  .Then(() => { if (Ui.Open<frmPersonAccountList>() != null) return false; f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal(2, person);
+            Assert.Equal(1, rows);
+        }
+
+        [Fact]
+        public void The_person_chooser_of_the_loan_form_picks_the_person_whose_code_is_typed()
+        {
+            var f = new frmLoan();
+            bool listOpened = false;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => { Form l = Ui.Open<frmPersonListNew>(); if (l == null) return false; listOpened = true; l.Close(); return true; });
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                Ui.Field<obneniaNavigator>(f, "obneniaNavigator1").btnInsert_Click(f, EventArgs.Empty);
+                var combo = Ui.Field<global::Components.UPersonCombo>(f, "cmxPerson");
+                Ui.Field<ComboBox>(combo, "cmxPersonName").Select();
+                foreach (char k in "4002\r")
+                {
+                    Application.DoEvents();
+                    Type(k == '\r' ? Keys.Return : Keys.D0 + (k - '0'), k);
+                }
+                Assert.Equal(2, combo.SelectedValue);
+                Assert.Equal(Lib.DataTier.GetTableData("select Name from codes where Code = '4002'").Rows[0][0], Ui.Field<Label>(combo, "lbPersonName").Text);
+                Assert.False(listOpened);
+                Ui.Field<obneniaNavigator>(f, "obneniaNavigator1").Editable = false;
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void A_person_defined_from_the_person_list_gets_an_account_and_is_selected_in_the_list()
         {
             var f = new frmPersonListNew(0);
             object selected = null, code = null;
-            int person = -1;
+            int person = -1, shown = -1, listed = -2;
             using (var ui = new Ui())
             {
                 ui.Then(() => f.Visible && Later(f, () => Press(f, Keys.Insert)))
@@ -168,6 +256,8 @@ namespace Tests.Loan1
                       if (Ui.Open<frmPerson>() != null) return false;
                       selected = Current(f, "spPersonListBindingSource", "Person");
                       code = Current(f, "spPersonListBindingSource", "Code");
+                      shown = Grid(f, "spCodeListDataGridView").Rows.Count;
+                      listed = Ui.Field<BindingSource>(f, "spPersonListBindingSource").Count;
                       f.Close();
                       return true;
                   });
@@ -177,6 +267,7 @@ namespace Tests.Loan1
             {
                 Assert.Equal(person, selected);
                 Assert.Equal("4004", code);
+                Assert.Equal(listed, shown);
                 Assert.Equal("رضا نوری", Lib.DataTier.GetTableData("select Name from codes where Code = '4004'").Rows[0][0]);
                 Assert.True(Accounting.DataTier.CodeChanged.Count > 0);
             }

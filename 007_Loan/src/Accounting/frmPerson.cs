@@ -52,7 +52,7 @@ namespace Accounting
         }
 
         /// <summary>Opens person xPerson_ (of kind xMinorType) for editing.</summary>
-        public frmPerson(int xPerson_, int xMinorType) : this()
+        public frmPerson(int xMinorType, int xPerson_) : this()
         {
             _Person = xPerson_;
             cmxMinorType.SelectedIndex = xMinorType == 2 ? 1 : 0;

@@ -309,7 +309,7 @@ namespace Components
             cmxPersonName.BackColor = SystemColors.Window;
             cmxPersonName.Col1Widht = 133;
             cmxPersonName.DataSource = Bindingsrc;
-            cmxPersonName.DisplayMember = "";
+            cmxPersonName.DisplayMember = "Code";
             cmxPersonName.DisplayMember2 = "FullName";
             cmxPersonName.Dock = DockStyle.Fill;
             cmxPersonName.DrawMode = DrawMode.OwnerDrawFixed;

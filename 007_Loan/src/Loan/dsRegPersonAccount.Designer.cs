@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 namespace Loan {
     /// <summary>
-    ///The persons of the person chooser (spPerson_Combo, the one procedure that the salary forms also call): the id (xPerson) and the name (FullName).
+    ///The persons of the person chooser (spPerson_Combo, the one procedure that the salary forms also call): the id (xPerson), the name (FullName) and the code (Code).
     ///</summary>
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class dsRegPersonAccount : global::System.Data.DataSet {
@@ -24,6 +24,7 @@ namespace Loan {
                 this.TableName = "spPerson_Combo";
                 this.Columns.Add("xPerson", typeof(int));
                 this.Columns.Add("FullName", typeof(string));
+                this.Columns.Add("Code", typeof(string));
             }
 
             public int Count {

@@ -825,7 +825,7 @@ namespace Loan
                                                   , CommandType.Text);
                 if (dt.Rows.Count == 0) return true;
 
-                Lib.frmBase frm_ = new Accounting.frmPerson((int)dt.Rows[0]["PersonNumber"], (int)dt.Rows[0]["MinorType"]);
+                Lib.frmBase frm_ = new Accounting.frmPerson((int)dt.Rows[0]["MinorType"], (int)dt.Rows[0]["PersonNumber"]);
                 frm_.xOpenState = 0;
                 frm_.ShowDialog();
                 // Refreshes the table and then reselects the edited account by its Acc, because

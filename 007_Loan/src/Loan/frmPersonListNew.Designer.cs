@@ -93,6 +93,7 @@ namespace Loan
             this.spCodeListDataGridView.Name = "LOV";
             this.spCodeListDataGridView.NextControl = null;
             this.spCodeListDataGridView.PerControl = null;
+            this.spCodeListDataGridView.ReadOnly = true;
             this.spCodeListDataGridView.RowHeadersWidth = 40;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.spCodeListDataGridView.RowsDefaultCellStyle = dataGridViewCellStyle1;

@@ -279,8 +279,11 @@ namespace Loan
         }
         #endregion
         #region Dblclick and keypress
+        /// <summary>Opens the current person's deposit accounts (account type 1) with their ledgers.</summary>
         private void spCodeListDataGridView_AfterPlusKey()
         {
+            if (spPersonListBindingSource.Current == null) return;
+            new frmPersonAccountList((int)Navigator["Person"], 1, 0).ShowDialog();
         }
 
         #endregion
@@ -384,14 +387,14 @@ namespace Loan
         private void obneniaNavigator1_BeforeEditableChange(object sender, CancelEventArgs e)
         {
             // While IsLoadingData is set, the navigator's editable change goes ahead unhandled.
-            // Otherwise the current row's Person and PersonType are cast to int, which throws if
+            // Otherwise the current row's PersonType and Person are cast to int, which throws if
             // either is null.
             if (IsLoadingData)
                 return;
 
             e.Cancel = true;
 
-            frmPerson xfrmPerson = new frmPerson((int)Navigator["Person"], (int)Navigator["PersonType"]);
+            frmPerson xfrmPerson = new frmPerson((int)Navigator["PersonType"], (int)Navigator["Person"]);
             xfrmPerson.xOpenState = Lib.frmBase.OpenState.Edit;
             DialogResult Res = xfrmPerson.ShowDialog();
 
