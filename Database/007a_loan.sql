@@ -3,7 +3,7 @@
 -- received cheques (tCheque) and the shortcut keys of the account list, with the
 -- functions that the code list, the person list, the person chooser, a person's accounts and the
 -- ledger call (Database/db.sh: names unquoted, in dbo; a parameter @x is the argument p_x).
--- The persons are the employees of tPersonel (006, which also gives spPerson_Combo); tPersonAcc
+-- The persons are the employees of tPersonel (006; its spPerson_Combo is given again here with the codes); tPersonAcc
 -- adds what the accounting keeps of them, and the view persons shows both as the code names them.
 -- The shortcut table and the periods are the start's (001_start.sql).
 
