@@ -3,7 +3,7 @@
 -- received cheques (tCheque) and the shortcut keys of the account list, with the
 -- functions that the code list, the person list, the person chooser, a person's accounts and the
 -- ledger call (Database/db.sh: names unquoted, in dbo; a parameter @x is the argument p_x).
--- The persons are the employees of tPersonel (006, which also gives spPerson_Combo); tPersonAcc
+-- The persons are the employees of tPersonel (006; its spPerson_Combo is given again here with the codes); tPersonAcc
 -- adds what the accounting keeps of them, and the view persons shows both as the code names them.
 -- The shortcut table and the periods are the start's (001_start.sql).
 
@@ -130,6 +130,17 @@ language sql as $$
     select p.PersonNumber, c.Code, c.Name, p.NationalCode, p.MinorType, (c.Code || ' ' || c.Name || ' ' || p.NationalCode)::varchar
     from persons p join codes c on c.Acc = p.Acc
     order by c.Code
+$$;
+
+-- The persons of the person chooser (UPersonCombo), 006's spPerson_Combo with each person's code (the
+-- number of its own account), which a typed code matches.
+drop function if exists spPerson_Combo(int, int);
+create function spPerson_Combo(p_xWithAll int default 0, p_xKind int default -2)
+returns table (xPerson int, xNameAndFamily varchar, xID int, FullName varchar, Code varchar) language sql as $$
+    select 0, 'همه'::varchar, 0, 'همه'::varchar, ''::varchar where p_xWithAll = 1
+    union all
+    select * from (select p.x, (p.xName || ' ' || p.xLastName)::varchar, p.x, (p.xName || ' ' || p.xLastName)::varchar, c.Code
+                   from tPersonel p left join codes c on c.Person = p.x and c.AccountType = 0 order by p.xLastName, p.xName) s
 $$;
 
 -- A person's accounts of one type (frmPersonAccountList): Code is the Acc, FCode the number.
