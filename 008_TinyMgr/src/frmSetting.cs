@@ -75,6 +75,7 @@ namespace _TinyMgr
             if (disposing && (components != null))
             {
                 components.Dispose();
+                notifyIcon1.Dispose();   // mono's NotifyIcon(IContainer) does not join the container
             }
             base.Dispose(disposing);
         }

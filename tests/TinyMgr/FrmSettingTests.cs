@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using AfarinLib;
@@ -22,6 +23,21 @@ namespace Tests.TinyMgr
             var worker = Field<BackgroundWorker>(f, "mWorkerThread");
             while (worker.IsBusy) Application.DoEvents();
             Application.DoEvents();
+        }
+
+        static void Pump(int ms)
+        {
+            var end = System.DateTime.Now.AddMilliseconds(ms);
+            while (System.DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        // Width of the tray's panel (trayer sizes it to the icons it holds), read from X with xdotool.
+        static int TrayWidth()
+        {
+            var p = Process.Start(new ProcessStartInfo("xdotool", "search --name ^panel$ getwindowgeometry") { UseShellExecute = false, RedirectStandardOutput = true });
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return int.Parse(System.Text.RegularExpressions.Regex.Match(o, @"Geometry: (\d+)x").Groups[1].Value);
         }
 
         static _TinyMgr.frmSetting Open()
@@ -60,6 +76,28 @@ namespace Tests.TinyMgr
                 Assert.False(f.Visible);
                 Assert.Equal("kept", grid.Rows[0].Cells[0].Value);
             }
+        }
+
+        [Fact]
+        public void Exit_TakesTheIconOutOfTheTray()
+        {
+            // a desktop's system tray (Debian's trayer) on the test's display, where the icon docks
+            var tray = Process.Start(new ProcessStartInfo("trayer", "--edge top --align right --widthtype request --heighttype pixel --height 24") { UseShellExecute = false });
+            try
+            {
+                Pump(2000);
+                int empty = TrayWidth();
+                var f = new _TinyMgr.frmSetting();
+                TinyChecker.tDongle.Stop();
+                Pump(1500);
+                int docked = TrayWidth();
+                Assert.True(docked > empty);
+                f.Dispose();   // what Application.Exit of the tray's or the window's exit does to the form
+                Pump(1500);
+                // Left in the tray, the icon was taken out by its finalizer at the process's end, which hung or crashed it.
+                Assert.True(TrayWidth() < docked);
+            }
+            finally { tray.Kill(); }
         }
 
         [Fact]
