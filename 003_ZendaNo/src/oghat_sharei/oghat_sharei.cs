@@ -202,7 +202,7 @@ namespace oghat_sharei {
                     H = Module1.Array_Return[0];
                     listViewItem.SubItems.Add("2").Text = Conversions.ToString(Module1.Hms(H, his));
 
-                    // غروب آفتاب
+                    // مغرب
                     try
                     {
                         // Sunset starts from hour 18 and adds the loc2hor term.
@@ -239,7 +239,7 @@ namespace oghat_sharei {
                     H = Module1.Array_Return[0];
                     pr = 94.3;
                     P = Module1.Round(Conversions.ToSingle(Operators.AddObject(H, Module1.loc2hor(pr, Module1.Array_Return[1], Arz))), 24);
-                    // اذان مغرب
+                    // نيمه شب شرعي
                     try
                     {
                         Module1.Sun((byte)M, (byte)Da, Conversions.ToByte(P), Conversions.ToSingle(Tol));
@@ -369,7 +369,7 @@ namespace oghat_sharei {
             //
             //ColumnHeader3
             //
-            this.ColumnHeader3.Text = "اذان ظهر";
+            this.ColumnHeader3.Text = "شروع و پایان ظهر";
             this.ColumnHeader3.Width = 100;
             //
             //ColumnHeader4
