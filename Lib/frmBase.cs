@@ -5,8 +5,8 @@
  * UpdateAction when the navigator saves and the form has no OnSave handler, moves the focus
  * along ControlArray with Enter (MoveToNextControl, also called by the suite's grids), and gives
  * keyboard access to the navigator: Insert adds a row, F2 enters edit mode, Ctrl+S saves, Escape
- * leaves edit mode, F5 presses the form's ShowButton. FReport is the report that the navigator's
- * print button fills and shows.
+ * leaves edit mode (asking whether to save the changes), F5 presses the form's ShowButton. FReport
+ * is the report that the navigator's print button fills and shows.
  */
 using System;
 using System.Collections.Generic;
@@ -230,7 +230,7 @@ namespace Lib
                     Navigator.Save();
                     return true;
                 case Keys.Escape when Navigator != null && Navigator.Editable:
-                    Navigator.Editable = false;
+                    Navigator.CancelEditable();
                     return true;
                 case Keys.F5 when ShowButton != null && ShowButton.Enabled:
                     (ShowButton as IButtonControl)?.PerformClick();

@@ -1,7 +1,9 @@
 /*
  * The base of the suite's dialogs: a frmBase with an OK and a Cancel button at the bottom. OK
- * closes the dialog with DialogResult.OK after the form's own Click handler has run; Cancel and
- * Escape close it with DialogResult.Cancel.
+ * closes the dialog with DialogResult.OK after the form's own Click handler has run, unless that
+ * handler refused by setting DialogResult to None; Cancel and Escape close it with DialogResult.Cancel.
+ * (Mono closes a modal form as soon as its DialogResult is set, so the OK button sets it only after
+ * its Click handlers.)
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,7 +17,7 @@ namespace Lib
 
         public frmBaseDialog()
         {
-            btnOk = new Button { Name = "btnOk", Text = "تاييد", Size = new Size(80, 28), DialogResult = DialogResult.OK, TabIndex = 1000000100 };
+            btnOk = new OkButton { Name = "btnOk", Text = "تاييد", Size = new Size(80, 28), TabIndex = 1000000100 };
             btnCancel = new Button { Name = "btnCancel", Text = "انصراف", Size = new Size(80, 28), DialogResult = DialogResult.Cancel, TabIndex = 1000000101 };
             btnOk.Anchor = btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             Controls.Add(btnOk);
@@ -24,6 +26,26 @@ namespace Lib
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MinimizeBox = false;
             AllowMaximize = false;
+        }
+
+        bool refused;
+
+        /// <summary>Form.DialogResult; None set while OK is pressed refuses the OK.</summary>
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set { refused = value == DialogResult.None; base.DialogResult = value; }
+        }
+
+        class OkButton : Button
+        {
+            protected override void OnClick(System.EventArgs e)
+            {
+                var f = FindForm() as frmBaseDialog;
+                if (f != null) f.refused = false;
+                base.OnClick(e);
+                if (f != null && !f.refused && f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.OK;
+            }
         }
     }
 }

@@ -91,11 +91,12 @@ namespace Lib
             WindowState = FormWindowState.Maximized;
         }
 
-        /// <summary>Opens a tile's form, or brings it forward when it is open already.</summary>
+        /// <summary>Opens a tile's form, or brings it forward when it is open already; a dialog opens modally (its OK and Cancel close it).</summary>
         public void OpenForm(string name)
         {
             Form f = ShowForms.GetForm(name, null);
             if (f.Visible) f.Activate();
+            else if (f is frmBaseDialog) f.ShowDialog(this);
             else f.Show(this);
         }
     }

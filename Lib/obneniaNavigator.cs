@@ -380,9 +380,10 @@ namespace Lib
 
         #region editing
         /// <summary>
-        /// Edit mode: the form's inputs accept changes and moving is locked. Entering it can be
-        /// refused by BeforeEditableChange or the user's rights. Leaving it with changes saves them
-        /// (asking first when AskBeforeSave; a "no" drops them); a refused save stays in edit mode.
+        /// Edit mode: the form's inputs accept changes and moving is locked, and the details' grid is
+        /// unlocked. Entering it can be refused by BeforeEditableChange or the user's rights. Leaving it
+        /// with changes saves them (asking first when AskBeforeSave; a "no" drops them); a refused save,
+        /// or a row that breaks a rule, stays in edit mode with its message.
         /// </summary>
         public bool Editable
         {
@@ -397,8 +398,16 @@ namespace Lib
                 if (value && !btnInsertIsClickedNow && (bindingsrc?.Current == null || !(CanUser?.CanUpdate ?? true))) return;
                 if (!value)
                 {
-                    EndEdit();
-                    if (HasChanges())
+                    bool ended = true;
+                    try
+                    {
+                        EndEdit();
+                    }
+                    catch (Exception)
+                    {
+                        ended = false; // a row that breaks a rule: the save below says why, or "no" drops it
+                    }
+                    if (!ended || HasChanges())
                     {
                         if (!AskBeforeSave || MsgLib.Question("تغييرات ذخيره شود؟") == DialogResult.Yes)
                         {
@@ -419,6 +428,7 @@ namespace Lib
             if (e.Cancel) return false;
             if (value) FollowControls();
             editable = value;
+            if (nvgtrDetails?.GridView is Components.obneniaDataGridView grid) grid.ReadOnly = !value;
             SetEnablityButtons();
             AfterEditableChange?.Invoke(this, EventArgs.Empty);
             return true;
@@ -429,6 +439,28 @@ namespace Lib
             bindingsrc?.CancelEdit();
             if (ds != null) ds.RejectChanges();
             else Table?.RejectChanges();
+            // The bound controls show the row again (Mono's bindings do not read it back after a reject).
+            var f = FindForm();
+            if (f == null || bindingsrc?.Current == null) return;
+            writing = true;
+            foreach (Binding b in Bindings(f))
+                if (b.DataSource == bindingsrc) b.ReadValue();
+            writing = false;
+        }
+
+        /// <summary>Escape: leaves edit mode as Editable = false does, asking before a save even without AskBeforeSave (a "no" drops the changes).</summary>
+        public void CancelEditable()
+        {
+            bool ask = AskBeforeSave;
+            AskBeforeSave = true;
+            try
+            {
+                Editable = false;
+            }
+            finally
+            {
+                AskBeforeSave = ask;
+            }
         }
 
         /// <summary>Adds a row (BeforeInsert may set column defaults or refuse) and enters edit mode.</summary>

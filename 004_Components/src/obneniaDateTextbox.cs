@@ -592,6 +592,9 @@ namespace Components
                     , MessageBoxIcon.Error
                     , MessageBoxDefaultButton.Button1
                     , MessageBoxOptions.RtlReading);
+                // Mono does not hold the focus on a cancelled Validating: the box takes it back, and
+                // the mouse (still held by the control clicked, whose button-up the message box took).
+                BeginInvoke(new MethodInvoker(() => { Capture = true; Capture = false; Focus(); }));
             }
             base.OnValidating(e);
         }

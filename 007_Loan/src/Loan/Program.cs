@@ -4,6 +4,7 @@ using Lib;
 using System.Diagnostics;
 using System.Globalization;
 using System.Threading;
+using System.Reflection;
 
 namespace Loan
 {
@@ -17,6 +18,8 @@ namespace Loan
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error of a form reaches the user, and the program goes on (mono's default ends the message loop).
+            Application.ThreadException += (s, e) => Error.Handle("", (e.Exception as TargetInvocationException)?.InnerException ?? e.Exception);
             if (args.Length > 0) Login.ArgApp = args[0];
             if(args.Length>1)
                 if (args[1].Trim() == "☼") Info.DongleEdition = Info.EditionMode.ALL;
@@ -39,6 +42,7 @@ namespace Loan
             frmLogin fl = new frmLogin();
             DialogResult d=fl.ShowDialog();
             fl.axTiny1.EndInit();
+            fl.Dispose(); // now, while its font lives (left to the finalizer at exit, mono's Dispose lays it out and fails)
             if (Util.xCurUser_ != -1)
             {
                 CultureInfo ci = new CultureInfo("tr-TR", false);

@@ -473,6 +473,7 @@ namespace VelmeVex.Controls.UI
 
         private void backButton_Click(object sender, EventArgs e)
         {
+            this.FindForm().Close();
         }
 
         /// <summary>
