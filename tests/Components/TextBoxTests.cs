@@ -60,6 +60,25 @@ namespace Tests.Components
         }
 
         [Fact]
+        public void A_refused_date_keeps_the_focus_in_its_box()
+        {
+            CMP.xCurrentDate = "1405/05/10";
+            var d = new obneniaDateTextbox();
+            var other = new TextBox { Top = 60 };
+            using (Form f = Ui.Show(d, other))
+            {
+                f.Activate();
+                d.tbDay.Focus();
+                Application.DoEvents();
+                d.Date = "1405/13/15";
+                Assert.Equal(new[] { "تاریخ نامعتبر" }, Ui.Boxes(() => { other.Focus(); Application.DoEvents(); }));
+                Application.DoEvents();
+                Assert.True(d.Focused);
+                Assert.False(other.Focused);
+            }
+        }
+
+        [Fact]
         public void Dash_date_box_checks_the_slash_written_fiscal_period()
         {
             CMP.xCurrentDate = "1403/05/10";

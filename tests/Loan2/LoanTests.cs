@@ -283,5 +283,35 @@ namespace Tests.Loan2
                 f.Close();
             }
         }
+
+        [Fact]
+        public void In_edit_mode_the_details_grid_opens_and_a_typed_value_enters_a_group_repayment_line()
+        {
+            using (var ui = new Ui())
+            {
+                var g = new frmLoanReturnGroup();
+                g.Show();
+                Application.DoEvents();
+                var grid = F<obneniaDataGridView>(g, "dataGridView1");
+                Assert.True(grid.ReadOnly);
+                F<obneniaNavigator>(g, "obneniaNavigator1").btnInsert_Click(g, EventArgs.Empty);
+                F<Button>(g, "btnInsert").PerformClick();
+                Application.DoEvents();
+                Assert.False(grid.ReadOnly);
+                grid.CurrentCell = grid["xCountPaymentDataGridViewTextBoxColumn", 0]; // the grid edits on entering a cell: a count typed
+                grid.EditingControl.Text = "2";
+                Assert.True(grid.EndEdit());
+                Assert.Equal(2, Convert.ToInt32(F<BindingSource>(g, "bsLoanReturn").Cast<DataRowView>().First()["xCountPayment"]));
+                g.Close();
+
+                var f = new frmDeposit();
+                f.Show();
+                Application.DoEvents();
+                F<obneniaNavigator>(f, "obneniaNavigator1").btnInsert_Click(f, EventArgs.Empty);
+                Assert.False(F<obneniaDataGridView>(f, "dataGridView1").ReadOnly); // the deposit's lines open too
+                Assert.Empty(ui.Messages);
+                f.Close();
+            }
+        }
     }
 }

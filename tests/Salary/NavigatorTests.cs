@@ -2,7 +2,9 @@
 // opens saving, leaving edit mode saves what was changed, a delete asks and then writes, and the form's
 // validation (DVCs) refuses a row whose required field is empty.
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
+using Components;
 using Lib;
 using Salary;
 using Xunit;
@@ -16,6 +18,13 @@ namespace Tests.Salary
         static void GoTo(frmBase f, int x)
         {
             f.Navigator.Position = f.Navigator.Bindingsrc.Find("x", x);
+        }
+
+        /// <summary>The Escape key, as the form takes it.</summary>
+        static void Escape(frmBase f)
+        {
+            var m = Message.Create(f.Handle, 0x100, (System.IntPtr)Keys.Escape, System.IntPtr.Zero);
+            typeof(frmBase).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { m, Keys.Escape });
         }
 
         [Fact]
@@ -83,6 +92,67 @@ namespace Tests.Salary
                 Assert.True(f.Navigator.Editable);
             }
             Assert.Equal(before, Sql("select count(*) from tDuty").Rows[0][0]);
+        }
+    
+        [Fact]
+        public void Escape_and_no_drop_the_typed_hours_record()
+        {
+            Session("1");
+            using (var f = Show(new frmDuty()))
+            {
+                GoTo(f, 4);
+                f.Navigator.Editable = true;
+                var comments = Field<TextBox>(f, "xCommentsTextBox");
+                comments.Text = "تغيير";
+                Leave(comments);
+                Assert.Single(Answering(DialogResult.No, () => Escape(f)));
+                Assert.False(f.Navigator.Editable);
+                Assert.Equal("", comments.Text);
+            }
+            Assert.Equal(System.DBNull.Value, Sql("select xComments from tDuty where x = 4").Rows[0][0]);
+        }
+
+        [Fact]
+        public void Escape_and_no_drop_a_typed_price_that_a_later_save_does_not_bring_back()
+        {
+            Session("1");
+            object unitBefore = Sql("select xSalaryPriceUnit from tSalaryRules where xID = 1").Rows[0][0];
+            object jobBefore = Sql("select xJobName from tSalaryRules where xID = 1").Rows[0][0];
+            using (var f = Show(new frmSalaryRules()))
+            {
+                f.Navigator.Position = f.Navigator.Bindingsrc.Find("xID", 1);
+                f.Navigator.Editable = true;
+                var unit = Field<CalvezaPrice>(f, "xSalaryPriceUnitTextBox");
+                unit.Price = "99999";
+                Leave(unit);
+                Assert.Single(Answering(DialogResult.No, () => Escape(f)));
+                Assert.Equal(unitBefore, decimal.Parse(unit.Price));
+                f.Navigator.Editable = true;
+                var job = Field<TextBox>(f, "xJobNameTextBox");
+                job.Text = "نگهبان";
+                Leave(job);
+                Assert.Equal(obneniaNavigator.SaveResult.Success, f.Navigator.Save());
+            }
+            Assert.Equal(unitBefore, Sql("select xSalaryPriceUnit from tSalaryRules where xID = 1").Rows[0][0]);
+            Sql("update tSalaryRules set xJobName = '" + jobBefore + "' where xID = 1");
+        }
+
+        [Fact]
+        public void Escape_on_a_row_that_breaks_a_rule_gives_its_message_and_then_drops_it()
+        {
+            Session("1");
+            object before = Sql("select count(*) from tSalary").Rows[0][0];
+            using (var f = Show(new frmSalary()))
+            {
+                f.Navigator.btnInsert_Click(null, null); // no person
+                var said = Answering(DialogResult.Yes, () => Escape(f));
+                Assert.Equal(2, said.Count); // save the changes? yes: why the save fails
+                Assert.Contains("xPersonel_", said[1]);
+                Assert.True(f.Navigator.Editable);
+                Assert.Single(Answering(DialogResult.No, () => Escape(f)));
+                Assert.False(f.Navigator.Editable);
+            }
+            Assert.Equal(before, Sql("select count(*) from tSalary").Rows[0][0]);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Tests.Start
         public class Outcome
         {
             public string[] Messages;
-            public bool LoginStayed;
+            public bool LoginStayed, LoginDisposed;
             public int xCurUser_, xCurPeriod_;
         }
 
@@ -52,6 +52,7 @@ namespace Tests.Start
                     main.Invoke(null, new object[] { new string[0] });
                     o.Messages = ui.Messages.ToArray();
                 }
+                o.LoginDisposed = login?.IsDisposed == true;
                 login?.Dispose();
                 o.xCurUser_ = Util.xCurUser_;
                 o.xCurPeriod_ = Util.xCurPeriod_;
@@ -90,6 +91,7 @@ namespace Tests.Start
             Assert.StartsWith("قفل سخت افزاری برنامه یافت نشد", o.Messages[0]);
             Assert.Equal(-1, o.xCurUser_);
             Assert.Equal(-1, o.xCurPeriod_);
+            Assert.True(o.LoginDisposed); // by Program.Main, not left to its finalizer at the end (GDI+ failure under mono)
         }
     }
 }

@@ -34,6 +34,9 @@ namespace Tests.Start
                 {
                     Assert.Equal(frmMain.Tiles[i, 1], tiles[i].Text);
                     loadError = null;
+                    // a dialog opens modally: its Cancel closes it
+                    bool dialog = typeof(frmBaseDialog).IsAssignableFrom(typeof(frmMain).Assembly.GetType(frmMain.Tiles[i, 2]));
+                    if (dialog) ui.Then(() => { var d = Ui.Open<frmBaseDialog>(); d?.btnCancel.PerformClick(); return d != null; });
                     try
                     {
                         tiles[i].PerformClick();
@@ -49,7 +52,7 @@ namespace Tests.Start
                     }
                     Assert.Null(loadError);
                     Form f = ShowForms.frmList[frmMain.Tiles[i, 2]];
-                    Assert.True(f.Visible);
+                    Assert.NotEqual(dialog, f.Visible);
                     f.Close();
                     opened++;
                 }
@@ -57,6 +60,77 @@ namespace Tests.Start
                 Assert.True(opened > 0);
                 Assert.Empty(ui.Messages);
                 main.Close();
+            }
+        }
+
+        /// <summary>Program.Main with a session started while its login is open (as the login does after both checks): a tile clicked from the message loop.</summary>
+        public class TileRun : MarshalByRefObject
+        {
+            public string[] Click(string form)
+            {
+                frmLogin login = null;
+                frmMain main = null;
+                bool stayed = false;
+                using (var ui = new Ui())
+                {
+                    int waited = 0;
+                    ui.Then(() =>
+                    {
+                        login = Ui.Open<frmLogin>();
+                        if (login == null) return false;
+                        Login.SetSession(1, 1);
+                        main = new frmMain();
+                        main.Show();
+                        return true;
+                    }).Then(() =>
+                    {
+                        if (++waited < 10) return false;
+                        // a real click on the tile (X), handled by the program's message loop
+                        int i = Enumerable.Range(0, frmMain.Tiles.GetLength(0)).First(k => frmMain.Tiles[k, 2] == form);
+                        RadTileElement tile = main.Panorama.Groups.Cast<TileGroupElement>().SelectMany(g => g.Items.Cast<RadTileElement>()).ElementAt(i);
+                        var r = tile.ControlBoundingRectangle;
+                        var p = main.Panorama.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+                        System.Diagnostics.Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1");
+                        return true;
+                    }).Then(() =>
+                    {
+                        if (ui.Messages.Count == 0) return false;
+                        stayed = main.Visible;
+                        main.Close();
+                        Util.xCurUser_ = -1;
+                        login.Close();
+                        return true;
+                    });
+                    typeof(frmLogin).Assembly.GetType("Loan.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+                    return ui.Messages.Concat(new[] { "main window stayed " + stayed }).ToArray();
+                }
+            }
+        }
+
+        [Fact]
+        public void A_tile_that_stops_at_the_hidden_strings_shows_its_error_and_the_main_window_stays()
+        {
+            AppDomain d = AppDomain.CreateDomain("Loan.exe", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var run = (TileRun)d.CreateInstanceAndUnwrap(typeof(TileRun).Assembly.FullName, typeof(TileRun).FullName);
+                Assert.Equal(new[] { "The type initializer for 'Resources.StringTable' threw an exception.", "main window stayed True" }, run.Click("ZendaNo.frmCalendar"));
+            }
+            finally
+            {
+                AppDomain.Unload(d);
+            }
+        }
+
+        [Fact]
+        public void The_exit_button_of_the_tile_screen_closes_the_main_window()
+        {
+            Login.SetSession(1, 1);
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Ui.Field<RadButtonElement>(main.Panorama, "backButton").PerformClick();
+                Assert.False(main.Visible);
             }
         }
 
