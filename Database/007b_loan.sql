@@ -6,10 +6,11 @@
 -- frmLoanReturn, frmLoanReturnGroup, frmLoanRemain, frmLoanStatisticReport and frmDeposit call
 -- (Database/db.sh: names unquoted, in dbo; a parameter @x is the argument p_x).
 -- Every document posts to the ledger of part one (tArticleDetails, one voucher a document):
--- a loan (Kind 3, Ref its number) debits the borrower's loan account and credits the bank and the
--- commission; a repayment (Kind 4, Ref its id) debits the bank and credits the loan account and the
--- fine; a deposit's cash document (Kind 7, Ref its id) debits the bank and credits each depositor's
--- deposit account. An instalment counts as paid as far as the loan's repayments cover it, in order.
+-- a loan (Kind 3, Ref its number; its voucher kept in tloan.xArticle) debits the borrower's loan
+-- account and credits the bank and the commission; a repayment (Kind 4, Ref its id) debits the bank
+-- and credits the loan account and the fine; a deposit's cash document (Kind 7, Ref its id) debits
+-- the bank and credits each depositor's deposit account. An instalment counts as paid as far as
+-- the loan's repayments cover it, in order.
 
 create table if not exists tloan (
     xRec serial primary key,
@@ -34,7 +35,8 @@ create table if not exists tloan (
     xErrorAccount_ int,
     xAleki varchar(50) not null default '',
     xPeriod_ int not null,
-    xUser_ int
+    xUser_ int,
+    xArticle int                               -- its voucher in the ledger (loan_post)
 );
 
 create table if not exists tLoanDetails (
@@ -159,12 +161,12 @@ create or replace function loan_next_article() returns int language sql as $$
     select coalesce(max(Article), 0) + 1 from tArticleDetails
 $$;
 
--- Posts a loan to the ledger again (its rows of Kind 3 replaced).
+-- Posts a loan to the ledger again (its voucher replaced: loans may share a number).
 create or replace function loan_post(p_xRec int) returns void language plpgsql as $$
 declare l tloan; v_art int; v_owed bigint; v_paid bigint;
 begin
     select * into l from tloan where xRec = p_xRec;
-    delete from tArticleDetails where Kind = 3 and Ref = l.xNo::int;
+    delete from tArticleDetails where Article = l.xArticle;
     v_owed := case when l.xLoanType = 1 then l.xPrice else l.xPrice + l.xCommission end;
     v_paid := case when l.xLoanType = 1 then l.xPrice - l.xCommission else l.xPrice end;
     v_art := loan_next_article();
@@ -175,6 +177,7 @@ begin
         insert into tArticleDetails (Article, Period, xDate, Acc, Comments, Debit, Credit, Kind, Ref) values
             (v_art, l.xPeriod_, l.xDate, 8, 'کارمزد وام ' || l.xNo, 0, l.xCommission, 3, l.xNo::int);
     end if;
+    update tloan set xArticle = v_art where xRec = p_xRec;
 end $$;
 
 -- The loans of frmLoan: the period's, or the one numbered p_xNo.
@@ -220,7 +223,6 @@ create or replace function spLoan_Update(p_xRec int, p_xNo varchar, p_xPerson_ i
     p_xErrorPrice bigint, p_xErrorAccount_ int, p_xPeriod_ int, p_xUser int default null)
 returns void language plpgsql as $$
 begin
-    delete from tArticleDetails where Kind = 3 and Ref = (select l.xNo::int from tloan l where l.xRec = p_xRec);
     update tloan set xNo = p_xNo, xPerson_ = p_xPerson_, xAccount_ = coalesce(p_xAccount_, xAccount_), xLoanType = coalesce(p_xLoanType, 1),
         xDate = p_xDate, xPrice = coalesce(p_xPrice, 0), xCount = coalesce(p_xCount, 0), xPeriodMonth = coalesce(nullif(p_xPeriodMonth, 0), 1),
         xCommission = coalesce(p_xCommission, 0), xSumPrice = coalesce(p_xSumPrice, 0), xRegPaymentManual = coalesce(p_xRegPaymentManual, false),
@@ -233,7 +235,7 @@ begin
 end $$;
 
 create or replace function spLoan_Delete(p_xRec int) returns void language sql as $$
-    delete from tArticleDetails where Kind = 3 and Ref = (select l.xNo::int from tloan l where l.xRec = p_xRec);
+    delete from tArticleDetails where Article = (select l.xArticle from tloan l where l.xRec = p_xRec);
     delete from tloan where xRec = p_xRec;
 $$;
 
@@ -528,10 +530,11 @@ language sql as $$
 $$;
 
 create or replace function stp_D_LoanDeposit_Insert(p_xDate_ varchar, p_xComments_ varchar default '', p_xPeriod_ int default null,
-    p_xBankCode_ int default null, p_xUser_Creator_ int default null, p_xAppSpec_ int default null)
+    p_xBankCode_ int default null, p_xUser_Creator_ int default null, p_xAppSpec_ int default null, p_xKind_ int default 0)
 returns table (xDeposit_ int) language sql as $$
-    insert into tLoanDeposit (xDate_, xComments_, xPeriod_, xBankCode_, xUser_Creator_, xUser_Editor_, xAppSpec_)
-    values (p_xDate_, coalesce(p_xComments_, ''), p_xPeriod_, p_xBankCode_, p_xUser_Creator_, p_xUser_Creator_, p_xAppSpec_)
+    insert into tLoanDeposit (xDate_, xComments_, xPeriod_, xBankCode_, xUser_Creator_, xUser_Editor_, xAppSpec_, xKind_)
+    values (p_xDate_, coalesce(p_xComments_, ''), p_xPeriod_, p_xBankCode_, p_xUser_Creator_, p_xUser_Creator_, p_xAppSpec_,
+            coalesce(p_xKind_, 0))
     returning tLoanDeposit.xDeposit_
 $$;
 
@@ -569,7 +572,8 @@ create or replace function stp_D_LoanDepositDetails_Delete(p_xDeposit_ int) retu
 $$;
 
 -- The cash document of a deposit, written anew after each save: one voucher that debits the
--- deposit's bank with the whole sum and credits each depositor's deposit account.
+-- deposit's bank with the whole sum and credits each depositor's deposit account (a return, kind 1,
+-- the other way round).
 create or replace function stp_D_Cash_SelectForLoanDeposit(p_xKind_ int)
 returns table (xDeposit_ int, xKind_ int, Code_ int, Price_ bigint, ArticleDetails int) language plpgsql as $$
 declare d tLoanDeposit; v_art int;
@@ -580,14 +584,14 @@ begin
     if found and exists (select 1 from tLoanDepositDetails t where t.xKind_ = p_xKind_) then
         v_art := loan_next_article();
         insert into tArticleDetails (Article, Period, xDate, Acc, Comments, Debit, Credit, Kind, Ref)
-        select v_art, d.xPeriod_, d.xDate_, coalesce(d.xBankCode_, 3), 'واريز سپرده', sum(t.Price_), 0, 7, p_xKind_
+        select v_art, d.xPeriod_, d.xDate_, coalesce(d.xBankCode_, 3), 'واريز سپرده', sum(t.Price_) * (1 - d.xKind_), sum(t.Price_) * d.xKind_, 7, p_xKind_
         from tLoanDepositDetails t where t.xKind_ = p_xKind_;
         with a as (
             insert into tArticleDetails (Article, Period, xDate, Acc, Comments, Debit, Credit, Kind, Ref)
-            select v_art, d.xPeriod_, d.xDate_, t.Customer_bid_, 'واريز سپرده', 0, t.Price_, 7, p_xKind_
+            select v_art, d.xPeriod_, d.xDate_, t.Customer_bid_, 'واريز سپرده', t.Price_ * d.xKind_, t.Price_ * (1 - d.xKind_), 7, p_xKind_
             from tLoanDepositDetails t where t.xKind_ = p_xKind_
-            returning tArticleDetails.ID, tArticleDetails.Acc, tArticleDetails.Credit)
-        insert into tCash (xKind_, Code_, Price_, ArticleDetails) select p_xKind_, a.Acc, a.Credit, a.ID from a;
+            returning tArticleDetails.ID, tArticleDetails.Acc, tArticleDetails.Debit + tArticleDetails.Credit as Price)
+        insert into tCash (xKind_, Code_, Price_, ArticleDetails) select p_xKind_, a.Acc, a.Price, a.ID from a;
     end if;
     return query select c.xCash_, c.xKind_, c.Code_, c.Price_, c.ArticleDetails from tCash c where c.xKind_ = p_xKind_ order by c.xCash_;
 end $$;
@@ -617,8 +621,8 @@ where not exists (select 1 from tShortcut t where t.Type = 'BoRang');
 insert into tLoanMember (xPerson_, xSanavat) select p.x, p.x + 2 from tPersonel p on conflict do nothing;
 
 insert into tloan (xRec, xNo, xPerson_, xAccount_, xLoanType, xDate, xPrice, xCount, xPeriodMonth, xCommission, xSumPrice, xPayment,
-                   xPayment_, xFirstPaymentDate, xBankCode_, xPeriod_, xUser_)
-select 1, '1', 1, c.Acc, 1, '1405/02/01', 6000000, 12, 1, 0, 6000000, 500000, 500000, '1405/03/01', 3, 1, 1
+                   xPayment_, xFirstPaymentDate, xBankCode_, xPeriod_, xUser_, xArticle)
+select 1, '1', 1, c.Acc, 1, '1405/02/01', 6000000, 12, 1, 0, 6000000, 500000, 500000, '1405/03/01', 3, 1, 1, 3
 from codes c where c.Code = '2001' and not exists (select 1 from tloan);
 select setval(pg_get_serial_sequence('tloan', 'xrec'), greatest(1, (select max(xRec) from tloan)));
 insert into tLoanDetails (xLoan_, xRow, xUsanceDate, xPrice)

@@ -7,8 +7,10 @@
  * binding source does this itself and nothing is changed. The details' grids start no edit meanwhile
  * (Mono's grid would edit a cell of an old row it then removes). EndDetailsEdit commits the details' rows
  * still being added before a save (Mono's AddNew does not make its row the current one, so ending
- * the current edit misses it). ShowDetailsRows has the grid of such details show the values the
- * forms write into their rows (Mono's grid keeps a row's values from when it was added).
+ * the current edit misses it; SyncDetails does so too before it replaces them), and a details
+ * navigator puts its master's new row into its table before it adds a line (Mono's grid commits a
+ * line early). ShowDetailsRows has the grid of such details show the values the forms write into
+ * their rows (Mono's grid keeps a row's values from when it was added).
  */
 using System;
 using System.Collections.Generic;
@@ -40,6 +42,9 @@ namespace Lib
                     grids.Add((grid, grid.EditMode));
                     grid.EditMode = DataGridViewEditMode.EditProgrammatically;
                 }
+            // A line still being added goes into the table first (a save's EndEdit comes here
+            // before the save commits it).
+            EndDetailsEdit();
             var row = bindingsrc.Current as DataRowView;
             details.DataSource = row != null ? row.CreateChildView(table.ChildRelations[0])
                                              : new DataView(table.ChildRelations[0].ChildTable) { RowFilter = "1 = 0" };
@@ -70,6 +75,20 @@ namespace Lib
                 foreach (DataRowView r in view)
                     if (r.IsNew)
                         r.EndEdit();
+        }
+
+        /// <summary>
+        /// Before a details navigator adds a line, its master's new row goes into its table: Mono's
+        /// grid commits a line whenever it leaves one of its cells, and a line needs its master row.
+        /// </summary>
+        void EndMasterEdit(Control parent)
+        {
+            if (!OnMono || parent == null) return;
+            foreach (Control c in parent.Controls)
+            {
+                if (c is obneniaNavigator m && m.nvgtrDetails == this) m.EndEdit();
+                EndMasterEdit(c);
+            }
         }
     }
 }

@@ -439,6 +439,7 @@ namespace Lib
             var ce = new CancelEventArgs();
             BeforeInsert?.Invoke(this, ce);
             if (ce.Cancel) return;
+            EndMasterEdit(FindForm());
             btnInsertIsClickedNow = true;
             try
             {

@@ -91,9 +91,10 @@ namespace Components
             // Reading has a side effect: a year shorter than four characters is rewritten in
             // tbYear with the first two digits of CMP.xCurrentDate. For example, with a current
             // date starting "14", a year of "3" pads to "03" and becomes "1403"; "0" trims to
-            // empty and becomes "1400".
+            // empty and becomes "1400". An empty box (the setter's "0001/01/01") reads as empty.
             get
             {
+                if (tbYear.Text + tbMonth.Text + tbDay.Text == "00010101") return "";
                 string year = tbYear.Text.TrimStart('0', '/');
                 if (year.Contains("/")) year = year.Substring(0, year.IndexOf('/'));
 

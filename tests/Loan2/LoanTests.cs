@@ -81,7 +81,9 @@ namespace Tests.Loan2
                 DataTable printed = f.FReport.DataSources.Single(t => t.TableName == "dtLoanRep");
                 Assert.Equal(12, printed.Rows.Count);
                 Assert.Equal("1405/12/29", printed.Rows[6]["xUsanceDate"].ToString());
-                Assert.Equal(Util.Num2Farsi("870000"), printed.Rows[0]["xPriceText"].ToString());
+                Assert.Equal(new[] { "830000", "870000" }, new[] { 0, 11 }.Select(i => printed.Rows[i]["xPrice"].ToString()).ToArray());
+                Assert.Equal(Util.Num2Farsi("870000"), printed.Rows[11]["xPriceText"].ToString());
+                Assert.Equal(Sql("select xName || ' ' || xLastName from tPersonel where x = 2").Rows[0][0], printed.Rows[0]["xPerson"]);
                 foreach (Form preview in Application.OpenForms.Cast<Form>().Where(x => x.Text.StartsWith("گزارش")).ToList())
                     preview.Close();
                 f.Close();
@@ -132,13 +134,99 @@ namespace Tests.Loan2
                 var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
                 nav.btnInsert_Click(f, EventArgs.Empty);
                 Enter(f, F<CalvezaPrice>(f, "tbPrice"), () => F<CalvezaPrice>(f, "tbPrice").Price = "10000000");
-                F<CalvezaPrice>(f, "tbCommission").Price = "12";
+                Enter(f, F<CalvezaPrice>(f, "tbCommission"), () => F<CalvezaPrice>(f, "tbCommission").Price = "12");
+                Assert.Equal("12", F<CalvezaPrice>(f, "tbCommission").Price);
                 Enter(f, F<global::Components.NumericUpDown>(f, "tbCount"), () => F<global::Components.NumericUpDown>(f, "tbCount").Value = 12);
                 Assert.Equal("600000", F<CalvezaPrice>(f, "tbCommission").Price);
                 Assert.Equal("830000", F<CalvezaPrice>(f, "tbPayment").Price);
                 Assert.Equal(870000L, Convert.ToInt64(nav["xPayment_"]));
                 f.Close();
             }
+        }
+
+        [Fact]
+        public void The_first_instalment_box_left_empty_takes_a_month_after_the_loan_date()
+        {
+            using (var ui = new Ui())
+            {
+                var f = NewLoan(1, "10000000", 10, "0");
+                string date = F<obneniaDateTextbox>(f, "tbDate").Date;
+                int month = int.Parse(date.Substring(5, 2));
+                string expected = (int.Parse(date.Substring(0, 4)) + month / 12) + "/" + (month % 12 + 1).ToString("00") + "/" + date.Substring(8, 2);
+                Assert.Equal(expected, F<obneniaDateTextbox>(f, "tbFirstPaymentDate").Date);
+                F<obneniaNavigator>(f, "obneniaNavigator1").Editable = false;
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void Two_loans_of_one_number_keep_each_its_own_ledger_rows()
+        {
+            using (var ui = new Ui())
+            {
+                var a = NewLoan(2, "12000000", 12, "12");
+                var navA = F<obneniaNavigator>(a, "obneniaNavigator1");
+                Assert.Equal(obneniaNavigator.SaveResult.Success, navA.Save());
+                a.Close();
+                var b = NewLoan(1, "10000000", 10, "0");
+                var navB = F<obneniaNavigator>(b, "obneniaNavigator1");
+                Assert.Equal(obneniaNavigator.SaveResult.Success, navB.Save());
+                Assert.Equal(Sql("select xNo from tloan where xRec = " + navA["xRec"]).Rows[0][0], Sql("select xNo from tloan where xRec = " + navB["xRec"]).Rows[0][0]);
+                Assert.Equal(12790000L + 10000000L, Convert.ToInt64(Sql("select sum(Debit) from tArticleDetails where Kind = 3").Rows[0][0]));
+                b.Close();
+            }
+        }
+
+        [Fact]
+        public void An_entry_left_unsaved_does_not_save_the_loan_it_returns_to_again()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmLoan();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                Enter(f, F<UPersonCombo>(f, "cmxPerson"), () => F<UPersonCombo>(f, "cmxPerson").SelectedValue = 3);
+                nav.Editable = false;
+                Application.DoEvents();
+                Assert.Equal(1, nav["xRec"]);
+                f.Close();
+                var a = NewLoan(1, "10000000", 10, "0");
+                Assert.Equal(obneniaNavigator.SaveResult.Success, F<obneniaNavigator>(a, "obneniaNavigator1").Save());
+                Assert.Equal(0, Sql("select * from tArticleDetails where Kind = 3 and Ref = 1").Rows.Count);
+                Assert.Equal(6000000L, Convert.ToInt64(Sql("select sum(Debit) from tArticleDetails where Article = 3").Rows[0][0]));
+                a.Close();
+            }
+        }
+
+        [Fact]
+        public void The_loan_turn_opens_from_the_loan_window_with_the_periods_loans()
+        {
+            var f = new frmLoan();
+            int rows = -1;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () => F<Button>(f, "button1").PerformClick()))
+                  .Then(() =>
+                  {
+                      var turn = Ui.Open<frmLoanTurn>();
+                      if (turn == null) return false;
+                      rows = ((DataTable)F<DataGridView>(turn, "dgLoans").DataSource).Rows.Count;
+                      turn.Close();
+                      return true;
+                  })
+                  .Then(() => { if (Ui.Open<frmLoanTurn>() != null) return false; f.Close(); return true; });
+                f.ShowDialog();
+            }
+            Assert.Equal(Sql("select * from tloan where xPeriod_ = 1").Rows.Count, rows);
+        }
+
+        static bool Later(Form f, Action a)
+        {
+            f.BeginInvoke(a);
+            return true;
         }
 
         [Fact]
@@ -221,6 +309,108 @@ namespace Tests.Loan2
                     preview.Close();
                 f.Close();
             }
+        }
+
+        [Fact]
+        public void A_second_group_in_one_window_is_saved_with_its_lines()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmLoanReturnGroup();
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                foreach (string date in new[] { "1405/09/01", "1405/12/29" })
+                {
+                    nav.btnInsert_Click(f, EventArgs.Empty);
+                    Enter(f, F<obneniaDateTextbox>(f, "tbDate"), () => F<obneniaDateTextbox>(f, "tbDate").Date = date);
+                    F<Button>(f, "btnInsert").PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                }
+                Assert.Empty(ui.Messages);
+                DataTable groups = Sql("select g.xDate from tLoanReturnGroup g join tLoanReturn r on r.xLoanReturnGroup_ = g.xLoanReturnGroup_ group by g.xDate order by g.xDate");
+                Assert.Equal(new[] { "1405/09/01", "1405/12/29" }, groups.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+                f.Close();
+            }
+        }
+
+        static T Of<T>(frmDeposit f, string name)
+        {
+            return (T)typeof(frmDeposit).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
+        }
+
+        [Fact]
+        public void A_depositor_line_picked_and_its_amount_typed_in_the_grid_is_saved_and_summed()
+        {
+            var f = new frmDeposit();
+            var grid = Of<DataGridView>(f, "dataGridView1");
+            Func<string, int> col = n => Of<DataGridViewColumn>(f, n).Index;
+            string sum = null;
+            using (var ui = new Ui())
+            {
+                ui.Then(() => f.Visible && Later(f, () =>
+                  {
+                      F<obneniaNavigator>(f, "obneniaNavigator1").btnInsert_Click(f, EventArgs.Empty);
+                      grid.Focus();
+                      grid.CurrentCell = grid[col("xNoDataGridViewTextBoxColumn"), 0];
+                  }))
+                  .Then(() =>
+                  {
+                      var list = Ui.Open<frmPersonListNew>();
+                      if (list == null) return false;
+                      Ui.Field<TextBox>(list, "tbAccountNo").Text = "4001";
+                      list.btnOk.PerformClick();
+                      return true;
+                  })
+                  .Then(() =>
+                  {
+                      if (Ui.Open<frmPersonListNew>() != null) return false;
+                      grid.CurrentCell = grid[col("xPriceDataGridViewTextBoxColumn"), 0];
+                      grid.BeginEdit(true);
+                      grid.EditingControl.Text = "250000";
+                      grid.CurrentCell = grid[col("xNoDataGridViewTextBoxColumn"), 0];
+                      return true;
+                  })
+                  .Then(() =>
+                  {
+                      sum = Of<CalvezaPrice>(f, "tbSum").Text;
+                      F<obneniaNavigator>(f, "obneniaNavigator1").Save();
+                      f.Close();
+                      return true;
+                  });
+                f.ShowDialog();
+                Assert.Empty(ui.Messages);
+            }
+            DataTable line = Sql("select Code_, Price_ from tLoanDepositDetails");
+            Assert.Equal(1, Convert.ToInt32(line.Rows[0][0]));
+            Assert.Equal(250000L, Convert.ToInt64(line.Rows[0][1]));
+            Assert.Equal(250000L, Convert.ToInt64(Sql("select sum(Credit) from tArticleDetails where Kind = 7").Rows[0][0]));
+            Assert.Equal("250,000", sum);
+        }
+
+        [Fact]
+        public void A_deposit_return_is_saved_as_a_return_and_lowers_the_depositors_accounts()
+        {
+            Func<decimal> deposits = () => Convert.ToDecimal(Sql("select sum(a.Credit - a.Debit) from tArticleDetails a join codes c on c.Acc = a.Acc where c.AccountType = 1").Rows[0][0]);
+            decimal before = deposits();
+            using (var ui = new Ui())
+            {
+                var f = (frmDeposit)ShowForms.GetForm("Loan.frmDepositReturn", new object[0]);
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var nav = Of<obneniaNavigator>(f, "obneniaNavigator1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                Of<Button>(f, "btnInsert").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                Assert.Empty(ui.Messages);
+                Assert.Equal(1, Convert.ToInt32(Sql("select xKind_ from tLoanDeposit").Rows[0][0]));
+                f.Close();
+            }
+            Assert.Equal(before - 1200000, deposits());
         }
 
         static decimal Figure(frmLoanStatisticReport f, string name)

@@ -18,6 +18,7 @@ namespace Components
         readonly spPersonAccountListTableAdapter spPersonAccountListTableAdapter = new spPersonAccountListTableAdapter();
         int person = -1;
         object value = DBNull.Value;
+        bool filling;
 
         public event EventHandler SelectedValueChanged;
 
@@ -32,7 +33,8 @@ namespace Components
             {
                 if (cmxAccount.SelectedIndex >= 0)
                     value = cmxAccount.SelectedValue;
-                SelectedValueChanged?.Invoke(this, EventArgs.Empty);
+                if (!filling)
+                    SelectedValueChanged?.Invoke(this, EventArgs.Empty);
             };
         }
 
@@ -54,10 +56,14 @@ namespace Components
             }
         }
 
-        /// <summary>Reads the person's accounts again and keeps the chosen one when it is among them.</summary>
+        /// <summary>
+        /// Reads the person's accounts again and keeps the chosen one when it is among them; no
+        /// change is announced meanwhile (filling a list changes no record).
+        /// </summary>
         public void FillPersonList()
         {
             object keep = value;
+            filling = true;
             if (person < 0)
                 dsPersonList.spPersonAccountList.Clear();
             else
@@ -66,6 +72,7 @@ namespace Components
                 spPersonAccountListTableAdapter.Fill(dsPersonList.spPersonAccountList, person, AccountType);
             }
             SelectedValue = keep;
+            filling = false;
         }
 
         /// <summary>The Acc of the chosen account; DBNull when none.</summary>

@@ -258,6 +258,12 @@ namespace Components
             }
         }
 
+        /// <summary>The chosen person's name, as the label shows it (frmLoan prints it).</summary>
+        public override string Text
+        {
+            get { return lbPersonName.Text; }
+        }
+
         /// <summary>
         /// Clearing the flag here stops an earlier Backspace from clearing a later selection
         /// change.

@@ -279,11 +279,10 @@ namespace Loan
             #endregion
 
             #region Price
-            // Leaving the price cell commits the grid, detail and master edits, which keeps the
-            // computed sum current.
+            // Leaving the price cell commits the detail and master edits, which keeps the computed
+            // sum current (the grid is ending its edit already).
             if (e.ColumnIndex == xPriceDataGridViewTextBoxColumn.Index)
             {
-                dataGridView1.EndEdit();
                 bsDepositDetails.EndEdit();
                 bsDeposit.EndEdit();
             }

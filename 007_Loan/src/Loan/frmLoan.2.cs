@@ -370,10 +370,10 @@ namespace Loan
                     // loan.
                     int row = tb.Fill(dsLoan1.tLoanDetails, (int)Navigator["xRec"]);
                     // Row columns are person, loan-type name, number, loan date, amount, count,
-                    // sum, due date, instalment number and the amount in Farsi words. The first
-                    // row's amount is always xPayment_.
+                    // sum, due date, instalment number and the amount in Farsi words. The amount
+                    // is the stored instalment's.
                     dt1.Rows.Add(cmxPerson.Text, loanCode, tbNo.Text,
-                        tbDate.Text, i == 0 ? Navigator["xPayment_"] : tbPayment.Price, tbCount.Value, tbSumPrice.Price, dsLoan1.tLoanDetails.ToList()[i].xUsanceDate, i + 1,Util.Num2Farsi((i == 0 ? Navigator["xPayment_"] : tbPayment.Price).ToString()));
+                        tbDate.Text, dsLoan1.tLoanDetails.ToList()[i]["xPrice"], tbCount.Value, tbSumPrice.Price, dsLoan1.tLoanDetails.ToList()[i].xUsanceDate, i + 1,Util.Num2Farsi(dsLoan1.tLoanDetails.ToList()[i]["xPrice"].ToString()));
                 }
                 FReport.RegisterData(dt1, "dtLoanRep");
             }
@@ -429,8 +429,8 @@ namespace Loan
             bool rr = int.TryParse(tbCount.Value.ToString(), out count);
             // A commission from 1 to 29 is taken as an annual percentage rate and replaced by the
             // total interest of an equal-payment schedule. Larger values are kept as an amount
-            // already entered.
-            if (loanMaliat < 30 && loanMaliat > 0)
+            // already entered. With no count yet there is no schedule to spread it over.
+            if (loanMaliat < 30 && loanMaliat > 0 && count > 0)
             {
                 // Worked example: rate 12, so r is 0.01. With 12 months and 12,000,000 the monthly
                 // payment is about 1,066,185, which over 12 months is about 12,794,226. That is

@@ -63,6 +63,7 @@ namespace Loan
             this.calvezaPrice2 = new Components.CalvezaPrice();
             this.btnViewCheques = new System.Windows.Forms.Button();
             this.btnRegCheque = new Components.obneniaRadCheckBox();
+            this.button1 = new System.Windows.Forms.Button();
             this.tbErrorPrice = new Components.CalvezaPrice();
             this.cmxSponser = new Components.UPersonCombo();
             this.cmxErrorAccount = new Components.UPersonAccount();
@@ -525,6 +526,14 @@ namespace Loan
             this.groupBox4.Size = new System.Drawing.Size(270, 90);
             this.groupBox4.Text = "چکها";
             // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(152, 358);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(115, 26);
+            this.button1.Text = "نوبت وام";
+            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            // 
             // frmLoan
             // 
             this.AllowSetStyle = false;
@@ -533,6 +542,7 @@ namespace Loan
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox4);
+            this.Controls.Add(this.button1);
             this.Controls.Add(this.obneniaNavigator1);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.Name = "frmLoan";
@@ -555,6 +565,8 @@ namespace Loan
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.Button button1;
 
         /// <summary>The loan's columns as parameters of its insert (and, with the key, its update) procedure.</summary>
         static System.Data.SqlClient.SqlParameter[] LoanParameters(bool withKey)

@@ -1654,7 +1654,9 @@ namespace Loan
             string xSelectCommand1 = "select *" +
                     "  from spLoanReturn_Select where xID_Column = "
                     + xLoanReturnID.ToString()
-                    + " or xPeriod_Column = "
+                    + " or xID_Column = "
+                    + xLoanReturnID.ToString()
+                    + " and xPeriod_Column = "
                     + Util.xCurPeriod_
                     + "";
 

@@ -327,12 +327,12 @@ namespace Loan
         }
 
         /// <summary>
-        /// Expects at least one group row. A new group is written before its lines, so lines that
+        /// A new group (any group row still to be added) is written before its lines, so lines that
         /// reference it can find it stored. For an existing group the lines are written first.
         /// </summary>
         public override bool UpdateAction()
         {
-            if (dsLoanReturn1.spLoanReturnGroup_Select.First().RowState == DataRowState.Added)
+            if (dsLoanReturn1.spLoanReturnGroup_Select.Any(r => r.RowState == DataRowState.Added))
             {
                 spLoanReturnGroup_SelectTableAdapter.Update(dsLoanReturn1.spLoanReturnGroup_Select);
                 spLoanReturn_SelectTableAdapter.Update(dsLoanReturn1.spLoanReturn_Select);    
