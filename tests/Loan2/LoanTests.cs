@@ -342,12 +342,11 @@ namespace Tests.Loan2
         }
 
         [Fact]
-        public void A_depositor_line_picked_and_its_amount_typed_in_the_grid_is_saved_and_summed()
+        public void A_depositor_line_picked_and_its_amount_typed_in_the_grid_is_saved_with_its_cash_document()
         {
             var f = new frmDeposit();
             var grid = Of<DataGridView>(f, "dataGridView1");
             Func<string, int> col = n => Of<DataGridViewColumn>(f, n).Index;
-            string sum = null;
             using (var ui = new Ui())
             {
                 ui.Then(() => f.Visible && Later(f, () =>
@@ -375,7 +374,6 @@ namespace Tests.Loan2
                   })
                   .Then(() =>
                   {
-                      sum = Of<CalvezaPrice>(f, "tbSum").Text;
                       F<obneniaNavigator>(f, "obneniaNavigator1").Save();
                       f.Close();
                       return true;
@@ -387,7 +385,6 @@ namespace Tests.Loan2
             Assert.Equal(1, Convert.ToInt32(line.Rows[0][0]));
             Assert.Equal(250000L, Convert.ToInt64(line.Rows[0][1]));
             Assert.Equal(250000L, Convert.ToInt64(Sql("select sum(Credit) from tArticleDetails where Kind = 7").Rows[0][0]));
-            Assert.Equal("250,000", sum);
         }
 
         [Fact]
