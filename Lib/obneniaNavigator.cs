@@ -485,6 +485,10 @@ namespace Lib
             {
                 EndEdit();
                 EndDetailsEdit();
+                // A row whose values were only written again unchanged (Mono's bindings write a box
+                // back whenever focus leaves it, .NET's only when it changed) is not saved again.
+                foreach (DataRow r in (ds != null ? ds.Tables.Cast<DataTable>() : new[] { Table }).SelectMany(t => t.Select("", "", DataViewRowState.ModifiedCurrent)))
+                    if (r.Table.Columns.Cast<DataColumn>().All(c => Equals(r[c, DataRowVersion.Original], r[c]))) r.AcceptChanges();
                 SaveStatus = SaveResult.Success;
                 BeforeSave?.Invoke(this, e);
                 if (!e.Cancel && SaveStatus != SaveResult.Cancel && f != null)
