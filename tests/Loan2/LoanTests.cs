@@ -365,11 +365,12 @@ namespace Tests.Loan2
         }
 
         [Fact]
-        public void A_depositor_line_picked_and_its_amount_typed_in_the_grid_is_saved_with_its_cash_document()
+        public void A_depositor_line_picked_and_its_amount_typed_in_the_grid_is_summed_and_saved_with_its_cash_document()
         {
             var f = new frmDeposit();
             var grid = Of<DataGridView>(f, "dataGridView1");
             Func<string, int> col = n => Of<DataGridViewColumn>(f, n).Index;
+            string sum = null;
             using (var ui = new Ui())
             {
                 ui.Then(() => f.Visible && Later(f, () =>
@@ -397,6 +398,7 @@ namespace Tests.Loan2
                   })
                   .Then(() =>
                   {
+                      sum = Of<CalvezaPrice>(f, "tbSum").Text;
                       F<obneniaNavigator>(f, "obneniaNavigator1").Save();
                       f.Close();
                       return true;
@@ -408,6 +410,7 @@ namespace Tests.Loan2
             Assert.Equal(1, Convert.ToInt32(line.Rows[0][0]));
             Assert.Equal(250000L, Convert.ToInt64(line.Rows[0][1]));
             Assert.Equal(250000L, Convert.ToInt64(Sql("select sum(Credit) from tArticleDetails where Kind = 7").Rows[0][0]));
+            Assert.Equal("250,000", sum);
         }
 
         [Fact]

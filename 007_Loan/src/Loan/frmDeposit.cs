@@ -67,6 +67,9 @@ namespace Loan
             // Turns xSumPrice into a computed column that ADO.NET evaluates from this expression
             // instead of storing a value: the sum of the deposit's depositor amounts.
             dsDeposit1.spDeposit_Select.xSumPriceColumn.Expression = "Sum(Child.Price_)";
+            // The sum box reads it again whenever a line changes (Mono's binding does not follow a
+            // computed column).
+            dsDeposit1.spDepositDetails_Select.RowChanged += (s, e) => tbSum.DataBindings[0].ReadValue();
 
 
             ControlArray = new List<Control>{tbDate,
