@@ -486,6 +486,7 @@ namespace Tests.Loan2
                 Application.DoEvents();
                 var lines = F<BindingSource>(f, "bsDepositDetails").Cast<DataRowView>().ToList();
                 Assert.Equal(new[] { 300000L, 400000L, 500000L }, lines.Select(r => Convert.ToInt64(r["Price_"])).ToArray());
+                Assert.Equal("1,200,000", F<CalvezaPrice>(f, "tbSum").Text);
                 Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
                 Assert.Empty(ui.Messages);
                 int deposit = (int)nav["xDeposit_"];

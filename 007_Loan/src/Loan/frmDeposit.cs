@@ -211,6 +211,9 @@ namespace Loan
                 bool jj = long.TryParse(Registery.SystemRecord[Registery.SR.Loan_DepositoPerYear], out xDeposito);
 
                 oRow.xPrice = xDeposito * xSanavat;
+                // The line goes into the table at once (on Mono AddNew does not make it the current
+                // row, which the EndEdit below ends), so the sum counts it.
+                ((DataRowView)oInsert).EndEdit();
 
             }
             dataGridView1.EndEdit();
