@@ -67,6 +67,9 @@ namespace Loan
             // Turns xSumPrice into a computed column that ADO.NET evaluates from this expression
             // instead of storing a value: the sum of the deposit's depositor amounts.
             dsDeposit1.spDeposit_Select.xSumPriceColumn.Expression = "Sum(Child.Price_)";
+            // The sum box reads it again whenever a line changes (Mono's binding does not follow a
+            // computed column).
+            dsDeposit1.spDepositDetails_Select.RowChanged += (s, e) => tbSum.DataBindings[0].ReadValue();
 
 
             ControlArray = new List<Control>{tbDate,
@@ -208,6 +211,9 @@ namespace Loan
                 bool jj = long.TryParse(Registery.SystemRecord[Registery.SR.Loan_DepositoPerYear], out xDeposito);
 
                 oRow.xPrice = xDeposito * xSanavat;
+                // The line goes into the table at once (on Mono AddNew does not make it the current
+                // row, which the EndEdit below ends), so the sum counts it.
+                ((DataRowView)oInsert).EndEdit();
 
             }
             dataGridView1.EndEdit();
@@ -279,11 +285,10 @@ namespace Loan
             #endregion
 
             #region Price
-            // Leaving the price cell commits the grid, detail and master edits, which keeps the
-            // computed sum current.
+            // Leaving the price cell commits the detail and master edits, which keeps the computed
+            // sum current (the grid is ending its edit already).
             if (e.ColumnIndex == xPriceDataGridViewTextBoxColumn.Index)
             {
-                dataGridView1.EndEdit();
                 bsDepositDetails.EndEdit();
                 bsDeposit.EndEdit();
             }
