@@ -106,6 +106,9 @@ namespace Lib
             {
                 BeforeFillData?.Invoke(this, EventArgs.Empty);
                 FillAction();
+                // A form's own FillAction may leave its lists to the base (frmProduct's reads nothing).
+                foreach (Datum.Organ o in pdats.Where(o => !o.Updatable && o.Table.Rows.Count == 0))
+                    o.Fill();
                 SetPositionWithKey();
             }
             finally

@@ -444,6 +444,14 @@ namespace Lib
             {
                 var item = bindingsrc.AddNew();
                 bindingsrc.Position = bindingsrc.IndexOf(item);
+                // Mono's grid misses the position of an empty list's first row: it enters the new row, as on .NET,
+                // once it has the focus that it is being given (an Enter handler adds the row).
+                if (GridView?.DataSource == bindingsrc && GridView.CurrentCell == null)
+                    GridView.BeginInvoke(new Action(() =>
+                    {
+                        if (GridView.CurrentCell == null && bindingsrc.Position >= 0 && bindingsrc.Position < GridView.Rows.Count)
+                            GridView.CurrentCell = GridView[GridView.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, bindingsrc.Position];
+                    }));
                 ChangeEditable(true);
             }
             finally

@@ -1072,6 +1072,10 @@ namespace Restaurant
             this.tbWeight.Size = new System.Drawing.Size(96, 24);
             this.tbWeight.TabIndex = 24;
             this.tbWeight.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsMatter, "xWeight", true));
+            // Mono parses an empty box as a wrong number and its validation then refuses every close: an empty
+            // number box holds no number (the same for tbSellDiscount and tbVisitorRate below).
+            System.Windows.Forms.ConvertEventHandler emptyIsNull = (s, e) => { if ("".Equals(e.Value)) e.Value = System.DBNull.Value; };
+            this.tbWeight.DataBindings["Text"].Parse += emptyIsNull;
             // 
             // chbHasWeight
             // 
@@ -1237,6 +1241,7 @@ namespace Restaurant
             this.tbSellDiscount.Size = new System.Drawing.Size(122, 24);
             this.tbSellDiscount.TabIndex = 42;
             this.tbSellDiscount.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsMatter, "xSellDiscount", true));
+            this.tbSellDiscount.DataBindings["Text"].Parse += emptyIsNull;
             this.tbSellDiscount.Validated += new System.EventHandler(this.tbSellDiscount_Validated);
             // 
             // label22
@@ -1274,6 +1279,7 @@ namespace Restaurant
             this.tbVisitorRate.Size = new System.Drawing.Size(94, 24);
             this.tbVisitorRate.TabIndex = 46;
             this.tbVisitorRate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsMatter, "xVisitorRate", true));
+            this.tbVisitorRate.DataBindings["Text"].Parse += emptyIsNull;
             // 
             // chkIsTaxable
             // 

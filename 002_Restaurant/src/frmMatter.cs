@@ -399,7 +399,15 @@ namespace Restaurant
         /// </summary>
         private DialogResult ShowDetailRows(string xTitle, BindingSource xSource, bool xCanAdd, params string[] xHidden)
         {
-            var xGrid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = xCanAdd, DataSource = xSource };
+            var xGrid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = false, DataSource = xSource };
+            // Mono's new-row line loses what is typed into it: a blank row stands at the end instead, a new one
+            // once it is typed into, and the blank ones are dropped when the dialog closes.
+            var xTable = ((DataView)xSource.List).Table;
+            if (xCanAdd)
+            {
+                xTable.Rows.Add(xTable.NewRow());
+                xGrid.CellEndEdit += (o, ee) => { if (ee.RowIndex == xGrid.Rows.Count - 1) xTable.Rows.Add(xTable.NewRow()); };
+            }
             var xOk = new Button { Text = "تایید", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             using (var xForm = new Form { Text = xTitle, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, Size = new Size(460, 320), AcceptButton = xOk })
             {
@@ -421,6 +429,9 @@ namespace Restaurant
                 var xResult = xForm.ShowDialog(this);
                 xGrid.EndEdit();
                 xSource.EndEdit();
+                foreach (DataRow xRow in xTable.Select("", "", DataViewRowState.Added))
+                    if (xGrid.Columns.Cast<DataGridViewColumn>().All(c => !c.Visible || xRow[c.DataPropertyName] == DBNull.Value))
+                        xRow.Delete();
                 return xResult;
             }
         }
@@ -858,6 +869,8 @@ namespace Restaurant
                 // In group mode the navigator is bound to bsMatterInfo, so the new bsMatter row
                 // has to be added here.
                 bsMatter.AddNew();
+                // Mono's AddNew leaves the current row where it was (on the open group's row).
+                bsMatter.Position = bsMatter.Count - 1;
                 bsMatter.EndEdit();
             }
             // Commits the new row so its x_ can be read for the price rows below.
