@@ -151,5 +151,53 @@ namespace Tests.Restaurant
                 Assert.Equal(new[] { "پنیر اضافه" }, bs.List.Cast<DataRowView>().Select(v => (string)v["xMatterName"]).ToArray());
             }
         }
+
+        [Fact]
+        public void The_recipe_form_has_its_item_and_user_lists()
+        {
+            Session();
+            NewItem("7601", "آرد");
+            using (var f = new frmProduct())
+            {
+                f.Show();
+                Application.DoEvents();
+                var ds = Get<DataSet>(f, "dsProduct1");
+                Assert.Contains(ds.Tables["spMatterProduct_Combo"].Rows.Cast<DataRow>(), r => (string)r["MatterName_Column"] == "آرد");
+                Assert.NotEqual(0, ds.Tables["spUser_Combo"].Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void A_recipe_line_is_picked_from_the_item_list_that_its_empty_code_cell_opens()
+        {
+            Session();
+            int salt = NewItem("7701", "نمک");
+            int soup = NewItem("7702", "سوپ جو", kind: 3);
+            using (var ui = new Ui())
+            using (var f = new frmProduct())
+            {
+                f.Show();
+                Application.DoEvents();
+                f.Navigator.btnInsert_Click(f, EventArgs.Empty);
+                var chooser = Get<Accounting.SelectMatter>(f, "cmxMatter");
+                chooser.SelectedValue = soup;
+                Leave(chooser);
+                ui.Then(() =>
+                {
+                    var list = Ui.Open<frmMatterList>();
+                    if (list == null) return false;
+                    var bs = Get<BindingSource>(list, "bsMatterList");
+                    bs.Position = bs.Find("xMatter", salt);
+                    Call(list, "btnOK_Click", null, EventArgs.Empty);
+                    return true;
+                });
+                // Entering the empty lines' grid adds a line; its empty code cell opens the list.
+                var grid = Get<DataGridView>(f, "calvezaDatagrid1");
+                grid.Focus();
+                Wait(1500);
+                Assert.Equal("نمک", grid[1, 0].FormattedValue);
+                Assert.Equal(salt, Convert.ToInt32(Get<DataSet>(f, "dsProduct1").Tables["spProductDetails_Select"].Rows.Cast<DataRow>().Last(r => r.RowState == DataRowState.Added)["xMatter_Column"]));
+            }
+        }
     }
 }

@@ -220,5 +220,69 @@ namespace Tests.Restaurant
                     Call(f, "RegSellPrice");
             }
         }
+
+        [Fact]
+        public void The_item_card_closes_with_its_number_boxes_empty()
+        {
+            Session();
+            var f = NewItemCard();
+            Assert.Equal("", Get<TextBox>(f, "tbWeight").Text);
+            f.Close();
+            Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void A_child_group_is_saved_under_the_group_it_is_added_in()
+        {
+            Session();
+            int group = (int)Sql("insert into tMatter (xMatterKind_, xMatterName, xMatterCode, xCode, xUnit_, xIsHeader) values (1, 'لبنیات', '771', '771', 1, true) returning x_").Rows[0][0];
+            using (var ui = new Ui())
+            using (var g = new frmMatterHeader())
+            {
+                g.Show();
+                Application.DoEvents();
+                var info = Get<BindingSource>(g, "bsMatterInfo");
+                info.Position = info.Find("x_", group);
+                Call(g, "btnForward_Click", null, EventArgs.Empty);
+                g.Navigator.btnInsert_Click(g, EventArgs.Empty);
+                Leave(Get<Control>(g, "tbMatterCode"));
+                Type(Get<Control>(g, "tbMatterName"), "ماست");
+                var r = g.Navigator.Save();
+                Assert.True(r == obneniaNavigator.SaveResult.Success, r + ": " + string.Join(" | ", ui.Messages));
+            }
+            var child = Sql("select xMatterHeader_, xCode, xIsHeader from tMatter where xMatterName = 'ماست'").Rows[0];
+            Assert.Equal(group, child["xMatterHeader_"]);
+            Assert.Equal("771001", child["xCode"]);
+            Assert.Equal("لبنیات", Sql("select xMatterName from tMatter where x_ = " + group).Rows[0][0]);
+        }
+
+        [Fact]
+        public void A_barcode_typed_into_the_barcode_dialog_is_saved_with_the_item()
+        {
+            Session();
+            int item = NewItem("961", "آب معدنی");
+            using (var ui = new Ui())
+            using (var f = new frmMatter(-1, frmBase.OpenState.Edit))
+            {
+                ShowForms.xKey_ = item.ToString();
+                f.Show();
+                Application.DoEvents();
+                f.Navigator.Editable = true;
+                ui.Then(() =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "بارکد");
+                    if (dialog == null) return false;
+                    var grid = dialog.Controls.OfType<DataGridView>().Single();
+                    // The dialog offers a blank row to type into.
+                    grid[grid.Columns["xBarcode"].Index, grid.Rows.Count - 1].Value = "6260000000987";
+                    dialog.AcceptButton.PerformClick();
+                    return true;
+                });
+                Call(f, "RegBarcode");
+                var r = f.Navigator.Save();
+                Assert.True(r == obneniaNavigator.SaveResult.Success, r + ": " + string.Join(" | ", ui.Messages));
+            }
+            Assert.Equal("6260000000987", Sql("select xBarcode from tMatterBarcode where xMatter_ = " + item).Rows.Cast<DataRow>().Single()[0]);
+        }
     }
 }
