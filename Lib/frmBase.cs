@@ -117,6 +117,8 @@ namespace Lib
             }
             Navigator?.SetEnablityButtons();
             base.OnLoad(e);
+            // What the row works out from column expressions that a Load handler sets (frmMatter's benefit).
+            Navigator?.ShowComputed();
             if (xOpenState == OpenState.Insert && Navigator != null)
                 Navigator.btnInsert_Click(this, EventArgs.Empty);
         }

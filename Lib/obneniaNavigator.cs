@@ -332,6 +332,21 @@ namespace Lib
         void Bindingsrc_ListChanged(object sender, ListChangedEventArgs e)
         {
             SetEnablityButtons();
+            if (OnMono && e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == bindingsrc.Position)
+                ShowComputed();
+        }
+
+        /// <summary>
+        /// The boxes that only show the current row (bindings that never write it: values it works out, as
+        /// frmMatter's benefit) read it again; Mono's bindings read a row only when it becomes the current one.
+        /// </summary>
+        internal void ShowComputed()
+        {
+            var f = FindForm();
+            if (f != null && bindingsrc?.Current != null)
+                foreach (Binding b in Bindings(f))
+                    if (b.DataSource == bindingsrc && b.DataSourceUpdateMode == DataSourceUpdateMode.Never)
+                        b.ReadValue();
         }
 
         public void SetPositionLable()

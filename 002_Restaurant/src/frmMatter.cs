@@ -408,6 +408,12 @@ namespace Restaurant
                 xTable.Rows.Add(xTable.NewRow());
                 xGrid.CellEndEdit += (o, ee) => { if (ee.RowIndex == xGrid.Rows.Count - 1) xTable.Rows.Add(xTable.NewRow()); };
             }
+            // Mono's grid takes no focus from a click after its last cell is left by Tab, opens no list on F4, and
+            // cannot read a name picked from a list back as its id: a click focuses it, F4 opens the list, and the id
+            // of the entry picked goes into the cell.
+            xGrid.CellMouseDown += (o, ee) => xGrid.Focus();
+            xGrid.KeyDown += (o, ee) => { if (ee.KeyCode == Keys.F4 && xGrid.CurrentCell is DataGridViewComboBoxCell) ee.Handled = xGrid.BeginEdit(false); };
+            xGrid.EditingControlShowing += (o, ee) => { if (ee.Control is ComboBox xCombo) xCombo.SelectedIndexChanged += (oo, eee) => { if (xCombo.Focused && xGrid.EditingControl == xCombo) xGrid.CurrentCell.Value = xCombo.SelectedValue; }; };
             var xOk = new Button { Text = "تایید", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             using (var xForm = new Form { Text = xTitle, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, Size = new Size(460, 320), AcceptButton = xOk })
             {

@@ -284,5 +284,58 @@ namespace Tests.Restaurant
             }
             Assert.Equal("6260000000987", Sql("select xBarcode from tMatterBarcode where xMatter_ = " + item).Rows.Cast<DataRow>().Single()[0]);
         }
+            [Fact]
+        public void The_item_card_shows_the_benefit_that_its_prices_give()
+        {
+            Session();
+            int item = NewItem("962", "قند");
+            Sql("update tMatter set xBuyPrice = 30000, xSellPrice1 = 38000 where x_ = " + item + " returning x_");
+            using (var f = new frmMatter(-1, frmBase.OpenState.Edit))
+            {
+                ShowForms.xKey_ = item.ToString();
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal("8,000", Get<TextBox>(f, "calvezaPrice1").Text);
+                Assert.StartsWith("26.66", Get<TextBox>(f, "textBox2").Text);
+            }
+        }
+
+        [Fact]
+        public void A_sub_unit_picked_from_the_unit_list_is_saved_with_its_rate()
+        {
+            Session();
+            int item = NewItem("963", "نوشابه خانواده");
+            using (var ui = new Ui())
+            using (var f = new frmMatter(-1, frmBase.OpenState.Edit))
+            {
+                ShowForms.xKey_ = item.ToString();
+                f.Show();
+                Application.DoEvents();
+                f.Navigator.Editable = true;
+                ui.Then(() =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "واحد فرعی");
+                    if (dialog == null) return false;
+                    var grid = dialog.Controls.OfType<DataGridView>().Single();
+                    grid[grid.Columns["xRate"].Index, 0].Value = 6m;
+                    // The unit's list: F4 on its cell, then the third unit picked (پرس).
+                    grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "xUnit_").Index, 0];
+                    grid.Focus();
+                    Call(grid, "OnKeyDown", new KeyEventArgs(Keys.F4));
+                    var list = (ComboBox)grid.EditingControl;
+                    list.Focus();
+                    Application.DoEvents();
+                    list.SelectedIndex = 2;
+                    dialog.AcceptButton.PerformClick();
+                    return true;
+                });
+                Call(f, "RegUnit2");
+                var r = f.Navigator.Save();
+                Assert.True(r == obneniaNavigator.SaveResult.Success, r + ": " + string.Join(" | ", ui.Messages));
+            }
+            var unit = Sql("select xUnit_, xRate from tMatterUnit where xMatter_ = " + item).Rows.Cast<DataRow>().Single();
+            Assert.Equal(3, unit["xUnit_"]);
+            Assert.Equal(6m, Convert.ToDecimal(unit["xRate"]));
+        }
     }
 }
