@@ -106,6 +106,9 @@ namespace Lib
             {
                 BeforeFillData?.Invoke(this, EventArgs.Empty);
                 FillAction();
+                // A form's own FillAction may leave its lists to the base (frmProduct's reads nothing).
+                foreach (Datum.Organ o in pdats.Where(o => !o.Updatable && o.Table.Rows.Count == 0))
+                    o.Fill();
                 SetPositionWithKey();
             }
             finally
@@ -114,6 +117,8 @@ namespace Lib
             }
             Navigator?.SetEnablityButtons();
             base.OnLoad(e);
+            // What the row works out from column expressions that a Load handler sets (frmMatter's benefit).
+            Navigator?.ShowComputed();
             if (xOpenState == OpenState.Insert && Navigator != null)
                 Navigator.btnInsert_Click(this, EventArgs.Empty);
         }

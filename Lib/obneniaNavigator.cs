@@ -332,6 +332,21 @@ namespace Lib
         void Bindingsrc_ListChanged(object sender, ListChangedEventArgs e)
         {
             SetEnablityButtons();
+            if (OnMono && e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == bindingsrc.Position)
+                ShowComputed();
+        }
+
+        /// <summary>
+        /// The boxes that only show the current row (bindings that never write it: values it works out, as
+        /// frmMatter's benefit) read it again; Mono's bindings read a row only when it becomes the current one.
+        /// </summary>
+        internal void ShowComputed()
+        {
+            var f = FindForm();
+            if (f != null && bindingsrc?.Current != null)
+                foreach (Binding b in Bindings(f))
+                    if (b.DataSource == bindingsrc && b.DataSourceUpdateMode == DataSourceUpdateMode.Never)
+                        b.ReadValue();
         }
 
         public void SetPositionLable()
@@ -477,6 +492,14 @@ namespace Lib
             {
                 var item = bindingsrc.AddNew();
                 bindingsrc.Position = bindingsrc.IndexOf(item);
+                // Mono's grid misses the position of an empty list's first row: it enters the new row, as on .NET,
+                // once it has the focus that it is being given (an Enter handler adds the row).
+                if (GridView?.DataSource == bindingsrc && GridView.CurrentCell == null)
+                    GridView.BeginInvoke(new Action(() =>
+                    {
+                        if (GridView.CurrentCell == null && bindingsrc.Position >= 0 && bindingsrc.Position < GridView.Rows.Count)
+                            GridView.CurrentCell = GridView[GridView.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, bindingsrc.Position];
+                    }));
                 ChangeEditable(true);
             }
             finally

@@ -399,7 +399,21 @@ namespace Restaurant
         /// </summary>
         private DialogResult ShowDetailRows(string xTitle, BindingSource xSource, bool xCanAdd, params string[] xHidden)
         {
-            var xGrid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = xCanAdd, DataSource = xSource };
+            var xGrid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = false, DataSource = xSource };
+            // Mono's new-row line loses what is typed into it: a blank row stands at the end instead, a new one
+            // once it is typed into, and the blank ones are dropped when the dialog closes.
+            var xTable = ((DataView)xSource.List).Table;
+            if (xCanAdd)
+            {
+                xTable.Rows.Add(xTable.NewRow());
+                xGrid.CellEndEdit += (o, ee) => { if (ee.RowIndex == xGrid.Rows.Count - 1) xTable.Rows.Add(xTable.NewRow()); };
+            }
+            // Mono's grid takes no focus from a click after its last cell is left by Tab, opens no list on F4, and
+            // cannot read a name picked from a list back as its id: a click focuses it, F4 opens the list, and the id
+            // of the entry picked goes into the cell.
+            xGrid.CellMouseDown += (o, ee) => xGrid.Focus();
+            xGrid.KeyDown += (o, ee) => { if (ee.KeyCode == Keys.F4 && xGrid.CurrentCell is DataGridViewComboBoxCell) ee.Handled = xGrid.BeginEdit(false); };
+            xGrid.EditingControlShowing += (o, ee) => { if (ee.Control is ComboBox xCombo) xCombo.SelectedIndexChanged += (oo, eee) => { if (xCombo.Focused && xGrid.EditingControl == xCombo) xGrid.CurrentCell.Value = xCombo.SelectedValue; }; };
             var xOk = new Button { Text = "تایید", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             using (var xForm = new Form { Text = xTitle, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, Size = new Size(460, 320), AcceptButton = xOk })
             {
@@ -421,6 +435,9 @@ namespace Restaurant
                 var xResult = xForm.ShowDialog(this);
                 xGrid.EndEdit();
                 xSource.EndEdit();
+                foreach (DataRow xRow in xTable.Select("", "", DataViewRowState.Added))
+                    if (xGrid.Columns.Cast<DataGridViewColumn>().All(c => !c.Visible || xRow[c.DataPropertyName] == DBNull.Value))
+                        xRow.Delete();
                 return xResult;
             }
         }
@@ -858,6 +875,8 @@ namespace Restaurant
                 // In group mode the navigator is bound to bsMatterInfo, so the new bsMatter row
                 // has to be added here.
                 bsMatter.AddNew();
+                // Mono's AddNew leaves the current row where it was (on the open group's row).
+                bsMatter.Position = bsMatter.Count - 1;
                 bsMatter.EndEdit();
             }
             // Commits the new row so its x_ can be read for the price rows below.
