@@ -29,7 +29,11 @@ namespace Lib
         public static void SetDataGridView(DataGridView dgv, bool readOnly, Color alternateBack, bool autoGenerateColumns = false)
         {
             dgv.AutoGenerateColumns = autoGenerateColumns;
-            dgv.ReadOnly = readOnly;
+            // The suite's grid keeps read-only in its own flag (it resets the base flag it is given).
+            if (readOnly && dgv is obneniaDataGridView og)
+                og.ReadOnly = true;
+            else
+                dgv.ReadOnly = readOnly;
             // An editable grid keeps the new-row line its designer gave it (the Loan part's grids add rows
             // by the Insert key through their navigator instead).
             if (readOnly)

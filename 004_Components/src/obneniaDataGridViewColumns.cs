@@ -4,6 +4,8 @@
  * without a label, its enable mode given as TextAndButtonControl.EnableMode), and the combo column
  * with its key rule.
  */
+using System.Collections;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Components
@@ -60,6 +62,20 @@ namespace Components
         public override System.Type EditType
         {
             get { return typeof(obneniaDataGridViewComboBoxEditingControl); }
+        }
+
+        /// <summary>Shows the DisplayMember of the list item that holds the value (mono's cell shows the value itself).</summary>
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter,
+            TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            if (DataSource != null && value != null && !string.IsNullOrEmpty(ValueMember) && !string.IsNullOrEmpty(DisplayMember))
+                foreach (object item in (IEnumerable)ListBindingHelper.GetList(DataSource))
+                {
+                    var p = TypeDescriptor.GetProperties(item);
+                    if (Equals(p[ValueMember]?.GetValue(item), value))
+                        return System.Convert.ToString(p[DisplayMember]?.GetValue(item));
+                }
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
         }
     }
 }

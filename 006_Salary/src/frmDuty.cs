@@ -49,7 +49,7 @@ namespace Salary
             Navigator = obneniaNavigator1;
 
             this.DVCs = new Lib.Datum.DVCs { 
-                new Lib.Datum.DVC(this.tDutyBindingSource, "xCenter", this.dsDuty.tDuty.xPerson_Column)
+                new Lib.Datum.DVC(this.tDutyBindingSource, "کارمند/کارگر", this.dsDuty.tDuty.xPerson_Column)
             };
 
             ControlArray = new System.Collections.Generic.List<System.Windows.Forms.Control> { 

@@ -1136,8 +1136,15 @@ namespace Salary
         private void cmxPersonel_Validated(object sender, EventArgs e)
         {
             // Commits the chosen person's xID into the current row as soon as the combo validates,
-            // rather than waiting for the save.
-            tSalaryRulesBindingSource.EndEdit();
+            // rather than waiting for the save; a person who already has a rule is refused.
+            try
+            {
+                tSalaryRulesBindingSource.EndEdit();
+            }
+            catch (System.Data.ConstraintException ex)
+            {
+                MsgLib.Alarm(ex.Message);
+            }
 
         }
     }

@@ -397,7 +397,7 @@ namespace Salary.dsSalaryTableAdapters {
             global::System.Data.SqlClient.SqlParameter parameterxUser_Editor = new global::System.Data.SqlClient.SqlParameter("@xUser_Editor_", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 10, 0, "xUser_Editor_", global::System.Data.DataRowVersion.Current, false, null, "", "", "");
             this._adapter.InsertCommand.Parameters.Add(parameterxUser_Editor);
             // [tSalary_U] takes 119 parameters: the return value at 0, the 40 new column values at
-            // 1 to 40, then a block of original values from 41 to 117 and a final @Original_x at
+            // 1 to 40, then a block of original values from 41 to 117 and a final @x at
             // 118. The long Update overload relies on exactly this layout.
             this._adapter.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
@@ -629,11 +629,8 @@ namespace Salary.dsSalaryTableAdapters {
             this._adapter.UpdateCommand.Parameters.Add(parameterOriginal_xUser_Creator_);
             global::System.Data.SqlClient.SqlParameter parameterOriginal_xUser_Editor_ = new global::System.Data.SqlClient.SqlParameter("@Original_xUser_Editor_", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 10, 0, "xUser_Editor_", global::System.Data.DataRowVersion.Original, false, null, "", "", "");
             this._adapter.UpdateCommand.Parameters.Add(parameterOriginal_xUser_Editor_);
-            // The last parameter, at index 118, carries the same name @Original_x as index 41 but
-            // binds column x with the Current version instead of Original. When the adapter binds
-            // a row whose x was never changed, both slots hold the same number; if x was edited,
-            // 41 holds the old value and 118 the new one.
-            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Original_x", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 10, 0, "x", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            // The last parameter, at index 118, is @x: column x with the Current version.
+            this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@x", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 10, 0, "x", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
         }
 
 		/// <summary>
@@ -1748,7 +1745,7 @@ namespace Salary.dsSalaryTableAdapters {
             else {
                 this.Adapter.UpdateCommand.Parameters[117].Value = global::System.DBNull.Value;
             }
-            // x_ goes to the last slot, 118, the second @Original_x parameter; in the shorter
+            // x_ goes to the last slot, 118, the @x parameter; in the shorter
             // overload below this argument receives Original_x_ again.
             if ((x_.HasValue == true)) {
                 this.Adapter.UpdateCommand.Parameters[118].Value = ((int)(x_.Value));
