@@ -79,7 +79,7 @@ namespace Tests.Salary
                 obneniaNavigator.SaveResult result = obneniaNavigator.SaveResult.Success;
                 var alarms = Answering(DialogResult.OK, () => result = f.Navigator.Save());
                 Assert.Equal(obneniaNavigator.SaveResult.Cancel, result);
-                Assert.Single(alarms);
+                Assert.Contains("کارمند/کارگر", Assert.Single(alarms));
                 Assert.True(f.Navigator.Editable);
             }
             Assert.Equal(before, Sql("select count(*) from tDuty").Rows[0][0]);

@@ -2,6 +2,7 @@
 // computed and saved; a pay rule; an hours-worked row; the two hours reports; the working month chosen
 // in frmCurrentMonth reaching frmSalary.
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Components;
 using Lib;
@@ -41,6 +42,77 @@ namespace Tests.Salary
             Assert.Equal(110000L, r["xTaxPrice"]);
             Assert.Equal(10213000L, r["xSalaryDuty"]);
             Assert.Equal(1, r["xUser_Creator_"]);
+        }
+
+        static void Hours(frmSalary f, int person, string hours)
+        {
+            if (person > 0)
+            {
+                f.cmxPersonel.SelectedValue = person;
+                Leave(f.cmxPersonel);
+            }
+            var box = Field<CalvezaPrice>(f, "xDutyHourCountTextBox");
+            box.Price = hours;
+            Leave(box);
+            Assert.Equal(obneniaNavigator.SaveResult.Success, f.Navigator.Save());
+        }
+
+        [Fact]
+        public void Two_payroll_rows_of_a_month_are_saved_and_one_is_then_edited()
+        {
+            Session("3");
+            Sql("delete from tSalary where xMonth = 3");
+            using (var f = Show(new frmSalary()))
+            {
+                f.Navigator.btnInsert_Click(null, null);
+                Hours(f, 1, "176");
+                f.Navigator.btnInsert_Click(null, null);
+                Hours(f, 2, "150");
+                f.Navigator.Position = f.Navigator.Bindingsrc.Find("xPersonel_", 1);
+                f.Navigator.Editable = true;
+                Hours(f, 0, "180");
+            }
+            DataTable t = Sql("select xPersonel_, xSalaryDuty from tSalary where xMonth = 3 order by xPersonel_");
+            // person 1, 180 h at 50,000: 9,000,000 + 2,300,000 allowances, insurance 791,000, tax 130,000;
+            // person 2, 150 h at 40,000: 6,000,000 + 2,400,000 allowances, insurance 546,000, no tax.
+            Assert.Equal(2, t.Rows.Count);
+            Assert.Equal(10379000L, t.Rows[0]["xSalaryDuty"]);
+            Assert.Equal(7854000L, t.Rows[1]["xSalaryDuty"]);
+        }
+
+        [Fact]
+        public void The_payroll_grid_shows_the_code_and_name_of_each_row_s_person()
+        {
+            Session("2");
+            Sql("delete from tSalary where xPersonel_ = 2 and xMonth = 2");
+            Sql("insert into tSalary (xPeriod_, xYear, xMonth, xPersonel_, xSalaryDuty, xUser_Creator_, xUser_Editor_) values (1, 1405, 2, 2, 5, 1, 1)");
+            using (var f = Show(new frmSalary()))
+            {
+                var grid = Field<DataGridView>(f, "tSalaryDataGridView");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["xCode"].Value == 2);
+                Assert.Equal("102", row.Cells["xCode"].FormattedValue);
+                Assert.Equal("مريم رضايی", row.Cells["xFullName"].FormattedValue);
+            }
+        }
+
+        [Fact]
+        public void A_person_who_already_has_a_rule_is_refused_with_the_rule_s_message_and_the_entry_stays_open()
+        {
+            Session("1");
+            bool editable = false;
+            var alarms = Answering(DialogResult.OK, () =>
+            {
+                using (var f = Show(new frmSalaryRules()))
+                {
+                    f.Navigator.btnInsert_Click(null, null);
+                    f.cmxPersonel.SelectedValue = 1;
+                    Leave(f.cmxPersonel);
+                    editable = f.Navigator.Editable;
+                    f.Close();
+                }
+            });
+            Assert.Contains("xID", alarms[0]);
+            Assert.True(editable);
         }
 
         [Fact]
@@ -161,6 +233,23 @@ namespace Tests.Salary
                 Assert.Equal(2, ali["CountDays"]);
                 Assert.Equal(16m, ali["DutyHour"]);
                 Assert.Equal(2m, ali["ExtraHour"]);
+            }
+        }
+
+        [Fact]
+        public void The_duty_list_filtered_by_a_name_keeps_that_person_s_rows()
+        {
+            Session("1");
+            using (var f = Show(new frmDutyList()))
+            {
+                Report(f, "spDutyList");
+                var grid = Field<DataGridView>(f, "dgvRequest");
+                grid.Focus();
+                Application.DoEvents();
+                Field<obneniaFilterView>(f, "filterView1").FilterText = "مريم";
+                Application.DoEvents();
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("مريم رضايی", Field<DataSet>(f, "dsDutyList").Tables["spDutyList"].Select("xDate = '1405/01/06' and xExtraHour = 1")[0]["FullName"]);
             }
         }
 
