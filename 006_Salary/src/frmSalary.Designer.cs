@@ -1231,7 +1231,8 @@ namespace Salary
             // panel2
             // 
             this.panel2.AutoScroll = true;
-            this.panel2.AutoSize = true;
+            // A fixed size: sized to its content, under mono it counted none of its right-anchored inputs (0 wide).
+            this.panel2.AutoSize = false;
             this.panel2.Controls.Add(this.cmxPersonel);
             this.panel2.Controls.Add(dateLabel);
             this.panel2.Controls.Add(this.xMonthTextBox);
