@@ -113,15 +113,7 @@ returns table (x int, xFullName varchar, xCode varchar, xID int, XName varchar, 
     from tPersonel p order by p.xLastName, p.xName
 $$;
 
--- The persons of the duty forms (the employees; kind -2: every kind); with p_xWithAll = 1 an
--- "all" row (key 0) comes first.
-create or replace function spPerson_Combo(p_xWithAll int default 0, p_xKind int default -2)
-returns table (xPerson int, xNameAndFamily varchar, xID int, FullName varchar) language sql as $$
-    select 0, 'همه'::varchar, 0, 'همه'::varchar where p_xWithAll = 1
-    union all
-    select * from (select p.x, (p.xName || ' ' || p.xLastName)::varchar, p.x, (p.xName || ' ' || p.xLastName)::varchar
-                   from tPersonel p order by p.xLastName, p.xName) s
-$$;
+-- The persons of the duty forms (spPerson_Combo) are given in 007a_loan.sql, with each person's code.
 
 -- The centers; with p_xWithAll = 1 an "all" row (key 0) comes first.
 create or replace function spCenter_Combo(p_xWithAll int default 0)

@@ -3,7 +3,7 @@
 -- received cheques (tCheque) and the shortcut keys of the account list, with the
 -- functions that the code list, the person list, the person chooser, a person's accounts and the
 -- ledger call (Database/db.sh: names unquoted, in dbo; a parameter @x is the argument p_x).
--- The persons are the employees of tPersonel (006; its spPerson_Combo is given again here with the codes); tPersonAcc
+-- The persons are the employees of tPersonel (006); tPersonAcc
 -- adds what the accounting keeps of them, and the view persons shows both as the code names them.
 -- The shortcut table and the periods are the start's (001_start.sql).
 
@@ -132,10 +132,10 @@ language sql as $$
     order by c.Code
 $$;
 
--- The persons of the person chooser (UPersonCombo), 006's spPerson_Combo with each person's code (the
--- number of its own account), which a typed code matches.
-drop function if exists spPerson_Combo(int, int);
-create function spPerson_Combo(p_xWithAll int default 0, p_xKind int default -2)
+-- The persons of the duty forms and of the person chooser (UPersonCombo; kind -2: every kind), with each
+-- person's code (the number of its own account), which a typed code matches; with p_xWithAll = 1 an "all"
+-- row (key 0) comes first.
+create or replace function spPerson_Combo(p_xWithAll int default 0, p_xKind int default -2)
 returns table (xPerson int, xNameAndFamily varchar, xID int, FullName varchar, Code varchar) language sql as $$
     select 0, 'همه'::varchar, 0, 'همه'::varchar, ''::varchar where p_xWithAll = 1
     union all
