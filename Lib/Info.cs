@@ -7,7 +7,7 @@ namespace Lib
 {
     public static partial class Info
     {
-        /// <summary>Editions of the key, smallest first: a form is shown only from its ShowEditionMode up.</summary>
+        /// <summary>Editions of the key, smallest first; a form's ShowEditionMode names the edition it belongs to.</summary>
         public enum EditionMode { InView, Edit, Full, ALL }
 
         /// <summary>The programs of the suite that share this code.</summary>

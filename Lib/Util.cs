@@ -44,33 +44,5 @@ namespace Lib
             PersianCalendar pc = new PersianCalendar();
             return pc.GetYear(d).ToString("0000") + "/" + pc.GetMonth(d).ToString("00") + "/" + pc.GetDayOfMonth(d).ToString("00");
         }
-
-        static readonly string[] Ones = { "", "یک", "دو", "سه", "چهار", "پنج", "شش", "هفت", "هشت", "نه", "ده",
-            "یازده", "دوازده", "سیزده", "چهارده", "پانزده", "شانزده", "هفده", "هجده", "نوزده" };
-        static readonly string[] Tens = { "", "", "بیست", "سی", "چهل", "پنجاه", "شصت", "هفتاد", "هشتاد", "نود" };
-        static readonly string[] Hundreds = { "", "یکصد", "دویست", "سیصد", "چهارصد", "پانصد", "ششصد", "هفتصد", "هشتصد", "نهصد" };
-        static readonly string[] Groups = { "", " هزار", " میلیون", " میلیارد", " هزار میلیارد" };
-
-        /// <summary>A whole number in Persian words: "1250" gives "یک هزار و دویست و پنجاه".</summary>
-        public static string Num2Farsi(string number)
-        {
-            long n;
-            if (!long.TryParse((number ?? "").Replace(",", "").Trim(), out n)) return "";
-            if (n == 0) return "صفر";
-            string sign = n < 0 ? "منفی " : "";
-            n = System.Math.Abs(n);
-            string words = "";
-            for (int g = 0; n > 0; g++, n /= 1000)
-            {
-                int part = (int)(n % 1000);
-                if (part == 0) continue;
-                string w = Hundreds[part / 100];
-                int rest = part % 100;
-                string r = rest < 20 ? Ones[rest] : Tens[rest / 10] + (rest % 10 > 0 ? " و " + Ones[rest % 10] : "");
-                if (r != "") w = w == "" ? r : w + " و " + r;
-                words = w + Groups[g] + (words == "" ? "" : " و " + words);
-            }
-            return sign + words;
-        }
     }
 }

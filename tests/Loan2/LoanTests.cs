@@ -82,7 +82,7 @@ namespace Tests.Loan2
                 Assert.Equal(12, printed.Rows.Count);
                 Assert.Equal("1405/12/29", printed.Rows[6]["xUsanceDate"].ToString());
                 Assert.Equal(new[] { "830000", "870000" }, new[] { 0, 11 }.Select(i => printed.Rows[i]["xPrice"].ToString()).ToArray());
-                Assert.Equal(Util.Num2Farsi("870000"), printed.Rows[11]["xPriceText"].ToString());
+                Assert.Equal(CalvezaPrice.Num2Farsi("870000"), printed.Rows[11]["xPriceText"].ToString());
                 Assert.Equal(Sql("select xName || ' ' || xLastName from tPersonel where x = 2").Rows[0][0], printed.Rows[0]["xPerson"]);
                 foreach (Form preview in Application.OpenForms.Cast<Form>().Where(x => x.Text.StartsWith("گزارش")).ToList())
                     preview.Close();

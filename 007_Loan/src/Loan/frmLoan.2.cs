@@ -373,7 +373,7 @@ namespace Loan
                     // sum, due date, instalment number and the amount in Farsi words. The amount
                     // is the stored instalment's.
                     dt1.Rows.Add(cmxPerson.Text, loanCode, tbNo.Text,
-                        tbDate.Text, dsLoan1.tLoanDetails.ToList()[i]["xPrice"], tbCount.Value, tbSumPrice.Price, dsLoan1.tLoanDetails.ToList()[i].xUsanceDate, i + 1,Util.Num2Farsi(dsLoan1.tLoanDetails.ToList()[i]["xPrice"].ToString()));
+                        tbDate.Text, dsLoan1.tLoanDetails.ToList()[i]["xPrice"], tbCount.Value, tbSumPrice.Price, dsLoan1.tLoanDetails.ToList()[i].xUsanceDate, i + 1,Components.CalvezaPrice.Num2Farsi(dsLoan1.tLoanDetails.ToList()[i]["xPrice"].ToString()));
                 }
                 FReport.RegisterData(dt1, "dtLoanRep");
             }
