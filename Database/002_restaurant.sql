@@ -431,15 +431,16 @@ end $$;
 -- ---- product recipes (frmProduct) ------------------------------------------------------------------
 
 -- Items for the item pickers: p_MatterKind_ -2 or null every kind, -3 products and merged items,
--- otherwise that kind; p_xMatterHeader_ -2 or null every group.
+-- otherwise that kind; p_xMatterHeader_ -2 or null every group. Matter_Name: the name the recipe form (001) shows.
 create function dbo.spMatterProduct_Combo(p_xMatter_ int default null, p_xUser_ int default null, p_xMatterHeader_ int default -2,
     p_MatterKind_ int default null, p_FilterType_ int default null)
     returns table ("xMatter_Column" int, "Matter_Column" varchar, "fullname_Column" varchar, "MatterName_Column" varchar, "xUnit_Column" int,
                    "UnitName_Column" varchar, "xMatterHeader_Column" int, "MatterHeaderName_Column" varchar, "xMatterKind_Column" int,
-                   "BuyPrice_Column" float8, "SellPrice_Column" float8, "Inventory_Column" float8, "IsActive_Column" boolean) language sql as $$
+                   "BuyPrice_Column" float8, "SellPrice_Column" float8, "Inventory_Column" float8, "IsActive_Column" boolean,
+                   "Matter_Name" varchar) language sql as $$
     select m.x_, coalesce(m.xCode, m.xMatterCode), (coalesce(m.xCode, m.xMatterCode) || ' - ' || m.xMatterName)::varchar, m.xMatterName, m.xUnit_, u.xUnit_Name,
            m.xMatterHeader_, h.xMatterName, m.xMatterKind_, m.xBuyPrice, m.xSellPrice1,
-           (select coalesce(sum(xDebit - xCredit), 0) from dbo.tMasterRec r where r.xMatter_ = m.x_), m.xIsActive
+           (select coalesce(sum(xDebit - xCredit), 0) from dbo.tMasterRec r where r.xMatter_ = m.x_), m.xIsActive, m.xMatterName
     from dbo.tMatter m
     left join dbo.tUnit u on u.x_ = m.xUnit_
     left join dbo.tMatter h on h.x_ = m.xMatterHeader_

@@ -31,7 +31,7 @@ namespace Lib
             public DataSet DataSet;
             public string TableName;
             public SqlDataAdapter Adapter;
-            /// <summary>True: the navigator saves this table with the form's record; false: a list the form only reads.</summary>
+            /// <summary>True: the navigator saves this table with the form's record; false: a list the form only reads (so is a table whose adapter cannot write).</summary>
             public bool Updatable;
             /// <summary>Values given to the select command's parameters before each fill.</summary>
             public SqlInParameter[] Parameters;
@@ -47,7 +47,7 @@ namespace Lib
                 this.DataSet = DataSet;
                 this.TableName = TableName;
                 this.Adapter = Adapter;
-                this.Updatable = Updatable;
+                this.Updatable = Updatable && (Adapter.InsertCommand ?? Adapter.UpdateCommand) != null;
                 this.Parameters = Parameters;
                 this.Sort = Sort;
                 this.ClearBeforeFill = ClearBeforeFill;

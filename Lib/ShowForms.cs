@@ -1,7 +1,8 @@
 /*
  * Opens the program's forms by name (the main window's tiles, and forms that open another part's
  * form without naming its class). A name is the class's full name ("Restaurant.frmMatter"), its
- * short name ("frmMatterHeader"), or either without the "frm" prefix ("Accounting.CodeBook").
+ * short name ("frmMatterHeader"), or either without the "frm" prefix ("Accounting.CodeBook"); a short
+ * name may follow "_o", as the name of the form's holder ("_ofrmMatterList").
  * xWhich and xKey_ carry the mode and the record key to the next form that opens; the form reads
  * them and calls ReSet.
  */
@@ -34,6 +35,7 @@ namespace Lib
         /// <summary>The form class of that name in the program.</summary>
         static Type FindForm(string name)
         {
+            if (name.StartsWith("_o")) name = name.Substring(2);
             Type[] forms = Assembly.GetExecutingAssembly().GetTypes().Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract).ToArray();
             string last = name.Substring(name.LastIndexOf('.') + 1);
             string space = name.Contains(".") ? name.Substring(0, name.LastIndexOf('.')) : null;
