@@ -57,11 +57,24 @@ namespace Lib
             }
         }
 
-        /// <summary>Called at the end of EndEdit: on a details list that SyncDetails set, the grid reads its rows again.</summary>
+        bool showPending;
+
+        /// <summary>
+        /// Called at the end of EndEdit: on a details list that SyncDetails set, the grid reads its rows again, once
+        /// the event that ended the edit is over: reading them moves its current cell (CellEnter), where a form may
+        /// end the edit again (frmProduct's recipe lines), and Mono's grid fails on a cell that it removes meanwhile.
+        /// </summary>
         void ShowDetailsRows()
         {
-            if (OnMono && bindingsrc.DataSource is DataView && GridView != null && GridView.DataSource == bindingsrc)
+            if (!OnMono || showPending || !(bindingsrc.DataSource is DataView) || GridView == null || GridView.DataSource != bindingsrc || !GridView.IsHandleCreated)
+                return;
+            showPending = true;
+            GridView.BeginInvoke(new Action(() =>
+            {
+                showPending = false;
+                GridView.EndEdit();
                 bindingsrc.ResetBindings(false);
+            }));
         }
 
         void EndDetailsEdit()

@@ -373,13 +373,11 @@ namespace Product
             // 
             // bsProductDetails
             // 
-            this.bsProductDetails.DataMember = "spProductDetails_Select";
-            this.bsProductDetails.DataSource = this.dsProduct1;
+            this.bsProductDetails.DataSource = this.dsProduct1.spProductDetails_Select.DefaultView;
             // 
             // bsProductDerives
             // 
-            this.bsProductDerives.DataMember = "spProductDerives_Select";
-            this.bsProductDerives.DataSource = this.dsProduct1;
+            this.bsProductDerives.DataSource = this.dsProduct1.spProductDerives_Select.DefaultView;
             // 
             // bsUser
             // 

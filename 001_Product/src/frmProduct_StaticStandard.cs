@@ -256,6 +256,13 @@ namespace Product
 
         private void calvezaDatagrid1_OnKeyInsertPress(object sender, KeyPressEventArgs e)
         {
+            // The Insert key (the grid raises it without a sender; the grid's Enter calls this with one
+            // before its own insert) adds a line after the others, ended so that the grid shows it once.
+            if (sender == null && navigator.Editable)
+            {
+                bsProductDetails.Position = bsProductDetails.IndexOf(bsProductDetails.AddNew());
+                NvgtrDetails.EndEdit();
+            }
         }
 
         /// <summary>
