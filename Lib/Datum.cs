@@ -104,10 +104,20 @@ namespace Lib
                 Fill();
             }
 
-            /// <summary>Saves the table's changes through the adapter's insert, update and delete commands.</summary>
-            public int Update()
+            /// <summary>
+            /// Saves the table's changes through the adapter's insert, update and delete commands; within tr
+            /// when given, the rows keep their changes until the caller accepts them (a rolled back save is made again).
+            /// </summary>
+            public int Update(SqlTransaction tr = null)
             {
                 Connect();
+                foreach (SqlCommand c in new[] { Adapter.InsertCommand, Adapter.UpdateCommand, Adapter.DeleteCommand })
+                    if (c != null && tr != null)
+                    {
+                        c.Connection = tr.Connection;
+                        c.Transaction = tr;
+                    }
+                Adapter.AcceptChangesDuringUpdate = tr == null;
                 return Adapter.Update(Table);
             }
         }

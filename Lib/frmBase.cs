@@ -11,6 +11,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -75,11 +76,29 @@ namespace Lib
             return true;
         }
 
-        /// <summary>Writes the form's changes; called by the navigator's save when the form has no OnSave handler. By default the updatable organs of pdats, in their order.</summary>
+        /// <summary>Writes the form's changes; called by the navigator's save when the form has no OnSave handler. By default the updatable organs of pdats, in their order, in one transaction (a refused organ leaves none saved).</summary>
         public virtual bool UpdateAction()
         {
+            var cn = new SqlConnection(Datum.Organ.GetConnectionStr());
+            cn.Open();
+            var tr = cn.BeginTransaction();
+            try
+            {
+                foreach (Datum.Organ o in pdats.Where(o => o.Updatable))
+                    o.Update(tr);
+                tr.Commit();
+            }
+            catch
+            {
+                tr.Rollback();
+                throw;
+            }
+            finally
+            {
+                cn.Close();
+            }
             foreach (Datum.Organ o in pdats.Where(o => o.Updatable))
-                o.Update();
+                o.Table.AcceptChanges();
             return true;
         }
 
