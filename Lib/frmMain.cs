@@ -24,6 +24,7 @@ namespace Lib
         {
             // 001_Product
             { "Product", "فرمول ساخت محصول", "Product.frmProduct" },
+            { "Product", "فرمول ساخت ترکيبي", "Product.frmMergedProduct" },
 
             // 002_Restaurant
             { "Restaurant", "کالاها", "Restaurant.frmMatterList" },
