@@ -98,7 +98,8 @@ namespace Lib
                 cn.Close();
             }
             foreach (Datum.Organ o in pdats.Where(o => o.Updatable))
-                o.Table.AcceptChanges();
+                foreach (System.Data.DataRow r in o.Table.Select("", "", System.Data.DataViewRowState.Added | System.Data.DataViewRowState.ModifiedCurrent | System.Data.DataViewRowState.Deleted))
+                    r.AcceptChanges();   // row by row, as the adapter does (a table's AcceptChanges has its grid read every row again)
             return true;
         }
 
