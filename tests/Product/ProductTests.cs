@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Lib;
@@ -132,6 +133,138 @@ namespace Tests.Product
                 Assert.Equal(new[] { Error.MatterIsNotZayeat }, ui.Messages);
                 Assert.Equal(DBNull.Value, Field<obneniaNavigator>(f, "NvgtrDetails")["xDerMatter"]);
                 f.Close();
+            }
+        }
+
+        /// <summary>A new recipe on the recipe form as the tile opens it, for made matter product, amount 10 and expense 300.</summary>
+        static frmProduct NewRecipe(int product)
+        {
+            var f = (frmProduct)ShowForms.GetForm("Product.frmProduct", new object[0]);
+            f.Show();
+            f.Activate();
+            Pump();
+            f.Navigator.btnInsert_Click(f, EventArgs.Empty);
+            Field<Accounting.SelectMatter>(f, "cmxMatterCode").SelectedValue = product;
+            Field<TextBox>(f, "tbAmount").Text = "10";
+            Field<global::Components.CalvezaPrice>(f, "tbExpense").Price = "300";
+            return f;
+        }
+
+        [Fact]
+        public void The_recipe_forms_lookup_lists_load_and_its_unit_box_names_the_made_matter()
+        {
+            Login.SetSession(1, 1);
+            int bread = Matter(3, "3101", "نان", 0);
+            using (var ui = new Ui())
+            using (var f = NewRecipe(bread))
+            {
+                Assert.NotEqual(0, Field<DataSet>(f, "dsProduct1").Tables["spMatter_Combo"].Rows.Count);
+                Assert.Equal("نان", Field<Control>(f, "cmxUnitName").Text);
+                f.Navigator.Editable = false;
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void An_empty_code_cell_opens_the_item_list_where_the_lines_item_is_picked()
+        {
+            Login.SetSession(1, 1);
+            int bread = Matter(3, "3101", "نان", 0), flour = Matter(1, "1101", "آرد", 1200);
+            using (var ui = new Ui())
+            using (var f = NewRecipe(bread))
+            {
+                ui.Then(() =>
+                {
+                    var list = Ui.Open<global::Restaurant.frmMatterList>();
+                    if (list == null) return false;
+                    var lg = Field<DataGridView>(list, "calvezaDatagrid1");
+                    var id = Field<DataGridViewColumn>(list, "xMatterDataGridViewTextBoxColumn");
+                    foreach (DataGridViewRow r in lg.Rows)
+                        if (Convert.ToInt32(r.Cells[id.Index].Value) == flour) lg.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Field<Button>(list, "btnOk").PerformClick();
+                    return true;
+                });
+                var g = Field<DataGridView>(f, "calvezaDatagrid1");
+                g.Focus();   // its Enter adds the first line, whose empty code cell it enters
+                Pump();
+                g.CurrentCell = g[g.Columns["xMatterCode"].Index, 0];
+                for (int i = 0; i < 50 && g[g.Columns["xMatterName"].Index, 0].Value as string != "آرد"; i++) Pump();
+                Assert.Equal(flour.ToString(), Field<obneniaNavigator>(f, "NvgtrDetails")["xDerMatter"].ToString());
+                Assert.Equal("آرد", g[g.Columns["xMatterName"].Index, 0].Value);
+                f.Navigator.Editable = false;
+                f.Close();
+            }
+        }
+
+        static bool Back(Button b)
+        {
+            b.PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void The_Insert_key_adds_a_second_line_to_the_recipe()
+        {
+            Login.SetSession(1, 1);
+            int bread = Matter(3, "3101", "نان", 0), flour = Matter(1, "1101", "آرد", 1200);
+            using (var ui = new Ui())
+            using (var f = NewRecipe(bread))
+            {
+                var g = Field<DataGridView>(f, "calvezaDatagrid1");
+                var bs = Field<BindingSource>(f, "bsProductDetails");
+                Field<obneniaNavigator>(f, "NvgtrDetails").btnInsert_Click(f, EventArgs.Empty);   // as the grid's Enter adds the first line
+                Field<obneniaNavigator>(f, "NvgtrDetails")["xDerMatter"] = flour;
+                Field<obneniaNavigator>(f, "NvgtrDetails")["xAccMatter"] = "1101";   // its code (an empty code drops a line)
+                Field<obneniaNavigator>(f, "NvgtrDetails").EndEdit();   // as entering its code cell ends it (CellEnter)
+                Pump();
+                // The new line's empty code cell opens the item list: the user goes back to type the code.
+                ui.Then(() => Ui.Open<global::Restaurant.frmMatterList>() is Form list && Back(Field<Button>(list, "btnCancel")));
+                g.Focus();   // the user is in the grid
+                Pump();
+                var key = Message.Create(g.Handle, 0x100, (IntPtr)(int)Keys.Insert, IntPtr.Zero);
+                g.PreProcessMessage(ref key);   // the Insert key, as the message loop hands it to the grid
+                Assert.Equal(2, bs.Count);
+                Assert.Equal(1, bs.Position);
+                Pump();
+                Assert.Equal(bs.Count, g.Rows.Count);   // each line shown once (a new line left empty is dropped)
+                Assert.Equal(flour, ((DataRowView)bs[0])["xDerMatter"]);
+                f.Navigator.Editable = false;
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_refused_save_leaves_no_part_of_the_recipe()
+        {
+            Login.SetSession(1, 1);
+            int bread = Matter(3, "3101", "نان", 0);
+            using (var ui = new Ui())
+            using (var f = NewRecipe(bread))
+            {
+                DataTable lines = ((DataView)Field<BindingSource>(f, "bsProductDetails").List).Table;
+                lines.Rows.Add(lines.NewRow());   // a line left without its matter
+                Assert.Equal(obneniaNavigator.SaveResult.Error, f.Navigator.Save());
+                Assert.Contains(ui.Messages, m => m.StartsWith("ذخيره اطلاعات انجام نشد"));
+                Assert.Equal(0L, Convert.ToInt64(Sql("select count(*) from DTProduct where xMade_Matter = @p0", bread)));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void The_main_windows_tile_opens_the_recipe_form_of_the_merged_kind()
+        {
+            Login.SetSession(1, 1);
+            using (var ui = new Ui())
+            using (var main = new frmMain())
+            {
+                main.Show();
+                var tile = main.Panorama.Groups.Cast<Telerik.WinControls.UI.TileGroupElement>().SelectMany(g => g.Items.Cast<Telerik.WinControls.UI.RadTileElement>())
+                    .Single(t => t.Text == "فرمول ساخت ترکيبي");
+                tile.PerformClick();
+                var f = Ui.Open<frmProduct>();
+                Assert.Equal("ترکيبي", f.Text);
+                f.Close();
+                main.Close();
             }
         }
 
