@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Lib;
@@ -132,6 +133,70 @@ namespace Tests.Product
                 Assert.Equal(new[] { Error.MatterIsNotZayeat }, ui.Messages);
                 Assert.Equal(DBNull.Value, Field<obneniaNavigator>(f, "NvgtrDetails")["xDerMatter"]);
                 f.Close();
+            }
+        }
+
+        /// <summary>A new recipe on the recipe form as the tile opens it, for made matter product, amount 10 and expense 300.</summary>
+        static frmProduct NewRecipe(int product)
+        {
+            var f = (frmProduct)ShowForms.GetForm("Product.frmProduct", new object[0]);
+            f.Show();
+            f.Activate();
+            Pump();
+            f.Navigator.btnInsert_Click(f, EventArgs.Empty);
+            Field<Accounting.SelectMatter>(f, "cmxMatterCode").SelectedValue = product;
+            Field<TextBox>(f, "tbAmount").Text = "10";
+            Field<global::Components.CalvezaPrice>(f, "tbExpense").Price = "300";
+            return f;
+        }
+
+        [Fact]
+        public void The_recipe_forms_lookup_lists_load_and_its_unit_box_names_the_made_matter()
+        {
+            Login.SetSession(1, 1);
+            int bread = Matter(3, "3101", "نان", 0);
+            using (var ui = new Ui())
+            using (var f = NewRecipe(bread))
+            {
+                Assert.NotEqual(0, Field<DataSet>(f, "dsProduct1").Tables["spMatter_Combo"].Rows.Count);
+                Assert.Equal("نان", Field<Control>(f, "cmxUnitName").Text);
+                f.Navigator.Editable = false;
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_refused_save_leaves_no_part_of_the_recipe()
+        {
+            Login.SetSession(1, 1);
+            int bread = Matter(3, "3101", "نان", 0);
+            using (var ui = new Ui())
+            using (var f = NewRecipe(bread))
+            {
+                DataTable lines = ((DataView)Field<BindingSource>(f, "bsProductDetails").List).Table;
+                lines.Rows.Add(lines.NewRow());   // a line left without its matter
+                Assert.Equal(obneniaNavigator.SaveResult.Error, f.Navigator.Save());
+                Assert.Contains(ui.Messages, m => m.StartsWith("ذخيره اطلاعات انجام نشد"));
+                Assert.Equal(0L, Convert.ToInt64(Sql("select count(*) from DTProduct where xMade_Matter = @p0", bread)));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void The_main_windows_tile_opens_the_recipe_form_of_the_merged_kind()
+        {
+            Login.SetSession(1, 1);
+            using (var ui = new Ui())
+            using (var main = new frmMain())
+            {
+                main.Show();
+                var tile = main.Panorama.Groups.Cast<Telerik.WinControls.UI.TileGroupElement>().SelectMany(g => g.Items.Cast<Telerik.WinControls.UI.RadTileElement>())
+                    .Single(t => t.Text == "فرمول ساخت ترکيبي");
+                tile.PerformClick();
+                var f = Ui.Open<frmProduct>();
+                Assert.Equal("ترکيبي", f.Text);
+                f.Close();
+                main.Close();
             }
         }
 
