@@ -3,7 +3,8 @@
  * (SetDataGridView), column set-up by kind (text, price, amount, date, flag, combo, hidden) and
  * key filters for text boxes (digits only, digits with a decimal point). Column set-up sets the
  * header when one is given, the width, read-only and the display format; on the suite's own
- * grid columns it also sets which keys the cell accepts (CellKeyPress).
+ * grid columns it also sets which keys the cell accepts (CellKeyPress). A text-and-button column
+ * takes a code typed or chosen through its button.
  */
 using System;
 using System.Drawing;
@@ -13,7 +14,7 @@ using Components;
 
 namespace Lib
 {
-    public static partial class GUI
+    public static class GUI
     {
         public const int W035 = 35, W050 = 50, W060 = 60, W070 = 70, W075 = 75, W100 = 100, W150 = 150, W300 = 300;
 
@@ -113,6 +114,44 @@ namespace Lib
                 if (char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)) return;
                 e.Handled = !(e.KeyChar == '.' && !((Control)s).Text.Contains("."));
             };
+        }
+
+        public static void SetDataGridViewColumn(DataGridViewTextBoxColumn col, bool readOnly, string header, int width, string format,
+            float fontSize, Color backColor)
+        {
+            SetCustomizeColumn(col, readOnly, header, width);
+            col.DefaultCellStyle.Format = format;
+            col.DefaultCellStyle.Font = new Font(Util.FormFont[0], fontSize);
+            col.DefaultCellStyle.BackColor = backColor;
+        }
+
+        /// <summary>Sets up a column like SetCustomizeColumn and gives its cells a button of buttonWidth that calls onButtonClick(text, row).</summary>
+        public static void SetTextAndButtonColumn(DataGridViewColumn col, bool readOnly, string header, int width, CMP.CellKeyPress keys,
+            int buttonWidth, TextAndButtonAndLabelControl.ButtonClick onButtonClick)
+        {
+            SetCustomizeColumn(col, readOnly, header, width, keys);
+            var xColumn = col as obneniaDataGridViewTextAndButtonAndLabelColumn;
+            if (xColumn == null)
+                return;
+            xColumn.ButtonWidth = buttonWidth;
+            xColumn.OnButtonClick = onButtonClick;
+        }
+
+        /// <summary>As SetTextAndButtonColumn, with a button callback that takes the grid's editing box and its text.</summary>
+        public static void SetTextAndButtonColumn<TSender>(DataGridViewColumn col, bool readOnly, string header, int width, CMP.CellKeyPress keys,
+            int buttonWidth, Action<TSender, object> onButtonClick) where TSender : Control
+        {
+            SetTextAndButtonColumn(col, readOnly, header, width, keys, buttonWidth,
+                (value, row) => onButtonClick(col.DataGridView == null ? null : col.DataGridView.EditingControl as TSender, value));
+        }
+
+        /// <summary>Writes text into dgv's current cell and commits it, the editing box (sender) showing it too.</summary>
+        public static void TextAndButton2ButtonClick(DataGridView dgv, Control sender, object text)
+        {
+            if (dgv.CurrentCell == null) return;
+            if (sender != null) sender.Text = Convert.ToString(text);
+            dgv.CurrentCell.Value = text;
+            dgv.EndEdit();
         }
     }
 }

@@ -8,11 +8,11 @@ using System.Windows.Forms;
 
 namespace Lib
 {
-    public partial class GeneralMenu
+    public class GeneralMenu
     {
         public enum Enablity { Always, Editable, NotEditable }
 
-        public partial class mnItem
+        public class mnItem
         {
             public readonly string Text;
             public readonly EventHandler Click;
@@ -45,6 +45,10 @@ namespace Lib
                     return enabled();
                 bool editing = form.Navigator != null && form.Navigator.Editable;
                 return enablity == Enablity.Always || (enablity == Enablity.Editable) == editing;
+            }
+
+            public mnItem(string text, EventHandler click, Keys key) : this(text, click, key, Enablity.Always)
+            {
             }
         }
     }

@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace Lib
 {
-    public partial class frmBase : Form
+    public class frmBase : Form
     {
         /// <summary>How the form was opened (cast to int by some callers; 0 is General).</summary>
         public enum OpenState { General = 0, Insert, View, Edit, ReadOnly, ByFormula, Sheet, Add, Print }
@@ -263,5 +263,100 @@ namespace Lib
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
+
+        [Browsable(false)]
+        public Datum.Organs pdats { get; } = new Datum.Organs();
+
+        bool checkSecurity = true;
+
+        [DefaultValue(true)]
+        public bool CheckSecurity
+        {
+            get { return checkSecurity; }
+            set
+            {
+                if (checkSecurity && !value) Load += GrantAll;
+                else if (!checkSecurity && value) Load -= GrantAll;
+                checkSecurity = value;
+            }
+        }
+
+        /// <summary>Unchecked, the navigator offers every action; the form's own handlers decide what each does.</summary>
+        void GrantAll(object sender, System.EventArgs e)
+        {
+            if (Navigator == null) return;
+            Navigator.CanUser = new Permission.CanUser();
+            Navigator.SetEnablityButtons();
+        }
+
+        [DefaultValue(true)]
+        public bool AllowSetStyle { get; set; } = true;
+
+        public const string FyNo = "0";
+        public const string FunctionMatbooNoRecord = "1";
+
+        [System.ComponentModel.Browsable(false)]
+        public bool UseTmpCRD { get; set; }
+
+        /// <summary>A column the records may be sorted by, "ascending" or "descending".</summary>
+        public class SortColumn
+        {
+            public string Column;
+            public string Order;
+
+            public SortColumn(string Column, string Order)
+            {
+                this.Column = Column;
+                this.Order = Order;
+            }
+        }
+
+        [Browsable(false)]
+        public List<SortColumn> SortColumns { get; set; } = new List<SortColumn>();
+
+        public event EventHandler BeforeFillData;
+
+        [Browsable(false)]
+        public Permission.CanUser can { get; set; } = new Permission.CanUser();
+
+        [Browsable(false)]
+        public List<GeneralMenu.mnItem> PrivateShortcuts { get; set; } = new List<GeneralMenu.mnItem>();
+
+        [DefaultValue(false)]
+        public bool AutoInsertAfterSave { get; set; }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            var xItem = PrivateShortcuts?.FirstOrDefault(x => x.Key == e.KeyData && x.CanRun(this));
+            if (xItem != null)
+            {
+                xItem.Click(this, EventArgs.Empty);
+                e.Handled = e.SuppressKeyPress = true;
+                return;
+            }
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            if (AutoInsertAfterSave && Navigator != null)
+            {
+                // AfterSave comes while still editing; the new record starts once edit mode has ended.
+                bool saved = false;
+                Navigator.AfterSave += (s, ee) => saved = true;
+                Navigator.AfterEditableChange += (s, ee) =>
+                {
+                    if (saved && !Navigator.Editable && Navigator.EnableInsert && !IsDisposed)
+                    {
+                        saved = false;
+                        Navigator.btnInsert_Click(this, EventArgs.Empty);
+                    }
+                };
+            }
+            base.OnShown(e);
+        }
+
+        [DefaultValue(true)]
+        public bool ShowStatusBar { get; set; } = true;
     }
 }

@@ -5,12 +5,14 @@
  * (Mono closes a modal form as soon as its DialogResult is set, so the OK button sets it only after
  * its Click handlers.)
  */
+using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Lib
 {
-    public partial class frmBaseDialog : frmBase
+    public class frmBaseDialog : frmBase
     {
         public Button btnOk;
         public Button btnCancel;
@@ -46,6 +48,15 @@ namespace Lib
                 base.OnClick(e);
                 if (f != null && !f.refused && f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.OK;
             }
+        }
+
+        [DefaultValue(false)]
+        public bool CashForm { get; set; }
+
+        /// <summary>The name under which ShowForms opened this form ("" when it was not opened by name).</summary>
+        protected string _Action
+        {
+            get { return ShowForms.frmList.FirstOrDefault(x => x.Value == this).Key ?? ""; }
         }
     }
 }

@@ -1,12 +1,9 @@
 /*
  * The main window behind the login: the keyboard tile screen (VelmeVex KPanorama, which builds its
  * title, header, search and user bars), the user's name, one tile group a part and one tile a form. A tile
- * opens its form through ShowForms.GetForm(form class name) and shows it.
- *
- * ADDING TILES: each part adds one row a form to Tiles below, under its own part's comment:
- *     { "<group caption>", "<tile caption>", "<form class name, e.g. Loan.frmLoanReturn>" },
- * Rows of one group caption become one group, in the order of the rows. Only forms with a
- * constructor without arguments can be tiles.
+ * opens its form through ShowForms.GetForm(form class name) and shows it. Tiles holds a row a
+ * tile: group caption, tile caption, form class name; rows of one group caption become one group,
+ * in the order of the rows. A tile's form has a constructor without arguments.
  */
 using System;
 using System.Drawing;

@@ -8,19 +8,24 @@
  * shown. Before every save the form's DVCs are checked (Datum.SetDVC). Leaving edit mode with
  * pending changes saves them (asking first when AskBeforeSave) or drops them. Forms that page
  * through the database instead of a loaded table set GetX: the move buttons then call it with
- * 1 first, 2 last, 3 previous, 4 next, and the form sets Count, Position and Curx_.
+ * 1 first, 2 last, 3 previous, 4 next, and the form sets Count, Position and Curx_ (GetfxCommand
+ * builds the query of such a move). A master's navigator keeps its details' list (nvgtrDetails) on
+ * the master's current row and commits the details' pending rows before a save; pdats are the
+ * form's organs, which RefreshTable reads again.
  */
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Lib
 {
-    public partial class obneniaNavigator : ToolStrip, ISupportInitialize
+    public class obneniaNavigator : ToolStrip, ISupportInitialize
     {
         public delegate void X(int i);
 
@@ -699,5 +704,135 @@ namespace Lib
             File.WriteAllText(file, sb.ToString(), Encoding.UTF8);
         }
         #endregion
+
+        public Datum.Organs pdats { get; set; }
+
+        public void RefreshTable(params string[] TableNames)
+        {
+            foreach (string t in TableNames)
+                pdats[t].RefreshTable();
+        }
+
+        static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
+
+        void SyncDetails()
+        {
+            var details = nvgtrDetails?.Bindingsrc;
+            var table = Table;
+            if (!OnMono || details == null || table == null || table.ChildRelations.Count != 1)
+                return;
+            if (details.DataSource != bindingsrc && !(details.DataSource is DataView dv && dv.Table == table.ChildRelations[0].ChildTable))
+                return;
+            // The grids of the old list start no edit while it is replaced: Mono's grid moves its
+            // current cell (an edit on enter) over the old rows before it removes them, and then
+            // fails on the edit of a cell whose row is gone.
+            var grids = new List<(DataGridView grid, DataGridViewEditMode mode)>();
+            foreach (var grid in Grids(FindForm()))
+                if (grid.DataSource == details)
+                {
+                    grid.EndEdit();
+                    grids.Add((grid, grid.EditMode));
+                    grid.EditMode = DataGridViewEditMode.EditProgrammatically;
+                }
+            // A line still being added goes into the table first (a save's EndEdit comes here
+            // before the save commits it).
+            EndDetailsEdit();
+            var row = bindingsrc.Current as DataRowView;
+            details.DataSource = row != null ? row.CreateChildView(table.ChildRelations[0])
+                                             : new DataView(table.ChildRelations[0].ChildTable) { RowFilter = "1 = 0" };
+            foreach (var g in grids)
+                g.grid.EditMode = g.mode;
+        }
+
+        static IEnumerable<DataGridView> Grids(Control parent)
+        {
+            if (parent == null) yield break;
+            foreach (Control c in parent.Controls)
+            {
+                if (c is DataGridView g) yield return g;
+                foreach (var d in Grids(c)) yield return d;
+            }
+        }
+
+        bool showPending;
+
+        /// <summary>
+        /// Called at the end of EndEdit: on a details list that SyncDetails set, the grid reads its rows again, once
+        /// the event that ended the edit is over: reading them moves its current cell (CellEnter), where a form may
+        /// end the edit again (frmProduct's recipe lines), and Mono's grid fails on a cell that it removes meanwhile.
+        /// </summary>
+        void ShowDetailsRows()
+        {
+            if (!OnMono || showPending || !(bindingsrc.DataSource is DataView) || GridView == null || GridView.DataSource != bindingsrc || !GridView.IsHandleCreated)
+                return;
+            showPending = true;
+            GridView.BeginInvoke(new Action(() =>
+            {
+                showPending = false;
+                GridView.EndEdit();
+                bindingsrc.ResetBindings(false);
+            }));
+        }
+
+        void EndDetailsEdit()
+        {
+            if (nvgtrDetails?.Bindingsrc?.List is DataView view)
+                foreach (DataRowView r in view)
+                    if (r.IsNew)
+                        r.EndEdit();
+        }
+
+        /// <summary>
+        /// Before a details navigator adds a line, its master's new row goes into its table: Mono's
+        /// grid commits a line whenever it leaves one of its cells, and a line needs its master row.
+        /// </summary>
+        void EndMasterEdit(Control parent)
+        {
+            if (!OnMono || parent == null) return;
+            foreach (Control c in parent.Controls)
+            {
+                if (c is obneniaNavigator m && m.nvgtrDetails == this) m.EndEdit();
+                EndMasterEdit(c);
+            }
+        }
+
+        /// <summary>
+        /// The query of a move over MaintblName ordered by its key. where: a condition, or
+        /// "table.0|1" for that table's non-group (0) or group (1) rows, or a query whose
+        /// "where key=n" names the record; key: the key column (sortValue, else orderBy);
+        /// move: 0 stay on curId (else the first), 1 first, 2 last, 3 previous, 4 next, 5 last.
+        /// </summary>
+        public string GetfxCommand(string where, string orderBy, int move, string curId, string sortValue)
+        {
+            string key = Regex.IsMatch(sortValue ?? "", @"^\w+$") ? sortValue : Regex.Replace(orderBy ?? "", @"^\s*order\s+by\s+", "", RegexOptions.IgnoreCase);
+            string table = MaintblName;
+            string keyRef = key;
+            var head = Regex.Match(table ?? "", @"^\s*(\w+)\s+inner\s+join", RegexOptions.IgnoreCase);
+            if (head.Success)
+                keyRef = head.Groups[1].Value + "." + key;
+            string cond = "1 = 1";
+            var part = Regex.Match(where ?? "", @"^(\w+)\.([01])$");
+            if (part.Success)
+                cond = part.Groups[1].Value + ".xIsHeader = " + (part.Groups[2].Value == "1" ? "true" : "false");
+            else if (!Regex.IsMatch(where ?? "", @"^\s*select\s", RegexOptions.IgnoreCase) && !string.IsNullOrWhiteSpace(where))
+                cond = where;
+            int cur;
+            if (!int.TryParse(curId, out cur))
+                cur = -1;
+            string rows = "select " + keyRef + " as k, row_number() over (order by " + keyRef + ") as p from " + table + " where " + cond;
+            string pick;
+            switch (move)
+            {
+                case 1: pick = "p = 1"; break;
+                case 2: case 5: pick = "p = (select count(*) from r)"; break;
+                case 3: pick = "p = coalesce((select max(p) from r where k < " + cur + "), 1)"; break;
+                case 4: pick = "p = coalesce((select min(p) from r where k > " + cur + "), (select count(*) from r))"; break;
+                default: pick = cur > 0 ? "k = " + cur : "p = 1"; break;
+            }
+            string n = "(select count(*) from r)", p = "coalesce((select p from r where " + pick + " limit 1), 0)", k = "(select k from r where " + pick + " limit 1)";
+            return "with r as (" + rows + ") select " + n + " as Mx_Pos, " + n + " as CountRecords, " + n + " as xCount, " + n + " as PCount, "
+                   + p + " as Ordinal_Position, " + p + " as NowOnPosition, " + p + " as xPosition, " + p + " as POSITIO, "
+                   + k + " as x_" + (key == "x_" ? "" : ", " + k + " as " + key);
+        }
     }
 }

@@ -1072,8 +1072,7 @@ namespace Restaurant
             this.tbWeight.Size = new System.Drawing.Size(96, 24);
             this.tbWeight.TabIndex = 24;
             this.tbWeight.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsMatter, "xWeight", true));
-            // Mono parses an empty box as a wrong number and its validation then refuses every close: an empty
-            // number box holds no number (the same for tbSellDiscount and tbVisitorRate below).
+            // An empty number box holds no number (for mono; also tbSellDiscount and tbVisitorRate below).
             System.Windows.Forms.ConvertEventHandler emptyIsNull = (s, e) => { if ("".Equals(e.Value)) e.Value = System.DBNull.Value; };
             this.tbWeight.DataBindings["Text"].Parse += emptyIsNull;
             // 

@@ -261,7 +261,7 @@ namespace Restaurant
             // whole selected group row.
             GUI.SetDataGridView(dataGridView1, false, Color.WhiteSmoke);
             dataGridView1.ReadOnly = true;
-            // No new-row line: under mono a read-only grid breaks on the navigator's AddNew through it.
+            // No new-row line (for mono).
             dataGridView1.AllowUserToAddRows = false;
             dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             // Tax rates and weight accept a decimal point; the other price boxes are left as they
@@ -400,17 +400,15 @@ namespace Restaurant
         private DialogResult ShowDetailRows(string xTitle, BindingSource xSource, bool xCanAdd, params string[] xHidden)
         {
             var xGrid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowUserToAddRows = false, DataSource = xSource };
-            // Mono's new-row line loses what is typed into it: a blank row stands at the end instead, a new one
-            // once it is typed into, and the blank ones are dropped when the dialog closes.
+            // A blank row stands at the end, a new one once it is typed into; blank ones are dropped when the
+            // dialog closes (for mono, whose new-row line loses what is typed).
             var xTable = ((DataView)xSource.List).Table;
             if (xCanAdd)
             {
                 xTable.Rows.Add(xTable.NewRow());
                 xGrid.CellEndEdit += (o, ee) => { if (ee.RowIndex == xGrid.Rows.Count - 1) xTable.Rows.Add(xTable.NewRow()); };
             }
-            // Mono's grid takes no focus from a click after its last cell is left by Tab, opens no list on F4, and
-            // cannot read a name picked from a list back as its id: a click focuses it, F4 opens the list, and the id
-            // of the entry picked goes into the cell.
+            // A click focuses the grid, F4 opens a list and the id of the entry picked goes into the cell (for mono).
             xGrid.CellMouseDown += (o, ee) => xGrid.Focus();
             xGrid.KeyDown += (o, ee) => { if (ee.KeyCode == Keys.F4 && xGrid.CurrentCell is DataGridViewComboBoxCell) ee.Handled = xGrid.BeginEdit(false); };
             xGrid.EditingControlShowing += (o, ee) => { if (ee.Control is ComboBox xCombo) xCombo.SelectedIndexChanged += (oo, eee) => { if (xCombo.Focused && xGrid.EditingControl == xCombo) xGrid.CurrentCell.Value = xCombo.SelectedValue; }; };
@@ -875,7 +873,7 @@ namespace Restaurant
                 // In group mode the navigator is bound to bsMatterInfo, so the new bsMatter row
                 // has to be added here.
                 bsMatter.AddNew();
-                // Mono's AddNew leaves the current row where it was (on the open group's row).
+                // The new row is the current one (for mono).
                 bsMatter.Position = bsMatter.Count - 1;
                 bsMatter.EndEdit();
             }

@@ -298,7 +298,7 @@ namespace Restaurant
             this.calvezaDatagrid1.AllowUserToAddRows = false;
             this.calvezaDatagrid1.AllowUserToOrderColumns = false;
             this.calvezaDatagrid1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            // Back to the default header style: .NET reads null so, mono would paint with no style at all.
+            // The default header style (for mono, which paints a null style as none).
             using (var xDefault = new DataGridView()) this.calvezaDatagrid1.ColumnHeadersDefaultCellStyle = xDefault.ColumnHeadersDefaultCellStyle;
             this.calvezaDatagrid1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
 

@@ -569,8 +569,7 @@ namespace Restaurant
 
         private void NvgtrMaster_AfterInsert(object sender, EventArgs e)
         {
-            // Commits the new row, so the detail rows have a master to hang on (mono's binding
-            // source gives an uncommitted master no detail list).
+            // Commits the new row, so the detail rows have a master (for mono).
             bsProduct.EndEdit();
         }
 

@@ -1,15 +1,8 @@
 /*
- * Base of the library's text-box grid cells. On .NET, DataGridViewTextBoxCell prepares whatever
- * editor the cell's EditType put into the grid; Mono's puts its own plain text box in its place,
- * so the cells' own editors (and the key rules they pass on) were lost and the cells that use their
- * editor afterwards failed. This base keeps the cell's own editor and prepares it as .NET does:
- * a text box gets no border, the input length and the starting text; every editor the cell style.
- * Mono also commits every cell that the current cell leaves, where .NET commits only a cell that
- * its editor marked changed. The cells whose editors write the value themselves report their own
- * type as ValueType and are never marked changed; on Mono their commit failed to parse and the
- * current cell could not move. Such a cell is left uncommitted here, as on .NET. And the grid
- * detaches the editor itself before Up or Down moves on; on Mono the cell then stayed in edit mode
- * without an editor and could not be left, so the edit is ended first.
+ * Base of the library's text-box grid cells: the cell keeps its own editor (its EditType) and
+ * prepares it: a text box gets no border, the input length and the starting text; every editor the
+ * cell style. A cell whose editor writes the value itself is not committed when the current cell
+ * leaves it, and the edit ends before Up or Down moves on (for mono, whose grid does otherwise).
  */
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1231,7 +1231,7 @@ namespace Salary
             // panel2
             // 
             this.panel2.AutoScroll = true;
-            // A fixed size: sized to its content, under mono it counted none of its right-anchored inputs (0 wide).
+            // A fixed size (for mono).
             this.panel2.AutoSize = false;
             this.panel2.Controls.Add(this.cmxPersonel);
             this.panel2.Controls.Add(dateLabel);

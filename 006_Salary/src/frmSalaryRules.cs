@@ -639,7 +639,7 @@ namespace Salary
             // 
             // panel1
             // 
-            // A fixed size: sized to its content, under mono it counted none of its right-anchored inputs (0 x 0).
+            // A fixed size (for mono).
             panel1.AutoSize = false;
             panel1.Controls.Add(xChildPriceTextBox);
             panel1.Controls.Add(xFoodPriceTextBox);

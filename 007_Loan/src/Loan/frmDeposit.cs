@@ -67,8 +67,7 @@ namespace Loan
             // Turns xSumPrice into a computed column that ADO.NET evaluates from this expression
             // instead of storing a value: the sum of the deposit's depositor amounts.
             dsDeposit1.spDeposit_Select.xSumPriceColumn.Expression = "Sum(Child.Price_)";
-            // The sum box reads it again whenever a line changes (Mono's binding does not follow a
-            // computed column).
+            // The sum box reads it again whenever a line changes (for mono).
             dsDeposit1.spDepositDetails_Select.RowChanged += (s, e) => tbSum.DataBindings[0].ReadValue();
 
 
@@ -211,8 +210,7 @@ namespace Loan
                 bool jj = long.TryParse(Registery.SystemRecord[Registery.SR.Loan_DepositoPerYear], out xDeposito);
 
                 oRow.xPrice = xDeposito * xSanavat;
-                // The line goes into the table at once (on Mono AddNew does not make it the current
-                // row, which the EndEdit below ends), so the sum counts it.
+                // The line goes into the table at once, so the sum counts it (for mono).
                 ((DataRowView)oInsert).EndEdit();
 
             }

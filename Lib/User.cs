@@ -3,7 +3,7 @@
  */
 namespace Lib
 {
-    public static partial class User
+    public static class User
     {
         public static int xUserSelect
         {

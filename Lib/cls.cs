@@ -4,7 +4,7 @@
  */
 namespace Lib
 {
-    public static partial class cls
+    public static class cls
     {
         public const string dot = ".";
     }
