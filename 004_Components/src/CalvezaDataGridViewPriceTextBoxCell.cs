@@ -17,9 +17,9 @@ namespace Components
 
         public CalvezaDataGridViewPriceTextBoxCell()
         {
-            // "C" uses the current culture's currency symbol and its default number of currency
-            // decimals.
-            this.Style.Format = "C";
+            // No "C" of its own: the culture's currency sign and decimals (Mono's "¤500,000.00") went
+            // into the editor too, where neither the price box nor the grid could read them back;
+            // the column's format shows the amount (GUI.SetPriceColumn: 500,000).
         }
         public CalvezaDataGridViewPriceTextBoxCell(bool WithDecimal)
         {

@@ -37,7 +37,9 @@ namespace Components
 
         protected override bool SetValue(int rowIndex, object value)
         {
-            if (unchangedCommit)
+            // Mono also writes (and announces as changed) an equal value; a form that ends the edit
+            // when the value changes (frmLoanReturnGroup) then committed it again without end.
+            if (unchangedCommit || Equals(value, Value))
             {
                 unchangedCommit = false;
                 return true;

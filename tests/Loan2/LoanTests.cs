@@ -527,5 +527,30 @@ namespace Tests.Loan2
                 f.Close();
             }
         }
+
+        [Fact]
+        public void An_amount_typed_over_a_group_repayment_line_shows_as_rials_and_is_saved_while_its_cell_is_edited()
+        {
+            using (var ui = new Ui())
+            {
+                var f = new frmLoanReturnGroup();
+                f.Show();
+                Application.DoEvents();
+                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
+                var grid = F<obneniaDataGridView>(f, "dataGridView1");
+                nav.btnInsert_Click(f, EventArgs.Empty);
+                F<Button>(f, "btnInsert").PerformClick();
+                Application.DoEvents();
+                grid.CurrentCell = grid["xPaymentPriceDataGridViewTextBoxColumn", 0]; // the cell opens its price box
+                var box = (TextBox)grid.EditingControl;
+                Assert.Equal(grid.CurrentCell.FormattedValue, box.Text); // "500,000": whole rials, no currency sign
+                box.SelectedText = "25000"; // typed keys replace what the box selected
+                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                Assert.Empty(ui.Messages);
+                int group = Convert.ToInt32(Sql("select max(xLoanReturnGroup_) from tLoanReturnGroup").Rows[0][0]);
+                Assert.Equal(25000L, Convert.ToInt64(Sql("select xPaymentPrice from tLoanReturn where xLoanReturnGroup_ = " + group).Rows[0][0]));
+                f.Close();
+            }
+        }
     }
 }
