@@ -31,7 +31,7 @@ namespace Lib
             public DataSet DataSet;
             public string TableName;
             public SqlDataAdapter Adapter;
-            /// <summary>True: the navigator saves this table with the form's record; false: a list the form only reads.</summary>
+            /// <summary>True: the navigator saves this table with the form's record; false: a list the form only reads (so is a table whose adapter cannot write).</summary>
             public bool Updatable;
             /// <summary>Values given to the select command's parameters before each fill.</summary>
             public SqlInParameter[] Parameters;
@@ -47,7 +47,7 @@ namespace Lib
                 this.DataSet = DataSet;
                 this.TableName = TableName;
                 this.Adapter = Adapter;
-                this.Updatable = Updatable;
+                this.Updatable = Updatable && (Adapter.InsertCommand ?? Adapter.UpdateCommand) != null;
                 this.Parameters = Parameters;
                 this.Sort = Sort;
                 this.ClearBeforeFill = ClearBeforeFill;
@@ -104,10 +104,20 @@ namespace Lib
                 Fill();
             }
 
-            /// <summary>Saves the table's changes through the adapter's insert, update and delete commands.</summary>
-            public int Update()
+            /// <summary>
+            /// Saves the table's changes through the adapter's insert, update and delete commands; within tr
+            /// when given, the rows keep their changes until the caller accepts them (a rolled back save is made again).
+            /// </summary>
+            public int Update(SqlTransaction tr = null)
             {
                 Connect();
+                foreach (SqlCommand c in new[] { Adapter.InsertCommand, Adapter.UpdateCommand, Adapter.DeleteCommand })
+                    if (c != null && tr != null)
+                    {
+                        c.Connection = tr.Connection;
+                        c.Transaction = tr;
+                    }
+                Adapter.AcceptChangesDuringUpdate = tr == null;
                 return Adapter.Update(Table);
             }
         }
