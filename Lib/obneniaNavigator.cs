@@ -364,7 +364,7 @@ namespace Lib
             var can = CanUser ?? new Permission.CanUser();
             btnFirst.Enabled = btnPrevious.Enabled = !ed && p > 0;
             btnNext.Enabled = btnLast.Enabled = !ed && p < n - 1;
-            btnInsert.Enabled = !ed && can.CanInsert;
+            btnInsert.Enabled = (State == NavigatorState.Detail ? ed : !ed) && can.CanInsert; // a details navigator adds lines while editing
             btnRepeat.Enabled = !ed && can.CanInsert && n > 0;
             btnEdit.Enabled = !ed && can.CanUpdate && n > 0;
             btnDelete.Enabled = !ed && can.CanDelete && n > 0;
@@ -482,7 +482,8 @@ namespace Lib
         public void btnInsert_Click(object sender, EventArgs e)
         {
             if (bindingsrc == null) return;
-            if (editable && GuarantySave() != SaveResult.Success) return;
+            if (editable && State == NavigatorState.Detail) EndEdit(); // its lines are saved with its master
+            else if (editable && GuarantySave() != SaveResult.Success) return;
             var ce = new CancelEventArgs();
             BeforeInsert?.Invoke(this, ce);
             if (ce.Cancel) return;
@@ -490,15 +491,24 @@ namespace Lib
             btnInsertIsClickedNow = true;
             try
             {
+                // A line added to a details grid that shows lines: the grid starts no edit meanwhile (its form may drop
+                // a line whose empty code cell it leaves), the line is ended at once (Mono's grid shows a line still
+                // being added twice) and the grid enters its first cell once it has read the lines again, as it enters
+                // an empty list's first row: Mono's grid misses the position of an empty list's first row: it enters the
+                // new row, as on .NET, once it has the focus that it is being given (an Enter handler adds the row).
+                bool detail = State == NavigatorState.Detail && GridView?.DataSource == bindingsrc && GridView.CurrentCell != null;
+                var mode = GridView?.EditMode;
+                if (detail) { GridView.EndEdit(); GridView.EditMode = DataGridViewEditMode.EditProgrammatically; }
                 var item = bindingsrc.AddNew();
                 bindingsrc.Position = bindingsrc.IndexOf(item);
-                // Mono's grid misses the position of an empty list's first row: it enters the new row, as on .NET,
-                // once it has the focus that it is being given (an Enter handler adds the row).
-                if (GridView?.DataSource == bindingsrc && GridView.CurrentCell == null)
+                if (detail) EndEdit();
+                if (GridView?.DataSource == bindingsrc && (GridView.CurrentCell == null || detail))
                     GridView.BeginInvoke(new Action(() =>
                     {
+                        if (detail) { GridView.CurrentCell = null; GridView.Focus(); }
                         if (GridView.CurrentCell == null && bindingsrc.Position >= 0 && bindingsrc.Position < GridView.Rows.Count)
                             GridView.CurrentCell = GridView[GridView.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, bindingsrc.Position];
+                        if (detail) { GridView.EditMode = mode.Value; GridView.BeginEdit(true); }
                     }));
                 ChangeEditable(true);
             }
