@@ -206,7 +206,7 @@ namespace Lib
         static void FocusBoundControl(BindingSource bs, string column)
         {
             foreach (Form f in Application.OpenForms)
-                foreach (Control c in All(f))
+                foreach (Control c in frmBase.Descendants(f))
                     if (c.DataBindings.Cast<Binding>().Any(b => b.DataSource == bs && b.BindingMemberInfo.BindingField == column))
                     {
                         c.Focus();
@@ -214,14 +214,6 @@ namespace Lib
                     }
         }
 
-        static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (var d in All(c)) yield return d;
-            }
-        }
 
         public class Organs : List<Organ>
         {

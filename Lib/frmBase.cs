@@ -154,7 +154,8 @@ namespace Lib
             e.Control.BindingContext = BindingContext;
         }
 
-        static IEnumerable<Control> Descendants(Control root)
+        /// <summary>The controls under root, at every depth.</summary>
+        internal static IEnumerable<Control> Descendants(Control root)
         {
             foreach (Control c in root.Controls)
             {
@@ -163,7 +164,8 @@ namespace Lib
             }
         }
 
-        static IEnumerable<Binding> Bindings(Control root)
+        /// <summary>The bindings of the controls under root.</summary>
+        internal static IEnumerable<Binding> Bindings(Control root)
         {
             return Descendants(root).SelectMany(c => c.DataBindings.Cast<Binding>());
         }

@@ -253,22 +253,13 @@ namespace Lib
             var row = bindingsrc.Current as DataRowView;
             var f = FindForm();
             if (row != null && f != null)
-                foreach (Binding b in Bindings(f))
+                foreach (Binding b in frmBase.Bindings(f))
                     if (b.DataSource == bindingsrc && b.DataSourceUpdateMode != DataSourceUpdateMode.Never
                         && row.Row.Table.Columns.Contains(b.BindingMemberInfo.BindingField)
                         && Differs(b.Control.GetType().GetProperty(b.PropertyName)?.GetValue(b.Control, null), row[b.BindingMemberInfo.BindingField]))
                         b.WriteValue();
             bindingsrc.EndEdit();
             ShowDetailsRows();
-        }
-
-        static System.Collections.Generic.IEnumerable<Binding> Bindings(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                foreach (Binding b in c.DataBindings) yield return b;
-                foreach (var b in Bindings(c)) yield return b;
-            }
         }
 
         bool controlsFollowed, writing;
@@ -284,7 +275,7 @@ namespace Lib
             var f = FindForm();
             if (controlsFollowed || f == null || bindingsrc == null) return;
             controlsFollowed = true;
-            foreach (Binding b in Bindings(f))
+            foreach (Binding b in frmBase.Bindings(f))
             {
                 if (b.DataSource != bindingsrc) continue;
                 var binding = b;
@@ -349,7 +340,7 @@ namespace Lib
         {
             var f = FindForm();
             if (f != null && bindingsrc?.Current != null)
-                foreach (Binding b in Bindings(f))
+                foreach (Binding b in frmBase.Bindings(f))
                     if (b.DataSource == bindingsrc && b.DataSourceUpdateMode == DataSourceUpdateMode.Never)
                         b.ReadValue();
         }
@@ -463,7 +454,7 @@ namespace Lib
             var f = FindForm();
             if (f == null || bindingsrc?.Current == null) return;
             writing = true;
-            foreach (Binding b in Bindings(f))
+            foreach (Binding b in frmBase.Bindings(f))
                 if (b.DataSource == bindingsrc) b.ReadValue();
             writing = false;
         }
@@ -498,9 +489,9 @@ namespace Lib
             {
                 // A line added to a details grid that shows lines: the grid starts no edit meanwhile (its form may drop
                 // a line whose empty code cell it leaves), the line is ended at once (Mono's grid shows a line still
-                // being added twice) and the grid enters its first cell once it has read the lines again, as it enters
-                // an empty list's first row: Mono's grid misses the position of an empty list's first row: it enters the
-                // new row, as on .NET, once it has the focus that it is being given (an Enter handler adds the row).
+                // being added twice) and the grid enters its first cell once it has read the lines again. Into an empty
+                // list's first row the grid enters once it has the focus it is being given, as on .NET (Mono's grid misses
+                // that position; an Enter handler adds the row).
                 bool detail = State == NavigatorState.Detail && GridView?.DataSource == bindingsrc && GridView.CurrentCell != null;
                 var mode = GridView?.EditMode;
                 if (detail) { GridView.EndEdit(); GridView.EditMode = DataGridViewEditMode.EditProgrammatically; }
@@ -737,7 +728,8 @@ namespace Lib
             // current cell (an edit on enter) over the old rows before it removes them, and then
             // fails on the edit of a cell whose row is gone.
             var grids = new List<(DataGridView grid, DataGridViewEditMode mode)>();
-            foreach (var grid in Grids(FindForm()))
+            var form = FindForm();
+            foreach (var grid in form == null ? Enumerable.Empty<DataGridView>() : frmBase.Descendants(form).OfType<DataGridView>())
                 if (grid.DataSource == details)
                 {
                     grid.EndEdit();
@@ -752,16 +744,6 @@ namespace Lib
                                              : new DataView(table.ChildRelations[0].ChildTable) { RowFilter = "1 = 0" };
             foreach (var g in grids)
                 g.grid.EditMode = g.mode;
-        }
-
-        static IEnumerable<DataGridView> Grids(Control parent)
-        {
-            if (parent == null) yield break;
-            foreach (Control c in parent.Controls)
-            {
-                if (c is DataGridView g) yield return g;
-                foreach (var d in Grids(c)) yield return d;
-            }
         }
 
         bool showPending;
