@@ -488,24 +488,38 @@ namespace Lib
             try
             {
                 // A line added to a details grid that shows lines: the grid starts no edit meanwhile (its form may drop
-                // a line whose empty code cell it leaves), the line is ended at once (Mono's grid shows a line still
-                // being added twice) and the grid enters its first cell once it has read the lines again. Into an empty
-                // list's first row the grid enters once it has the focus it is being given, as on .NET (Mono's grid misses
-                // that position; an Enter handler adds the row).
+                // a line whose empty code cell it leaves), a line that the form did not end on entering it is ended at
+                // once (Mono's grid shows a line still being added twice), and the grid, unless it had the focus and
+                // entered the line then, enters its first cell once it has read the lines again and any list that the
+                // entry opened is closed; an empty cell takes back the focus (Mono with no window manager gives it to no control
+                // after a dialog). Into an empty list's first row the grid enters once it has the focus it is being
+                // given, as on .NET (Mono's grid misses that position; an Enter handler adds the row).
                 bool detail = State == NavigatorState.Detail && GridView?.DataSource == bindingsrc && GridView.CurrentCell != null;
+                bool focused = detail && GridView.ContainsFocus;
                 var mode = GridView?.EditMode;
                 if (detail) { GridView.EndEdit(); GridView.EditMode = DataGridViewEditMode.EditProgrammatically; }
                 var item = bindingsrc.AddNew();
                 bindingsrc.Position = bindingsrc.IndexOf(item);
-                if (detail) EndEdit();
-                if (GridView?.DataSource == bindingsrc && (GridView.CurrentCell == null || detail))
-                    GridView.BeginInvoke(new Action(() =>
+                if (detail && (item as DataRowView)?.IsNew == true) EndEdit();
+                Action enter = null;
+                enter = () =>
+                {
+                    var form = GridView.FindForm();
+                    if (detail && form != null && !form.Enabled)
                     {
-                        if (detail) { GridView.CurrentCell = null; GridView.Focus(); }
-                        if (GridView.CurrentCell == null && bindingsrc.Position >= 0 && bindingsrc.Position < GridView.Rows.Count)
-                            GridView.CurrentCell = GridView[GridView.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, bindingsrc.Position];
-                        if (detail) { GridView.EditMode = mode.Value; GridView.BeginEdit(true); }
-                    }));
+                        EventHandler enabled = null;
+                        enabled = (s, ev) => { form.EnabledChanged -= enabled; GridView.BeginInvoke(enter); };
+                        form.EnabledChanged += enabled;
+                        return;
+                    }
+                    if (detail && !focused) { GridView.CurrentCell = null; GridView.Focus(); }
+                    if (GridView.CurrentCell == null && bindingsrc.Position >= 0 && bindingsrc.Position < GridView.Rows.Count)
+                        GridView.CurrentCell = GridView[GridView.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, bindingsrc.Position];
+                    if (!GridView.ContainsFocus && Convert.ToString(GridView.CurrentCell?.Value) == "") GridView.Focus();
+                    if (detail) { GridView.EditMode = mode.Value; GridView.BeginEdit(true); }
+                };
+                if (GridView?.DataSource == bindingsrc && (GridView.CurrentCell == null || detail))
+                    GridView.BeginInvoke(enter);
                 ChangeEditable(true);
             }
             finally
@@ -558,8 +572,20 @@ namespace Lib
                     return SaveStatus = SaveResult.Cancel;
                 // What the database answers flows into the row and the controls, not back.
                 writing = true;
-                if (OnSave != null) OnSave(this, e);
-                else if (f != null && !f.UpdateAction()) e.Cancel = true;
+                // The lines' grid leaves its cell and does not follow the lines while the database renumbers them
+                // (Mono's grid enters their cells meanwhile, where a form may open its list).
+                var details = nvgtrDetails?.Bindingsrc;
+                if (nvgtrDetails?.GridView?.DataSource == details && details != null) { nvgtrDetails.GridView.EndEdit(); nvgtrDetails.GridView.CurrentCell = null; }
+                if (details != null) details.RaiseListChangedEvents = false;
+                try
+                {
+                    if (OnSave != null) OnSave(this, e);
+                    else if (f != null && !f.UpdateAction()) e.Cancel = true;
+                }
+                finally
+                {
+                    if (details != null) { details.RaiseListChangedEvents = true; details.ResetBindings(false); }
+                }
                 if (e.Cancel)
                     return SaveStatus = SaveResult.Cancel;
             }

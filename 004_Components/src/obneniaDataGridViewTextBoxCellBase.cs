@@ -2,7 +2,8 @@
  * Base of the library's text-box grid cells: the cell keeps its own editor (its EditType) and
  * prepares it: a text box gets no border, the input length and the starting text; every editor the
  * cell style. A cell whose editor writes the value itself is not committed when the current cell
- * leaves it, and the edit ends before Up or Down moves on (for mono, whose grid does otherwise).
+ * leaves it (nor over what a CellValidating handler wrote, which mono raises after parsing), and the
+ * edit ends before Up or Down moves on (for mono, whose grid does otherwise).
  */
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -12,12 +13,13 @@ namespace Components
     public class obneniaDataGridViewTextBoxCellBase : DataGridViewTextBoxCell
     {
         private bool unchangedCommit;
+        private object parsed;
 
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             unchangedCommit = ValueType == GetType();
             if (unchangedCommit)
-                return Value;
+                return parsed = Value;
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
 
@@ -25,14 +27,15 @@ namespace Components
         {
             if (IsInEditMode && DataGridView != null)
                 DataGridView.EndEdit();
-            base.DetachEditingControl();
+            if (DataGridView != null)   // that edit's end may have read the lines again and left the cell's row
+                base.DetachEditingControl();
         }
 
         protected override bool SetValue(int rowIndex, object value)
         {
             // Mono also writes (and announces as changed) an equal value; a form that ends the edit
             // when the value changes (frmLoanReturnGroup) then committed it again without end.
-            if (unchangedCommit || Equals(value, Value))
+            if (unchangedCommit && Equals((value ?? "").ToString(), (parsed ?? "").ToString()) || Equals(value, Value))
             {
                 unchangedCommit = false;
                 return true;
