@@ -110,6 +110,9 @@ namespace Lib
 
         protected override void OnLoad(EventArgs e)
         {
+            if (Modal)
+                for (var c = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != this && f.ContainsFocus)?.ActiveControl; c != null; c = c.Parent)
+                    if (c is DataGridView grid) { focusBefore = grid; break; }
             foreach (Binding b in Bindings(this))
                 if (b.Control is ComboBox && b.PropertyName == "SelectedValue")
                 {
@@ -357,6 +360,26 @@ namespace Lib
             }
             base.OnShown(e);
         }
+
+        /// <summary>
+        /// A dialog that a grid's empty cell opened (a list to pick its line from) gives the focus back to that cell when
+        /// it closes and its caller focused nothing, as Windows does when it activates the dialog's owner (Mono with no
+        /// window manager leaves no control focused, and the code typed instead went nowhere).
+        /// </summary>
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            base.OnHandleDestroyed(e);
+            var grid = focusBefore;
+            focusBefore = null;
+            if (grid != null && grid.IsHandleCreated)
+                grid.BeginInvoke(new Action(() =>
+                {
+                    if (Convert.ToString(grid.CurrentCell?.Value) == "" && grid.CanFocus && !Application.OpenForms.Cast<Form>().Any(f => f.ContainsFocus))
+                        grid.Focus();
+                }));
+        }
+
+        DataGridView focusBefore;
 
         [DefaultValue(true)]
         public bool ShowStatusBar { get; set; } = true;

@@ -491,8 +491,7 @@ namespace Lib
                 // a line whose empty code cell it leaves), a line that the form did not end on entering it is ended at
                 // once (Mono's grid shows a line still being added twice), and the grid, unless it had the focus and
                 // entered the line then, enters its first cell once it has read the lines again and any list that the
-                // entry opened is closed; an empty cell takes back the focus (Mono with no window manager gives it to no control
-                // after a dialog). Into an empty list's first row the grid enters once it has the focus it is being
+                // entry opened is closed. Into an empty list's first row the grid enters once it has the focus it is being
                 // given, as on .NET (Mono's grid misses that position; an Enter handler adds the row).
                 bool detail = State == NavigatorState.Detail && GridView?.DataSource == bindingsrc && GridView.CurrentCell != null;
                 bool focused = detail && GridView.ContainsFocus;
@@ -515,7 +514,6 @@ namespace Lib
                     if (detail && !focused) { GridView.CurrentCell = null; GridView.Focus(); }
                     if (GridView.CurrentCell == null && bindingsrc.Position >= 0 && bindingsrc.Position < GridView.Rows.Count)
                         GridView.CurrentCell = GridView[GridView.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, bindingsrc.Position];
-                    if (!GridView.ContainsFocus && Convert.ToString(GridView.CurrentCell?.Value) == "") GridView.Focus();
                     if (detail) { GridView.EditMode = mode.Value; GridView.BeginEdit(true); }
                 };
                 if (GridView?.DataSource == bindingsrc && (GridView.CurrentCell == null || detail))
