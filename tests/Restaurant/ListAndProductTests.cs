@@ -168,11 +168,12 @@ namespace Tests.Restaurant
         }
 
         [Fact]
-        public void A_recipe_line_is_picked_from_the_item_list_that_its_empty_code_cell_opens()
+        public void A_recipe_line_is_picked_from_the_item_list_that_its_empty_code_cell_opens_and_the_next_line_takes_its_typed_code()
         {
             Session();
             int salt = NewItem("7701", "نمک");
             int soup = NewItem("7702", "سوپ جو", kind: 3);
+            NewItem("7703", "جو پرک");
             using (var ui = new Ui())
             using (var f = new frmProduct())
             {
@@ -182,43 +183,6 @@ namespace Tests.Restaurant
                 var chooser = Get<Accounting.SelectMatter>(f, "cmxMatter");
                 chooser.SelectedValue = soup;
                 Leave(chooser);
-                ui.Then(() =>
-                {
-                    var list = Ui.Open<frmMatterList>();
-                    if (list == null) return false;
-                    var bs = Get<BindingSource>(list, "bsMatterList");
-                    bs.Position = bs.Find("xMatter", salt);
-                    Call(list, "btnOK_Click", null, EventArgs.Empty);
-                    return true;
-                });
-                // Entering the empty lines' grid adds a line; its empty code cell opens the list.
-                var grid = Get<DataGridView>(f, "calvezaDatagrid1");
-                grid.Focus();
-                Wait(1500);
-                Assert.Equal("نمک", grid[1, 0].FormattedValue);
-                Assert.Equal(salt, Convert.ToInt32(Get<DataSet>(f, "dsProduct1").Tables["spProductDetails_Select"].Rows.Cast<DataRow>().Last(r => r.RowState == DataRowState.Added)["xMatter_Column"]));
-            }
-        }
-
-        [Fact]
-        public void A_second_recipe_line_added_by_the_lines_new_button_takes_its_typed_code_and_both_lines_are_saved()
-        {
-            Session();
-            int salt = NewItem("7711", "نمک دریا");
-            int barley = NewItem("7712", "جو پرک");
-            int soup = NewItem("7713", "سوپ جو پرک", kind: 3);
-            using (var ui = new Ui())
-            using (var f = new frmProduct())
-            {
-                f.Show();
-                Application.DoEvents();
-                f.Navigator.btnInsert_Click(f, EventArgs.Empty);
-                var chooser = Get<Accounting.SelectMatter>(f, "cmxMatter");
-                chooser.SelectedValue = soup;
-                Leave(chooser);
-                var grid = Get<DataGridView>(f, "calvezaDatagrid1");
-                int amount = Get<DataGridViewColumn>(f, "xAmountDataGridViewTextBoxColumn").Index;
-                Action<int, string> type = (row, text) => { grid.CurrentCell = grid[amount, row]; grid.BeginEdit(true); grid.EditingControl.Text = text; };
                 ui.Then(() =>
                 {
                     var list = Ui.Open<frmMatterList>();
@@ -234,18 +198,25 @@ namespace Tests.Restaurant
                     list.btnCancel.PerformClick();
                     return true;
                 });
+                // Entering the empty lines' grid adds a line; its empty code cell opens the list.
+                var grid = Get<DataGridView>(f, "calvezaDatagrid1");
                 grid.Focus();
                 Wait(1500);
+                Assert.Equal("نمک", grid[1, 0].FormattedValue);
+                Assert.Equal(salt, Convert.ToInt32(Get<DataSet>(f, "dsProduct1").Tables["spProductDetails_Select"].Rows.Cast<DataRow>().Last(r => r.RowState == DataRowState.Added)["xMatter_Column"]));
+                int amount = Get<DataGridViewColumn>(f, "xAmountDataGridViewTextBoxColumn").Index;
+                Action<int, string> type = (row, text) => { grid.CurrentCell = grid[amount, row]; grid.BeginEdit(true); grid.EditingControl.Text = text; };
                 type(0, "2");
-                // Line 2: the list that its empty code cell opens is left, and the code is typed into the cell.
+                // Line 2, by the lines' new button: the list that its empty code cell opens is left, and the code is
+                // typed into the cell.
                 Get<obneniaNavigator>(f, "NvgtrDetails").btnInsert_Click(f, EventArgs.Empty);
                 Wait(1500);
                 Assert.Equal(1, grid.CurrentCell.RowIndex);
-                ((global::Components.TextAndButtonAndLabelControl)grid.EditingControl).textbox1.Text = "7712";
+                ((global::Components.TextAndButtonAndLabelControl)grid.EditingControl).textbox1.Text = "7703";
                 type(1, "3");
                 Assert.Equal("جو پرک", grid[1, 1].FormattedValue);
                 f.Navigator.Save();
-                Assert.Equal("7711:2 7712:3", string.Join(" ", Sql("select m.xMatterCode || ':' || round(d.xAmountColumn) from ProductDetails_tbl d join tMatter m on m.x_ = d.xMatter_Column join Product_tbl p on p.xProduct_Column = d.xProduct_Column where p.xMatter_Column = "
+                Assert.Equal("7701:2 7703:3", string.Join(" ", Sql("select m.xMatterCode || ':' || round(d.xAmountColumn) from ProductDetails_tbl d join tMatter m on m.x_ = d.xMatter_Column join Product_tbl p on p.xProduct_Column = d.xProduct_Column where p.xMatter_Column = "
                     + soup + " order by d.xProductDetails_Column").Rows.Cast<DataRow>().Select(r => r[0])));
             }
         }
