@@ -2,6 +2,7 @@
  * The suite's message boxes, right-to-left for Persian text: Alarm for a refusal or a failure,
  * Note for information, Question for a yes/no choice. Each returns the button the user chose.
  */
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Lib
@@ -12,17 +13,31 @@ namespace Lib
 
         public static DialogResult Alarm(string text)
         {
-            return MessageBox.Show(text, "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, Rtl);
+            return Show(text, "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public static DialogResult Note(string text)
         {
-            return MessageBox.Show(text, "پيام", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, Rtl);
+            return Show(text, "پيام", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public static DialogResult Question(string text)
         {
-            return MessageBox.Show(text, "سوال", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, Rtl);
+            return Show(text, "سوال", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+
+        /// <summary>
+        /// A closed box leaves the focus with no control where no window manager gives it back (Mono on a bare X server), and
+        /// after a list of the form had dropped down, clicks and keys then reached none of its boxes: the control that had the focus takes it back.
+        /// </summary>
+        static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.ContainsFocus);
+            Control focused = form?.ActiveControl;
+            while (focused is ContainerControl c && c.ActiveControl != null) focused = c.ActiveControl;
+            DialogResult result = MessageBox.Show(text, caption, buttons, icon, MessageBoxDefaultButton.Button1, Rtl);
+            if (focused != null && focused.CanFocus && !form.ContainsFocus) focused.Focus();
+            return result;
         }
     }
 }

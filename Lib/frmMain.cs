@@ -89,13 +89,21 @@ namespace Lib
             WindowState = FormWindowState.Maximized;
         }
 
-        /// <summary>Opens a tile's form, or brings it forward when it is open already; a dialog opens modally (its OK and Cancel close it).</summary>
+        /// <summary>Opens a tile's form, or brings it forward when it is open already; a dialog opens modally (its OK and Cancel close it).
+        /// A form that fails to open shows its error, as the program's handler does (Mono runs a tile's key outside the dispatch that reaches it).</summary>
         public void OpenForm(string name)
         {
-            Form f = ShowForms.GetForm(name, null);
-            if (f.Visible) f.Activate();
-            else if (f is frmBaseDialog) f.ShowDialog(this);
-            else f.Show(this);
+            try
+            {
+                Form f = ShowForms.GetForm(name, null);
+                if (f.Visible) f.Activate();
+                else if (f is frmBaseDialog) f.ShowDialog(this);
+                else f.Show(this);
+            }
+            catch (Exception ex)
+            {
+                Error.Handle("", (ex as System.Reflection.TargetInvocationException)?.InnerException ?? ex);
+            }
         }
     }
 }

@@ -425,8 +425,8 @@ namespace Lib
                             Save();
                             return;
                         }
-                        CancelChanges();
                     }
+                    CancelChanges(); // the boxes show the row, also one whose typed text had not reached it
                 }
                 ChangeEditable(value);
             }

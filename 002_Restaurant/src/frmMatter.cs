@@ -408,10 +408,18 @@ namespace Restaurant
                 xTable.Rows.Add(xTable.NewRow());
                 xGrid.CellEndEdit += (o, ee) => { if (ee.RowIndex == xGrid.Rows.Count - 1) xTable.Rows.Add(xTable.NewRow()); };
             }
-            // A click focuses the grid, F4 opens a list and the id of the entry picked goes into the cell (for mono).
+            // A click focuses the grid, F4 opens a list and the id of the entry picked, or shown when Return is pressed, goes into the cell (for mono).
             xGrid.CellMouseDown += (o, ee) => xGrid.Focus();
             xGrid.KeyDown += (o, ee) => { if (ee.KeyCode == Keys.F4 && xGrid.CurrentCell is DataGridViewComboBoxCell) ee.Handled = xGrid.BeginEdit(false); };
-            xGrid.EditingControlShowing += (o, ee) => { if (ee.Control is ComboBox xCombo) xCombo.SelectedIndexChanged += (oo, eee) => { if (xCombo.Focused && xGrid.EditingControl == xCombo) xGrid.CurrentCell.Value = xCombo.SelectedValue; }; };
+            PreviewKeyDownEventHandler xReturn = (o, ee) => { if (ee.KeyCode == Keys.Return && xGrid.EditingControl is ComboBox xShown && xShown.SelectedValue != null) xGrid.CurrentCell.Value = xShown.SelectedValue; };
+            xGrid.PreviewKeyDown += xReturn;
+            xGrid.EditingControlShowing += (o, ee) =>
+            {
+                if (!(ee.Control is ComboBox xCombo)) return;
+                xCombo.SelectedIndexChanged += (oo, eee) => { if (xCombo.Focused && xGrid.EditingControl == xCombo) xGrid.CurrentCell.Value = xCombo.SelectedValue; };
+                xCombo.PreviewKeyDown -= xReturn;
+                xCombo.PreviewKeyDown += xReturn;
+            };
             var xOk = new Button { Text = "تایید", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             using (var xForm = new Form { Text = xTitle, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, Size = new Size(460, 320), AcceptButton = xOk })
             {
@@ -627,10 +635,10 @@ namespace Restaurant
             //--------------
             if (
                 !dsMatter1.spMatterSellPrice_Select.Any(
-                    x => x.xSellLevel_ == 1))
+                    x => x.xSellLevel_ == 1 && x.xMatter_ == (int)e.Row["x_"]))
                 return;
             // Safe to call First because the Any check just above guarantees a level 1 row exists.
-            var xy = dsMatter1.spMatterSellPrice_Select.First(x => x.xSellLevel_ == 1);
+            var xy = dsMatter1.spMatterSellPrice_Select.First(x => x.xSellLevel_ == 1 && x.xMatter_ == (int)e.Row["x_"]);
             // The cast to long drops any fraction, so 1234.9 is compared and stored as 1234.
             if (xy.xSellPrice == (long)xSellPrice1)
                 return;

@@ -58,6 +58,16 @@ namespace Components
                     break;
                 }
         }
+
+        /// <summary>
+        /// Mono leaves ChangingText set when the value's text is the one shown already (no TextChanged clears it), so the
+        /// next typed text was not taken as the user's and never reached the value.
+        /// </summary>
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            ChangingText = false;
+        }
     }
 
     /// <summary>

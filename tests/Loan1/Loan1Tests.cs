@@ -72,15 +72,20 @@ namespace Tests.Loan1
         public void A_persons_accounts_of_one_type_are_listed_filtered_as_typed_and_the_chosen_one_returned()
         {
             var f = new frmPersonAccountList(1, 1, 0);
+            TextBox tb = Ui.Field<TextBox>(f, "tbAccountNo");
             int none = -1, found = -1;
+            string typed = null;
             using (var ui = new Ui())
             {
-                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "وام"; return true; })
-                  .Then(() => { none = Grid(f, "spCodeListDataGridView").Rows.Count; Ui.Field<TextBox>(f, "tbAccountNo").Text = "3001 سپرده"; return true; })
-                  .Then(() => { found = Grid(f, "spCodeListDataGridView").Rows.Count; f.btnOk.PerformClick(); return true; });
+                ui.Then(() => { if (!f.Visible) return false; tb.Text = "وام"; return true; })
+                  .Then(() => { none = Grid(f, "spCodeListDataGridView").Rows.Count; tb.Text = ""; tb.Select(); return true; });
+                foreach (char k in "3001")
+                    ui.Then(() => { Type(Keys.D0 + (k - '0'), k); return true; });
+                ui.Then(() => { typed = tb.Text; found = Grid(f, "spCodeListDataGridView").Rows.Count; f.btnOk.PerformClick(); return true; });
                 Assert.Equal(DialogResult.OK, f.ShowDialog());
             }
             Assert.Equal(0, none);
+            Assert.Equal("3001", typed); // typed key by key, it stays in the search box
             Assert.Equal(1, found);
             Assert.Equal(Acc("3001"), f.xSelectedCode_);
         }
@@ -226,6 +231,16 @@ namespace Tests.Loan1
                 Assert.Equal(2, combo.SelectedValue);
                 Assert.Equal(Lib.DataTier.GetTableData("select Name from codes where Code = '4002'").Rows[0][0], Ui.Field<Label>(combo, "lbPersonName").Text);
                 Assert.False(listOpened);
+                Ui.Field<ComboBox>(combo, "cmxPersonName").Select();
+                Ui.Field<ComboBox>(combo, "cmxPersonName").SelectAll();
+                foreach (char k in "9999\r") // a code that matches nobody: no person is chosen, and none is named
+                {
+                    Application.DoEvents();
+                    Type(k == '\r' ? Keys.Return : Keys.D0 + (k - '0'), k);
+                }
+                Application.DoEvents();
+                Assert.Equal(System.DBNull.Value, combo.SelectedValue ?? System.DBNull.Value);
+                Assert.Equal("", Ui.Field<Label>(combo, "lbPersonName").Text);
                 Ui.Field<obneniaNavigator>(f, "obneniaNavigator1").Editable = false;
                 f.Close();
             }

@@ -494,6 +494,17 @@ namespace Tests.Loan2
                 DataTable cash = Sql("select sum(Debit) d, sum(Credit) c from tArticleDetails where Kind = 7 and Ref = " + deposit);
                 Assert.Equal(1200000L, Convert.ToInt64(cash.Rows[0]["d"]));
                 Assert.Equal(1200000L, Convert.ToInt64(cash.Rows[0]["c"]));
+                // in edit mode a line's amount cell, entered in the focused grid, takes a typed amount (the editor's focus is no new entry)
+                nav.Editable = true;
+                var grid = F<obneniaDataGridView>(f, "dataGridView1");
+                grid.Focus();
+                Application.DoEvents();
+                grid.CurrentCell = grid["xPriceDataGridViewTextBoxColumn", 0];
+                grid.BeginEdit(true);
+                Application.DoEvents();
+                grid.EditingControl.Text = "25000";
+                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
+                Assert.Equal(25000L, Convert.ToInt64(Sql("select min(Price_) from tLoanDepositDetails where xKind_ = " + deposit).Rows[0][0]));
                 f.Close();
             }
         }

@@ -103,6 +103,15 @@ namespace Tests.Restaurant
                 Assert.Equal(3, prices.Rows.Count);
                 Assert.Equal(1500L, Convert.ToInt64(prices.Rows[0]["xSellPrice"]));
                 Assert.Equal((int)item.Rows[0]["x_"], f._CurEditMatter);
+
+                // a second new item in the same card (the item list opens one card for each new item): each item keeps its own level 1 price
+                f.Navigator.btnInsert_Click(f, EventArgs.Empty);
+                Leave(Get<Control>(f, "tbMatterCode"));
+                Type(Get<Control>(f, "tbMatterName"), "شکر");
+                Type(Get<Control>(f, "tbSellPrice"), "380");
+                Assert.Equal(obneniaNavigator.SaveResult.Success, f.Navigator.Save());
+                Assert.Equal(new[] { 1500L, 380L }, Sql("select p.xSellPrice from tMatterSellPrice p join tMatter m on m.x_ = p.xMatter_ where p.xSellLevel_ = 1 and m.xMatterName in ('چای', 'شکر') order by m.x_")
+                    .Rows.Cast<DataRow>().Select(p => Convert.ToInt64(p[0])).ToArray());
             }
         }
 
@@ -256,34 +265,6 @@ namespace Tests.Restaurant
             Assert.Equal("لبنیات", Sql("select xMatterName from tMatter where x_ = " + group).Rows[0][0]);
         }
 
-        [Fact]
-        public void A_barcode_typed_into_the_barcode_dialog_is_saved_with_the_item()
-        {
-            Session();
-            int item = NewItem("961", "آب معدنی");
-            using (var ui = new Ui())
-            using (var f = new frmMatter(-1, frmBase.OpenState.Edit))
-            {
-                ShowForms.xKey_ = item.ToString();
-                f.Show();
-                Application.DoEvents();
-                f.Navigator.Editable = true;
-                ui.Then(() =>
-                {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "بارکد");
-                    if (dialog == null) return false;
-                    var grid = dialog.Controls.OfType<DataGridView>().Single();
-                    // The dialog offers a blank row to type into.
-                    grid[grid.Columns["xBarcode"].Index, grid.Rows.Count - 1].Value = "6260000000987";
-                    dialog.AcceptButton.PerformClick();
-                    return true;
-                });
-                Call(f, "RegBarcode");
-                var r = f.Navigator.Save();
-                Assert.True(r == obneniaNavigator.SaveResult.Success, r + ": " + string.Join(" | ", ui.Messages));
-            }
-            Assert.Equal("6260000000987", Sql("select xBarcode from tMatterBarcode where xMatter_ = " + item).Rows.Cast<DataRow>().Single()[0]);
-        }
             [Fact]
         public void The_item_card_shows_the_benefit_that_its_prices_give()
         {
@@ -301,7 +282,7 @@ namespace Tests.Restaurant
         }
 
         [Fact]
-        public void A_sub_unit_picked_from_the_unit_list_is_saved_with_its_rate()
+        public void A_typed_barcode_a_sub_unit_picked_from_its_list_and_the_depot_that_its_list_shows_are_saved_with_the_item()
         {
             Session();
             int item = NewItem("963", "نوشابه خانواده");
@@ -312,30 +293,54 @@ namespace Tests.Restaurant
                 f.Show();
                 Application.DoEvents();
                 f.Navigator.Editable = true;
+                Func<string, DataGridView> grid = title => Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == title)?.Controls.OfType<DataGridView>().Single();
+                // F4 on a row's list cell (unit or depot) opens its list
+                Func<DataGridView, string, ComboBox> list = (g, column) =>
+                {
+                    g.CurrentCell = g[g.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == column).Index, 0];
+                    g.Focus();
+                    Call(g, "OnKeyDown", new KeyEventArgs(Keys.F4));
+                    var l = (ComboBox)g.EditingControl;
+                    l.Focus();
+                    Application.DoEvents();
+                    return l;
+                };
                 ui.Then(() =>
                 {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "واحد فرعی");
-                    if (dialog == null) return false;
-                    var grid = dialog.Controls.OfType<DataGridView>().Single();
-                    grid[grid.Columns["xRate"].Index, 0].Value = 6m;
-                    // The unit's list: F4 on its cell, then the third unit picked (پرس).
-                    grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "xUnit_").Index, 0];
-                    grid.Focus();
-                    Call(grid, "OnKeyDown", new KeyEventArgs(Keys.F4));
-                    var list = (ComboBox)grid.EditingControl;
-                    list.Focus();
-                    Application.DoEvents();
-                    list.SelectedIndex = 2;
-                    dialog.AcceptButton.PerformClick();
+                    var g = grid("بارکد");
+                    if (g == null) return false;
+                    // The dialog offers a blank row to type into.
+                    g[g.Columns["xBarcode"].Index, g.Rows.Count - 1].Value = "6260000000987";
+                    g.FindForm().AcceptButton.PerformClick();
+                    return true;
+                }).Then(() =>
+                {
+                    var g = grid("واحد فرعی");
+                    if (g == null) return false;
+                    g[g.Columns["xRate"].Index, 0].Value = 6m;
+                    list(g, "xUnit_").SelectedIndex = 2; // the third unit picked (پرس)
+                    g.FindForm().AcceptButton.PerformClick();
+                    return true;
+                }).Then(() =>
+                {
+                    var g = grid("موجودی اول دوره");
+                    if (g == null) return false;
+                    g[g.Columns["xAmount"].Index, 0].Value = 5d;
+                    Call(list(g, "xDepot_"), "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Return)); // on the one depot that the list shows
+                    g.FindForm().AcceptButton.PerformClick();
                     return true;
                 });
+                Call(f, "RegBarcode");
                 Call(f, "RegUnit2");
+                Call(f, "RegFirstAmount");
                 var r = f.Navigator.Save();
                 Assert.True(r == obneniaNavigator.SaveResult.Success, r + ": " + string.Join(" | ", ui.Messages));
             }
+            Assert.Equal("6260000000987", Sql("select xBarcode from tMatterBarcode where xMatter_ = " + item).Rows.Cast<DataRow>().Single()[0]);
             var unit = Sql("select xUnit_, xRate from tMatterUnit where xMatter_ = " + item).Rows.Cast<DataRow>().Single();
             Assert.Equal(3, unit["xUnit_"]);
             Assert.Equal(6m, Convert.ToDecimal(unit["xRate"]));
+            Assert.Equal(1, Sql("select xDepot_ from tMatterFirstAmount where x_ = " + item).Rows.Cast<DataRow>().Single()[0]);
         }
     }
 }

@@ -2,6 +2,7 @@
 // opens saving, leaving edit mode saves what was changed, a delete asks and then writes, and the form's
 // validation (DVCs) refuses a row whose required field is empty.
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Components;
@@ -102,14 +103,20 @@ namespace Tests.Salary
             {
                 GoTo(f, 4);
                 f.Navigator.Editable = true;
-                var comments = Field<TextBox>(f, "xCommentsTextBox");
-                comments.Text = "تغيير";
-                Leave(comments);
+                var hours = Field<global::Components.NumericUpDown>(f, "tbDutyHour");
+                var typed = hours.Controls.OfType<TextBox>().Single();
+                typed.Text = "9"; // typed into the box and saved
+                Leave(hours);
+                f.Navigator.Editable = false;
+                f.Navigator.Editable = true;
+                typed.Text = "7"; // the next value typed is taken too, and Escape and no drop it
+                Leave(hours);
                 Assert.Single(Answering(DialogResult.No, () => Escape(f)));
                 Assert.False(f.Navigator.Editable);
-                Assert.Equal("", comments.Text);
+                Assert.Equal("9", hours.Text);
             }
-            Assert.Equal(System.DBNull.Value, Sql("select xComments from tDuty where x = 4").Rows[0][0]);
+            Assert.Equal(9m, Sql("select xDutyHour from tDuty where x = 4").Rows[0][0]);
+            Sql("update tDuty set xDutyHour = 8 where x = 4");
         }
 
         [Fact]

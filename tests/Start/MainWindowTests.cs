@@ -37,18 +37,11 @@ namespace Tests.Start
                     // a dialog opens modally: its Cancel closes it
                     bool dialog = typeof(frmBaseDialog).IsAssignableFrom(typeof(frmMain).Assembly.GetType(frmMain.Tiles[i, 2]));
                     if (dialog) ui.Then(() => { var d = Ui.Open<frmBaseDialog>(); d?.btnCancel.PerformClick(); return d != null; });
-                    try
+                    tiles[i].PerformClick();
+                    if (ui.Messages.Remove("The type initializer for 'Resources.StringTable' threw an exception.") || (loadError as TypeInitializationException)?.TypeName == "Resources.StringTable")
                     {
-                        tiles[i].PerformClick();
-                    }
-                    catch (TargetInvocationException e) when ((e.InnerException as TypeInitializationException)?.TypeName == "Resources.StringTable")
-                    {
-                        continue; // a form that reads the hidden strings fails to open (README)
-                    }
-                    if ((loadError as TypeInitializationException)?.TypeName == "Resources.StringTable")
-                    {
-                        ShowForms.frmList[frmMain.Tiles[i, 2]].Close(); // ... or to load (README)
-                        continue;
+                        if (ShowForms.frmList.TryGetValue(frmMain.Tiles[i, 2], out Form failed)) failed.Close();
+                        continue; // a form that reads the hidden strings fails to open, with its message, or to load (README)
                     }
                     Assert.Null(loadError);
                     Form f = ShowForms.frmList[frmMain.Tiles[i, 2]];
@@ -63,10 +56,11 @@ namespace Tests.Start
             }
         }
 
-        /// <summary>Program.Main with a session started while its login is open (as the login does after both checks): a tile clicked from the message loop.</summary>
+        /// <summary>Program.Main with a session started while its login is open (as the login does after both checks): a tile clicked, or marked and
+        /// entered, from the message loop.</summary>
         public class TileRun : MarshalByRefObject
         {
-            public string[] Click(string form)
+            public string[] Click(string form, bool byKey)
             {
                 frmLogin login = null;
                 frmMain main = null;
@@ -90,7 +84,12 @@ namespace Tests.Start
                         RadTileElement tile = main.Panorama.Groups.Cast<TileGroupElement>().SelectMany(g => g.Items.Cast<RadTileElement>()).ElementAt(i);
                         var r = tile.ControlBoundingRectangle;
                         var p = main.Panorama.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
-                        System.Diagnostics.Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1");
+                        if (byKey) // the tile marked as the arrow keys mark it, the only one
+                        {
+                            foreach (var t in main.Panorama.Groups.Cast<TileGroupElement>().SelectMany(g => g.Items)) t.AccessibleName = "";
+                            typeof(VelmeVex.Controls.UI.KPanorama).GetMethod("SetFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main.Panorama, new object[] { tile });
+                        }
+                        System.Diagnostics.Process.Start("xdotool", "windowfocus " + main.Handle + " mousemove " + p.X + " " + p.Y + (byKey ? " key Return" : " click 1"));
                         return true;
                     }).Then(() =>
                     {
@@ -107,14 +106,16 @@ namespace Tests.Start
             }
         }
 
-        [Fact]
-        public void A_tile_that_stops_at_the_hidden_strings_shows_its_error_and_the_main_window_stays()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void A_tile_that_stops_at_the_hidden_strings_shows_its_error_and_the_main_window_stays(bool byKey)
         {
             AppDomain d = AppDomain.CreateDomain("Loan.exe", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
                 var run = (TileRun)d.CreateInstanceAndUnwrap(typeof(TileRun).Assembly.FullName, typeof(TileRun).FullName);
-                Assert.Equal(new[] { "The type initializer for 'Resources.StringTable' threw an exception.", "main window stayed True" }, run.Click("ZendaNo.frmCalendar"));
+                Assert.Equal(new[] { "The type initializer for 'Resources.StringTable' threw an exception.", "main window stayed True" }, run.Click("ZendaNo.frmCalendar", byKey));
             }
             finally
             {

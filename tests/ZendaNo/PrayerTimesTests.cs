@@ -66,6 +66,30 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
+        public void RefusedDay_GivesTheFocusBackToTheFormOnceItsMessageIsAnswered()
+        {
+            using (var f = new oghat_sharei.frmOghatSharei())
+            {
+                f.Show();
+                f.Activate();
+                Application.DoEvents();
+                var c = f.Controls.OfType<oghat_sharei.oghat_sharei>().Single();
+                var month = Part<ComboBox>(c, "ComboBox1");
+                month.Focus();
+                month.DroppedDown = true; // the month picked from its list
+                Application.DoEvents();
+                month.SelectedIndex = 3;
+                month.DroppedDown = false;
+                Part<ComboBox>(c, "ComboBox2").SelectedIndex = 0;
+                Part<TextBox>(c, "TextBox1").Text = "45";
+                Part<Button>(c, "Button1").Focus();
+                var said = Tests.Salary.SalaryUi.Answering(DialogResult.OK, () => c.Button1_Click(null, null));
+                Assert.Equal("مقداری که وارد کرده اید صحیح نمی باشد", said.Single());
+                Assert.True(f.ContainsFocus); // its boxes take clicks and keys again
+            }
+        }
+
+        [Fact]
         public void City_FillsItsOwnCoordinates()
         {
             var c = new oghat_sharei.oghat_sharei();

@@ -73,6 +73,7 @@ namespace Accounting
             this.spCodeListDataGridView.Name = "spCodeListDataGridView";
             this.spCodeListDataGridView.NextControl = null;
             this.spCodeListDataGridView.PerControl = null;
+            this.spCodeListDataGridView.ReadOnly = true;
             this.spCodeListDataGridView.RowHeadersWidth = 40;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.spCodeListDataGridView.RowsDefaultCellStyle = dataGridViewCellStyle1;

@@ -106,6 +106,8 @@ namespace Components
             // selected after the fill.
             cmxPersonName_SelectedIndexChanged(null, null);
             cmxPersonName.OnEnterPress += cmxPersonName_OnEnterPress;
+            // A typed code that leaves no person chosen raises no SelectedIndexChanged in Mono: the label is emptied once the list has changed.
+            Bindingsrc.ListChanged += (s, ev) => BeginInvoke(new Action(() => { if (SelectedIndex == -1) lbPersonName.Text = ""; }));
         }
 
 
