@@ -39,8 +39,8 @@ namespace Lib
             get { return shortcutTable ?? (shortcutTable = GetTableData("select * from tShortcut")); }
         }
 
-        /// <summary>The first result set of a text command with parameters (Lib's own SQL).</summary>
-        internal static DataTable GetTableData(string Command, params SqlParameter[] Parameters)
+        /// <summary>The first result set of a text command with parameters (new SQL takes its values so).</summary>
+        public static DataTable GetTableData(string Command, params SqlParameter[] Parameters)
         {
             SqlDataAdapter a = new SqlDataAdapter(Command, Datum.Organ.GetConnectionStr());
             a.SelectCommand.CommandTimeout = 30;

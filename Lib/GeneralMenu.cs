@@ -1,6 +1,6 @@
 /*
  * A form's own menu entries (frmBase.PrivateShortcuts): a caption, what it does, its key, and when
- * it may run (a test, or Enablity: only while the form's navigator edits, or not).
+ * it may run (a test, or Enablity: only while the form's navigator edits (Editable, also named LegallyEdit), or not (LegallyView)).
  */
 using System;
 using System.Drawing;
@@ -10,41 +10,41 @@ namespace Lib
 {
     public class GeneralMenu
     {
-        public enum Enablity { Always, Editable, NotEditable }
+        public enum Enablity { Always, Editable, LegallyView, LegallyEdit = Editable }
 
         public class mnItem
         {
             public readonly string Text;
-            public readonly EventHandler Click;
-            public readonly Keys Key;
+            public readonly EventHandler Act;
+            public readonly Keys ShortCutKeys;
             public readonly Image Image;
-            readonly Func<bool> enabled;
-            readonly Enablity enablity;
+            public readonly Func<bool> EnableCondition;
+            public readonly Enablity EnableState;
 
             public mnItem(string text, EventHandler click, Keys key, Func<bool> enabled, Image image)
             {
                 Text = text;
-                Click = click;
-                Key = key;
-                this.enabled = enabled;
+                Act = click;
+                ShortCutKeys = key;
+                EnableCondition = enabled;
                 Image = image;
             }
 
             public mnItem(string text, EventHandler click, Keys key, Enablity enablity)
             {
                 Text = text;
-                Click = click;
-                Key = key;
-                this.enablity = enablity;
+                Act = click;
+                ShortCutKeys = key;
+                EnableState = enablity;
             }
 
             /// <summary>Whether the entry may run now on form.</summary>
             public bool CanRun(frmBase form)
             {
-                if (enabled != null)
-                    return enabled();
+                if (EnableCondition != null)
+                    return EnableCondition();
                 bool editing = form.Navigator != null && form.Navigator.Editable;
-                return enablity == Enablity.Always || (enablity == Enablity.Editable) == editing;
+                return EnableState == Enablity.Always || (EnableState == Enablity.Editable) == editing;
             }
 
             public mnItem(string text, EventHandler click, Keys key) : this(text, click, key, Enablity.Always)

@@ -332,10 +332,10 @@ namespace Lib
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            var xItem = PrivateShortcuts?.FirstOrDefault(x => x.Key == e.KeyData && x.CanRun(this));
+            var xItem = PrivateShortcuts?.FirstOrDefault(x => x.ShortCutKeys == e.KeyData && x.CanRun(this));
             if (xItem != null)
             {
-                xItem.Click(this, EventArgs.Empty);
+                xItem.Act(this, EventArgs.Empty);
                 e.Handled = e.SuppressKeyPress = true;
                 return;
             }

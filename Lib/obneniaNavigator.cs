@@ -487,12 +487,8 @@ namespace Lib
             btnInsertIsClickedNow = true;
             try
             {
-                // A line added to a details grid that shows lines: the grid starts no edit meanwhile (its form may drop
-                // a line whose empty code cell it leaves), a line that the form did not end on entering it is ended at
-                // once (Mono's grid shows a line still being added twice), and the grid, unless it had the focus and
-                // entered the line then, enters its first cell once it has read the lines again and any list that the
-                // entry opened is closed. Into an empty list's first row the grid enters once it has the focus it is being
-                // given, as on .NET (Mono's grid misses that position; an Enter handler adds the row).
+                // A details line is added with the grid's edits held and ended at once, and its first cell is entered once
+                // the grid has read it and any list it opened is closed (Mono).
                 bool detail = State == NavigatorState.Detail && GridView?.DataSource == bindingsrc && GridView.CurrentCell != null;
                 bool focused = detail && GridView.ContainsFocus;
                 var mode = GridView?.EditMode;
@@ -732,10 +728,11 @@ namespace Lib
 
         public Datum.Organs pdats { get; set; }
 
+        /// <summary>Reads the named tables again; a name that the form's organs do not hold is passed over.</summary>
         public void RefreshTable(params string[] TableNames)
         {
             foreach (string t in TableNames)
-                pdats[t].RefreshTable();
+                pdats[t]?.RefreshTable();
         }
 
         static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
@@ -829,7 +826,7 @@ namespace Lib
             string cond = "1 = 1";
             var part = Regex.Match(where ?? "", @"^(\w+)\.([01])$");
             if (part.Success)
-                cond = part.Groups[1].Value + ".xIsHeader = " + (part.Groups[2].Value == "1" ? "true" : "false");
+                cond = part.Groups[1].Value + ".xIsHeader = cast(" + part.Groups[2].Value + " as bit)";
             else if (!Regex.IsMatch(where ?? "", @"^\s*select\s", RegexOptions.IgnoreCase) && !string.IsNullOrWhiteSpace(where))
                 cond = where;
             int cur;
@@ -845,7 +842,7 @@ namespace Lib
                 case 4: pick = "p = coalesce((select min(p) from r where k > " + cur + "), (select count(*) from r))"; break;
                 default: pick = cur > 0 ? "k = " + cur : "p = 1"; break;
             }
-            string n = "(select count(*) from r)", p = "coalesce((select p from r where " + pick + " limit 1), 0)", k = "(select k from r where " + pick + " limit 1)";
+            string n = "(select count(*) from r)", p = "coalesce((select min(p) from r where " + pick + "), 0)", k = "(select min(k) from r where " + pick + ")";
             return "with r as (" + rows + ") select " + n + " as Mx_Pos, " + n + " as CountRecords, " + n + " as xCount, " + n + " as PCount, "
                    + p + " as Ordinal_Position, " + p + " as NowOnPosition, " + p + " as xPosition, " + p + " as POSITIO, "
                    + k + " as x_" + (key == "x_" ? "" : ", " + k + " as " + key);

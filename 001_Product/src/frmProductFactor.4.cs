@@ -435,18 +435,27 @@ namespace Product
             foreach (Lib.GeneralMenu.mnItem s in PrivateShortcuts)
             {
                 // Matches the key with the current modifier keys against each private shortcut.
-                if ((ModifierKeys | keyData) == s.Key)
+                if ((ModifierKeys | keyData) == s.ShortCutKeys)
                 {
-                    // A shortcut that may not run now (its condition, or its mode: while the
-                    // navigator edits or while it does not) is skipped, and the loop moves on.
-                    if (!s.CanRun(this))
+                    if (s.EnableCondition != null)
                     {
-                        continue;
+                        // A shortcut whose EnableCondition returns true is skipped, and the loop
+                        // moves on to the next one.
+                        if (s.EnableCondition())
+                        {
+                            continue;
+                        }
                     }
 
-                    // Returning true consumes the key; unmatched keys go to the base form.
-                    s.Click(this, null);
-                    return true;
+                    // A shortcut fires only in its own mode: LegallyEdit while the navigator is
+                    // editable, LegallyView while it is not. Returning true consumes the key;
+                    // unmatched keys go to the base form.
+                    if (s.EnableState == Lib.GeneralMenu.Enablity.LegallyEdit && Navigator.Editable
+                        || s.EnableState == Lib.GeneralMenu.Enablity.LegallyView && !Navigator.Editable)
+                    {
+                        s.Act(this, null);
+                        return true;
+                    }
                 }
             }
 

@@ -61,7 +61,7 @@ namespace Components
             if (tb1 != null && tb2 != null)
             {
                 tb1.tbDay.Text = "01";
-                tb2.tbDay.Text = tb2.tbMonth.Text.CompareTo("07") < 0 ? "31" : "30";
+                tb2.tbDay.Text = LastDay(tb2.tbYear.Text, tb2.tbMonth.Text);
             }
         }
         #endregion
@@ -169,13 +169,19 @@ namespace Components
         private void cmnCurMonth_Click(object sender, EventArgs e)
         {
             tb1.Date = xCurYear + "/" + xCurMonth + "/" + "01";
-            tb2.Date = xCurYear + "/" + xCurMonth + "/" + (xCurMonth.CompareTo("07") < 0 ? "31" : "30");
+            tb2.Date = xCurYear + "/" + xCurMonth + "/" + LastDay(xCurYear, xCurMonth);
+        }
+
+        /// <summary>The month's last day from the calendar, two digits: Esfand has 29 days, 30 in a leap year.</summary>
+        static string LastDay(string year, string month)
+        {
+            return new System.Globalization.PersianCalendar().GetDaysInMonth(int.Parse(year), int.Parse(month)).ToString("00");
         }
 
         private void cmnCurYear_Click(object sender, EventArgs e)
         {
             tb1.Date = xCurYear + "/01/01";
-            tb2.Date = xCurYear + "/12/30";
+            tb2.Date = xCurYear + "/12/" + LastDay(xCurYear, "12");
         }
 
         private void InitializeComponent()

@@ -374,7 +374,8 @@ namespace Components
             try
             {
                 // Quotes are doubled for the filter expression. Each space-separated word becomes
-                // a LIKE clause on the display column. The clauses are joined with OR, and Substring(4) drops the leading
+                // a LIKE clause on the display column.
+                // The clauses are joined with OR, and Substring(4) drops the leading
                 // " OR ". Typing "ab cd" yields two clauses for x1 and two for x2, combined as
                 // "((a OR b) OR (c OR d))". Any exception here is swallowed, leaving the previous
                 // filter in place.

@@ -2,7 +2,8 @@
  * Grid column whose cells edit through a MaskedTextBox and can paint a fixed run of stars instead
  * of their value. The column supplies obneniaDataGridViewMaskedTextBoxCell and the UseStarCaracter
  * flag. The cell picks obneniaDataGridViewMaskedTextBoxEditingControl as its editor and copies the
- * column's FormatProvider into it. The editor returns its text without underscores. On leaving, it compares its text with the current cell value to mark the cell dirty
+ * column's FormatProvider into it. The editor returns its text without underscores.
+ * On leaving, it compares its text with the current cell value to mark the cell dirty
  * and end the edit.
  */
 using System;

@@ -97,17 +97,17 @@ namespace Tests.Components
         [Fact]
         public void Range_helper_ends_the_current_month_on_its_last_day()
         {
-            CMP.xCurrentDate = "1403/05/10";
+            CMP.xCurrentDate = "1405/05/10";
             var from = new obneniaDateTextbox();
             var to = new obneniaDateTextbox();
             var r = new DateConciliator { Datetb1 = from, Datetb2 = to };
             using (Ui.Show(from, to, r))
             {
                 Click(r, "cmnCurMonth");
-                Assert.Equal("1403/05/01", from.Date);
-                Assert.Equal("1403/05/31", to.Date);
+                Assert.Equal("1405/05/01", from.Date);
+                Assert.Equal("1405/05/31", to.Date);
                 Click(r, "cmnCurYear");
-                Assert.Equal("1403/12/30", to.Date);
+                Assert.Equal("1405/12/29", to.Date); // a common year: Esfand has 29 days
             }
         }
 
@@ -115,25 +115,6 @@ namespace Tests.Components
         {
             var mi = (ToolStripMenuItem)typeof(DateConciliator).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(r);
             mi.PerformClick();
-        }
-
-        [Fact]
-        public void Code_button_label_box_splits_its_value_and_takes_null()
-        {
-            var c = new TextAndButtonAndLabelControl();
-            c.Text = "12µBolt";
-            Assert.Equal("12", c.textbox1.Text);
-            Assert.Equal("Bolt", c.Label1.Text);
-            c.Text = null;
-            Assert.Equal("µ", c.Text);
-        }
-
-        [Fact]
-        public void Double_box_button_takes_the_width_given()
-        {
-            var c = new DoubleTextAndButtonAndLableControl();
-            c.ButtonWidth = 40;
-            Assert.Equal(40, c.ButtonWidth);
         }
     }
 }

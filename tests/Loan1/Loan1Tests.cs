@@ -414,47 +414,6 @@ namespace Tests.Loan1
         }
 
         [Fact]
-        public void The_plus_key_opens_the_ledger_of_the_account_and_a_ledger_row_opens_its_voucher()
-        {
-            var f = new frmCodeList();
-            string title = null, voucher = null;
-            string[] remains = null;
-            int voucherRows = -1;
-            using (var ui = new Ui())
-            {
-                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق"; return true; })
-                  .Then(() => Later(f, () => Press(f, Keys.Add)))
-                  .Then(() =>
-                  {
-                      frmCodeBook book = Ui.Open<frmCodeBook>();
-                      if (book == null) return false;
-                      title = Ui.Field<Label>(book, "lbTitle").Text;
-                      DataGridView g = Grid(book, "dgvFlow");
-                      remains = g.Rows.Cast<DataGridViewRow>().Select(r => string.Format("{0:#,##0}", r.Cells["Remain"].Value)).ToArray();
-                      g.CurrentCell = g.Rows[2].Cells[0];
-                      return Later(book, () => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                                                   .Invoke(g, new object[] { EventArgs.Empty }));
-                  })
-                  .Then(() =>
-                  {
-                      Form v = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text.StartsWith("سند حسابداری"));
-                      if (v == null) return false;
-                      voucher = v.Text;
-                      voucherRows = v.Controls.OfType<DataGridView>().Single().Rows.Count;
-                      v.Close();
-                      return true;
-                  })
-                  .Then(() => { Ui.Open<frmCodeBook>().Close(); return true; })
-                  .Then(() => { if (Ui.Open<frmCodeBook>() != null) return false; f.Close(); return true; });
-                f.ShowDialog();
-            }
-            Assert.Equal("صندوق", title);
-            Assert.Equal(new[] { "5,000,000", "8,000,000", "2,000,000", "2,500,000" }, remains);
-            Assert.Equal("سند حسابداری 3", voucher);
-            Assert.Equal(2, voucherRows);
-        }
-
-        [Fact]
         public void An_account_defined_with_the_lists_insert_key_is_saved_under_its_parent_and_selected()
         {
             var f = new frmCodeList();

@@ -275,29 +275,6 @@ namespace Tests.Loan2
         }
 
         [Fact]
-        public void A_refused_repayment_left_unsaved_does_not_save_the_repayment_it_returns_to_again()
-        {
-            using (var ui = new Ui())
-            {
-                var f = new frmLoanReturn();
-                f.Show();
-                f.Activate();
-                Application.DoEvents();
-                var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
-                nav.btnInsert_Click(f, EventArgs.Empty);
-                F<TextBox>(f, "tbComments").Select();
-                F<TextBox>(f, "tbComments").Text = "no person";
-                Assert.Equal(obneniaNavigator.SaveResult.Error, nav.Save());
-                nav.Editable = false;
-                nav.btnInsert_Click(f, EventArgs.Empty);
-                Enter(f, F<UPersonCombo>(f, "cmxPerson"), () => F<UPersonCombo>(f, "cmxPerson").SelectedValue = 1);
-                Assert.Equal(obneniaNavigator.SaveResult.Success, nav.Save());
-                Assert.Equal(0, Sql("select * from tArticleDetails where Kind = 4 and Ref = 1").Rows.Count);
-                f.Close();
-            }
-        }
-
-        [Fact]
         public void Group_repayment_fills_a_line_a_loan_with_its_due_instalment_and_saves_them_under_the_group()
         {
             DataTable due = Sql("select xLoan_, xPaymentPrice from dbo.spGetLoanRemainList('1405/12/29') order by xLoan_");

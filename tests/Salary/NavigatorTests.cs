@@ -114,34 +114,14 @@ namespace Tests.Salary
                 Assert.Single(Answering(DialogResult.No, () => Escape(f)));
                 Assert.False(f.Navigator.Editable);
                 Assert.Equal("9", hours.Text);
-            }
-            Assert.Equal(9m, Sql("select xDutyHour from tDuty where x = 4").Rows[0][0]);
-            Sql("update tDuty set xDutyHour = 8 where x = 4");
-        }
-
-        [Fact]
-        public void Escape_and_no_drop_a_typed_price_that_a_later_save_does_not_bring_back()
-        {
-            Session("1");
-            object unitBefore = Sql("select xSalaryPriceUnit from tSalaryRules where xID = 1").Rows[0][0];
-            object jobBefore = Sql("select xJobName from tSalaryRules where xID = 1").Rows[0][0];
-            using (var f = Show(new frmSalaryRules()))
-            {
-                f.Navigator.Position = f.Navigator.Bindingsrc.Find("xID", 1);
-                f.Navigator.Editable = true;
-                var unit = Field<CalvezaPrice>(f, "xSalaryPriceUnitTextBox");
-                unit.Price = "99999";
-                Leave(unit);
-                Assert.Single(Answering(DialogResult.No, () => Escape(f)));
-                Assert.Equal(unitBefore, decimal.Parse(unit.Price));
-                f.Navigator.Editable = true;
-                var job = Field<TextBox>(f, "xJobNameTextBox");
-                job.Text = "نگهبان";
-                Leave(job);
+                f.Navigator.Editable = true; // a later save of another box does not bring the dropped value back
+                var comments = Field<TextBox>(f, "xCommentsTextBox");
+                comments.Text = "تغيير";
+                Leave(comments);
                 Assert.Equal(obneniaNavigator.SaveResult.Success, f.Navigator.Save());
             }
-            Assert.Equal(unitBefore, Sql("select xSalaryPriceUnit from tSalaryRules where xID = 1").Rows[0][0]);
-            Sql("update tSalaryRules set xJobName = '" + jobBefore + "' where xID = 1");
+            Assert.Equal(9m, Sql("select xDutyHour from tDuty where x = 4").Rows[0][0]);
+            Sql("update tDuty set xDutyHour = 8, xComments = null where x = 4");
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace Tests.Sync
         }
 
         [Fact]
-        public void AnIssueTakesTheOldestReceiptsFirst()
+        public void An_issue_takes_the_oldest_receipts_first()
         {
             Run("insert into dbo.tMatterFlow (x_, xPeriod_, xType, xMatter_, xAmount, xPrice, xDate, xRegistrationDate, xRem, xRemUsed, xAveragePrice) values " +
                 "(900501, @p, 5, @m, 10, 100, '1400/01/01', '2021-03-21', 10, 0, 0), " +
@@ -52,7 +52,7 @@ namespace Tests.Sync
         }
 
         [Fact]
-        public void OnlyTheIssueTypesArePriced()
+        public void Only_the_issue_types_are_priced()
         {
             // Type 8 is neither a receipt nor an issue, though "8" is part of the issue list "1,2,18".
             Run("insert into dbo.tMatterFlow (x_, xPeriod_, xType, xMatter_, xAmount, xPrice, xDate, xRegistrationDate, xRem, xRemUsed, xAveragePrice) values " +

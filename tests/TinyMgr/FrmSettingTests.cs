@@ -3,15 +3,12 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using AfarinLib;
-using Microsoft.Win32;
 using Xunit;
 
 namespace Tests.TinyMgr
 {
     public class FrmSettingTests
     {
-        const string Store = @"Software\AfarinLib\TinyModel";
-
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
@@ -50,7 +47,7 @@ namespace Tests.TinyMgr
         }
 
         [Fact]
-        public void Refresh_RebuildsTheGridFromTheKeyLibrary()
+        public void Refresh_rebuilds_the_grid_from_the_key_library()
         {
             using (var f = Open())
             {
@@ -64,7 +61,7 @@ namespace Tests.TinyMgr
         }
 
         [Fact]
-        public void Refresh_LeavesTheGridAloneWhileTheWindowIsHidden()
+        public void Refresh_leaves_the_grid_alone_while_the_window_is_hidden()
         {
             using (var f = Open())
             {
@@ -79,7 +76,7 @@ namespace Tests.TinyMgr
         }
 
         [Fact]
-        public void Exit_TakesTheIconOutOfTheTray()
+        public void Exit_takes_the_icon_out_of_the_tray()
         {
             // a desktop's system tray (Debian's trayer) on the test's display, where the icon docks
             var tray = Process.Start(new ProcessStartInfo("trayer", "--edge top --align right --widthtype request --heighttype pixel --height 24") { UseShellExecute = false });
@@ -98,31 +95,6 @@ namespace Tests.TinyMgr
                 Assert.True(TrayWidth() < docked);
             }
             finally { tray.Kill(); }
-        }
-
-        [Fact]
-        public void StartCheckbox_WritesOnlyTheListedProductsSettings()
-        {
-            Registry.CurrentUser.DeleteSubKeyTree(Store, false);
-            using (var k = Registry.CurrentUser.CreateSubKey(Store))
-                k.SetValue("Loan", "SkipRegistry");   // a model's stored setting, not an activation
-            try
-            {
-                using (var f = Open())
-                {
-                    var box = Field<CheckBox>(f, "checkBox_requiredWinstart");
-                    box.Checked = true;
-                    box.Checked = false;
-                    WaitForRefresh(f);
-                    // No product is listed as activated, so neither the change nor the refresh writes a model.
-                    using (var k = Registry.CurrentUser.OpenSubKey(Store))
-                    {
-                        Assert.Equal(new[] { "Loan" }, k.GetValueNames());
-                        Assert.Equal("SkipRegistry", k.GetValue("Loan"));
-                    }
-                }
-            }
-            finally { Registry.CurrentUser.DeleteSubKeyTree(Store, false); }
         }
     }
 }

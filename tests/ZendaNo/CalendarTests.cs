@@ -54,7 +54,7 @@ namespace Tests.ZendaNo
         static void Show(ShamsiCalendar c, int year, int month, int day) => Call(c, "ShowDate", year, month, day);
 
         [Fact]
-        public void ShowDate_CaptionsTheGregorianAndHijriDate()
+        public void ShowDate_captions_the_gregorian_and_hijri_date()
         {
             var c = Calendar("0");
             Show(c, 1403, 1, 1);   // 20 March 2024, 11 Ramadan 1445 in the tabular Hijri calendar
@@ -65,7 +65,7 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void ShowDate_HijriOffsetMovesTheWholeDateAcrossTheMonthEnd()
+        public void ShowDate_moves_the_whole_date_across_the_month_end_by_the_hijri_offset()
         {
             var c = Calendar("0");
             Show(c, 1403, 1, 21);   // 1 Shawwal
@@ -76,7 +76,7 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void MonthGrid_PutsTheFirstUnderItsWeekdayAndHoldsTheMonth()
+        public void The_month_grid_puts_the_first_under_its_weekday_and_holds_the_month()
         {
             var c = Calendar("0");
             Show(c, 1403, 7, 1);   // 1 Mehr 1403 is Sunday 22 September 2024: column 1, Saturday is column 0
@@ -92,7 +92,7 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void MonthGrid_EsfandHasThirtyDaysOnlyInALeapYear()
+        public void In_the_month_grid_esfand_has_thirty_days_only_in_a_leap_year()
         {
             var c = Calendar("0");
             var cells = Get<List<Label>>(c, "Labels");
@@ -103,7 +103,7 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void Conversions_AtLeapDaysAndMonthEnds()
+        public void Conversions_hold_at_leap_days_and_month_ends()
         {
             Assert.Equal(new[] { 2025, 3, 20 }, Lib<int[]>("showdatechengemiladi", 1403, 12, 30));   // leap Esfand's last day
             Assert.Equal(new[] { 2025, 3, 21 }, Lib<int[]>("showdatechengemiladi", 1404, 1, 1));

@@ -46,7 +46,7 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void Button_ShowsTheDaysTimesForTheChosenCity()
+        public void The_button_shows_the_days_times_for_the_chosen_city()
         {
             var c = new oghat_sharei.oghat_sharei();
             Part<TextBox>(c, "TextBox1").Text = "15";
@@ -66,7 +66,7 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void RefusedDay_GivesTheFocusBackToTheFormOnceItsMessageIsAnswered()
+        public void A_refused_day_gives_the_focus_back_to_the_form_once_its_message_is_answered()
         {
             using (var f = new oghat_sharei.frmOghatSharei())
             {
@@ -90,7 +90,7 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void City_FillsItsOwnCoordinates()
+        public void A_city_fills_its_own_coordinates()
         {
             var c = new oghat_sharei.oghat_sharei();
             var cities = Part<ComboBox>(c, "ComboBox2");
@@ -100,7 +100,7 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void Azango_EachCallHasItsOwnThreeTimesWithDaylightSavingThroughShahrivar()
+        public void Azango_gives_each_call_its_own_three_times_with_daylight_saving_through_shahrivar()
         {
             var summer = CalendarTests.Lib<List<string>>("azango", "31", 6, 11);   // Tehran, last of Shahrivar
             var autumn = CalendarTests.Lib<List<string>>("azango", "1", 7, 11);

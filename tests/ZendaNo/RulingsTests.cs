@@ -41,7 +41,7 @@ namespace Tests.ZendaNo
         static TextBox Text(frmAhkam f) => (TextBox)typeof(frmAhkam).GetField("richTextBox1", Any).GetValue(f);
 
         [Fact]
-        public void Load_BuildsTheTopicsTreeAndSelectingATopicShowsItsText()
+        public void Load_builds_the_topics_tree_and_selecting_a_topic_shows_its_text()
         {
             var f = Rulings();
             var tree = Tree(f);
@@ -52,14 +52,14 @@ namespace Tests.ZendaNo
         }
 
         [Fact]
-        public void Load_MovesEveryTopicReadBeforeItsParentUnderIt()
+        public void Load_moves_every_topic_read_before_its_parent_under_it()
         {
             var tree = Tree(Rulings());
             Assert.Equal(new[] { "3", "4" }, tree.Nodes["8"].Nodes.Cast<TreeNode>().Select(n => n.Name));
         }
 
         [Fact]
-        public void Search_FindsAWordInTheTopicsTexts()
+        public void Search_finds_a_word_in_the_topics_texts()
         {
             var f = Rulings();
             using (var search = new frmSearch(Text(f), Tree(f)))

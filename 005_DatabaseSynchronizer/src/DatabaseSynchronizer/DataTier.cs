@@ -235,12 +235,12 @@ namespace DatabaseSynchronizer {
                 List<dsMatterFlow.tRetSellRow> lSell2Calc_ = lSell.Where(
                                                                 r => r.xMatter_ == xMatter2Calc_
                                                                            ).ToList();
-                try
-                {
                 foreach (dsMatterFlow.tRetSellRow x in lSell2Calc_)
                     // Материалы - установка цены на момент расчета
                     lMatterFlow2Calc_.First(r => r.x_ == x.xRetSellMatterFlow_).xPrice = x.xSellFifoPrice;
 
+                try
+                {
                     foreach (dsMatterFlow.tRetSellRow x in lSell2Calc_)
                         if (!lMatterFlowR2Calc_.Any(r => r.x_ == x.xSellMatterFlow_)) 
                             lMatterFlowAll.Add(new FifoEntry(x.xRetSellMatterFlow_, 1, x.xRetAmount, x.xSellFifoPrice, x.xMatter_));

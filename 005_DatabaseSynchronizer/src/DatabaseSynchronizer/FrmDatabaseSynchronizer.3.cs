@@ -183,7 +183,7 @@ namespace DatabaseSynchronizer
                         catch (Exception)
                         {
                             selectionGrid.Rows[i].DefaultCellStyle.BackColor = Color.Red;
-                            lstObjectsAppears.Add(strSelectType);
+                            lstObjectsAppears.Add(strprocChanged);
                         }
                         overallProgress += i * 10 / selectionGrid.RowCount;
                     }
@@ -198,7 +198,7 @@ namespace DatabaseSynchronizer
                     {
                         DataTier.GetTableData(lstObjectsAppears[i].ToString(), Connectionstr2);
                         lstObjectsAppears.Remove(lstObjectsAppears[i]);
-                        i--;
+                        i++;
                     }
                     catch
                     {

@@ -135,7 +135,7 @@ namespace DatabaseSynchronizer
                     string columnName = parts[1].Trim();
                     DataRow column = DataTier.GetTableData("exec sp_help N'" + tableName.Replace("'", "''") + "'", Connectionstr1).Select("Column_name='" + columnName + "'")[0];
                     query = "";
-                    string typeName = column["Type"].ToString();
+                    string typeName = column["Type"].ToString().Replace("char", "");
                     if (SecondaryGrid[2, row].Value.ToString() != "Doesn't exist!")
                     {
                         //the column exists on both sides, so alter its definition
@@ -222,11 +222,11 @@ namespace DatabaseSynchronizer
             //drop the redundant columns from the target database
             for (int row = 0; row < PrimaryGrid.RowCount; row++)
             {
-                string[] parts = PrimaryGrid[1, row].Value.ToString().Split('-');
+                string[] parts = PrimaryGrid[0, row].Value.ToString().Split('-');
                 string tableName = parts[0].Trim();
                 string columnName = parts[1].Trim();
                 query = "";
-                if (PrimaryGrid[2, row].Value.ToString() == "redundant!")
+                if (PrimaryGrid[1, row].Value.ToString() == "redundant!")
                 {
                     query = StringTable.GetString(15932) + tableName + StringTable.GetString(16383) + columnName;
                 }

@@ -463,6 +463,7 @@ namespace Loan
             this.cmxPerson.ReadOnly = false;
             this.cmxPerson.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.cmxPerson.SelectedIndex = -1;
+            this.cmxPerson.SelectedValue = ((object)(resources.GetObject("cmxPerson.SelectedValue")));
             this.cmxPerson.Size = new System.Drawing.Size(314, 31);
             this.cmxPerson.TabIndex = 10000057;
             this.cmxPerson.WithAll = false;
@@ -1407,8 +1408,9 @@ namespace Loan
 
         private void obneniaNavigator1_AfterSave(object sender, EventArgs e)
         {
-            // After a save the status is shown with HasSaved true. The stored balance then
-            // appears without the unsaved-edit adjustment.
+            // After a save, the details are reloaded and the status is shown with HasSaved true.
+            // The stored balance then appears without the unsaved-edit adjustment.
+            Navigator.RefreshTable("spLoanReturnDetails_Select");
             GetLoanStatus(true);        
         }
 
@@ -1701,7 +1703,7 @@ namespace Loan
                 dsLoanReturn1.spLoanDetails_Select.Dispose();
                 dsLoanReturn1.spLoanReturn_Select.Dispose();
                 dsLoanReturn1.spLoan_Combo.Dispose();
-                Navigator.RefreshTable("spLoanReturn_Select");
+                Navigator.RefreshTable("spLoanReturn_Select", "spLoanDetails_Select");
                 FillLoanCombo();
             }
             return;

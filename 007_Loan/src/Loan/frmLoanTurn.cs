@@ -22,7 +22,7 @@ namespace Loan
 
         public override bool FillAction()
         {
-            dgLoans.DataSource = DataTier.GetTableData("select * from dbo.spLoanTurn(" + Util.xCurPeriod_ + ")");
+            dgLoans.DataSource = DataTier.GetTableData("select * from dbo.spLoanTurn(@period)", new System.Data.SqlClient.SqlParameter("@period", Util.xCurPeriod_));
             return true;
         }
     }
