@@ -107,7 +107,7 @@ namespace Components
             cmxPersonName_SelectedIndexChanged(null, null);
             cmxPersonName.OnEnterPress += cmxPersonName_OnEnterPress;
             // A typed code that leaves no person chosen raises no SelectedIndexChanged in Mono: the label is emptied once the list has changed.
-            Bindingsrc.ListChanged += (s, ev) => BeginInvoke(new Action(() => { if (SelectedIndex == -1) lbPersonName.Text = ""; }));
+            Bindingsrc.ListChanged += (s, ev) => { if (IsHandleCreated) BeginInvoke(new Action(() => { if (SelectedIndex == -1) lbPersonName.Text = ""; })); };
         }
 
 
