@@ -2,7 +2,6 @@
  * The suite's message boxes, right-to-left for Persian text: Alarm for a refusal or a failure,
  * Note for information, Question for a yes/no choice. Each returns the button the user chose.
  */
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Lib
@@ -32,11 +31,9 @@ namespace Lib
         /// </summary>
         static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.ContainsFocus);
-            Control focused = form?.ActiveControl;
-            while (focused is ContainerControl c && c.ActiveControl != null) focused = c.ActiveControl;
+            Control focused = frmBase.FocusedControl();
             DialogResult result = MessageBox.Show(text, caption, buttons, icon, MessageBoxDefaultButton.Button1, Rtl);
-            if (focused != null && focused.CanFocus && !form.ContainsFocus) focused.Focus();
+            if (focused != null && focused.CanFocus && focused.FindForm()?.ContainsFocus == false) focused.Focus();
             return result;
         }
     }

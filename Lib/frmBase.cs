@@ -111,7 +111,7 @@ namespace Lib
         protected override void OnLoad(EventArgs e)
         {
             if (Modal)
-                for (var c = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != this && f.ContainsFocus)?.ActiveControl; c != null; c = c.Parent)
+                for (var c = FocusedControl(); c != null; c = c.Parent)
                     if (c is DataGridView grid) { focusBefore = grid; break; }
             foreach (Binding b in Bindings(this))
                 if (b.Control is ComboBox && b.PropertyName == "SelectedValue")
@@ -155,6 +155,14 @@ namespace Lib
         {
             base.OnControlAdded(e);
             e.Control.BindingContext = BindingContext;
+        }
+
+        /// <summary>The control that has the focus: the innermost active control of the form that holds it, or null.</summary>
+        internal static Control FocusedControl()
+        {
+            Control c = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.ContainsFocus)?.ActiveControl;
+            while (c is ContainerControl cc && cc.ActiveControl != null) c = cc.ActiveControl;
+            return c;
         }
 
         /// <summary>The controls under root, at every depth.</summary>
