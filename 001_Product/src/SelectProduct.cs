@@ -347,11 +347,12 @@ namespace Product
                     RefreshSelectCode();
                 },"کد");
             // Cancel leaves the current selection unchanged.
-            if (frm.ShowDialog() == DialogResult.Cancel) return;
+            if (frm.ShowDialog() == DialogResult.Cancel) { frm.Dispose(); return; }
             // The flag is cleared before the value is assigned, so the selection handler that
             // fires next does not treat an earlier Backspace as a request to clear.
             BackClicked = false;
             SelectedValue = frm.SelectedRow["id"];
+            frm.Dispose();
             frmCodeListIsLoading = false;
         }
 
@@ -498,13 +499,14 @@ namespace Product
             base.OnFontChanged(e);
         }
         /// <summary>
-        /// Does nothing while disposing, when AllowLeftEmpty is set, or when the list is empty;
-        /// otherwise an empty value opens the dialog, and if the dialog still leaves nothing
-        /// selected, e.Cancel is set to refuse the Enter press.
+        /// Does nothing while disposing, when read-only, when AllowLeftEmpty is set, or when the list
+        /// is empty; otherwise an empty value opens the dialog, and if the dialog still leaves
+        /// nothing selected, e.Cancel is set to refuse the Enter press.
         /// </summary>
         private void cmxAccountNo_OnEnterPress(object sender, CancelEventArgs e)
         {
             if (cmxAccountNo.Disposing) return;
+            if (ReadOnly) return;
             if (AllowLeftEmpty) return;
             if (Bindingsrc.Count == 0) return;
             if ((cmxAccountNo.SelectedValue ?? DBNull.Value) == DBNull.Value)
