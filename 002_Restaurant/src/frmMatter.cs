@@ -692,8 +692,11 @@ namespace Restaurant
                 bsMatter.EndEdit();
                 bsMatterSellPrice.EndEdit();
             }
-            catch
+            catch (Exception ex)
             {
+                MsgLib.Alarm(ex.Message);
+                e.Cancel = true;
+                return;
             }
             // SetDVC receives the save's own event args, so a failing column check cancels the
             // save just as the child checks do.
@@ -1504,6 +1507,8 @@ namespace Restaurant
             if (IsHeader && !obneniaNavigator1.Editable)
             {
                 obneniaNavigator1_BeforeEditableChange(sender, e);
+                if (e.Cancel)
+                    return;
                 bsMatter.RemoveCurrent();
             }
         }
@@ -1657,11 +1662,11 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// Ticking taxable opens both tax rate boxes and unticking locks them.
+        /// Ticking taxable opens both tax rate boxes during editing and unticking locks them.
         /// </summary>
         private void chkIsTaxable_CheckedChanged(object sender, EventArgs e)
         {
-            tbTax1Rate.ReadOnly = tbTax2Rate.ReadOnly = !chkIsTaxable.Checked;
+            tbTax1Rate.ReadOnly = tbTax2Rate.ReadOnly = !(chkIsTaxable.Checked && obneniaNavigator1.Editable);
         }
 
         private void btnBarcode_Click(object sender, EventArgs e)
@@ -1699,8 +1704,8 @@ namespace Restaurant
 
         /// <summary>
         /// During editing the barcode is checked on the server against the other items: xIsValid 1
-        /// accepts it, 0 warns that it belongs to a service, and -1 warns that another item already
-        /// has it.
+        /// accepts it, 0 refuses it with a warning that it belongs to a service, and -1 refuses it
+        /// with a warning that another item already has it.
         /// </summary>
         private void tbBarcode_Validating(object sender, CancelEventArgs e)
         {
@@ -1718,11 +1723,13 @@ namespace Restaurant
             else if (dsMatter1.spMatterBarcodeValid.First().xIsValid == 0)
             {
                 DialogResult xResult = MsgLib.Alarm("بارکد فوق به خدمات تعلق دارد امکان ثبت آن در کالا وجود ندارد");
+                e.Cancel = true;
             }
             else if (dsMatter1.spMatterBarcodeValid.First().xIsValid == -1)
             {
                 DialogResult xResult =
                     MsgLib.Alarm("بارکد فوق قبلا در کالا ثبت شده امکان ثبت آن مجدد در کالا  وجود ندارد");
+                e.Cancel = true;
             }
         }
 

@@ -202,8 +202,10 @@ namespace Tests.Restaurant
             {
                 var tb = Get<TextBox>(f, "tbBarcode");
                 tb.Text = "6260000000017";
-                Call(f, "tbBarcode_Validating", tb, new System.ComponentModel.CancelEventArgs());
+                var leaving = new System.ComponentModel.CancelEventArgs();
+                Call(f, "tbBarcode_Validating", tb, leaving);
                 Assert.Contains(ui.Messages, m => m.Contains("قبلا در کالا ثبت شده"));
+                Assert.True(leaving.Cancel);
             }
         }
 
