@@ -6,7 +6,7 @@
  * and moves to the first row that starts with the text. Insert, edit, ledger and delete actions
  * open other forms, push the touched item id onto Accounting.DataTier.MatterChanged, and
  * RefreshMatterList(false) reloads only those ids. Closing waits until the worker, the timer stack
- * and the background jobs are idle before it disposes the data set and binding source.
+ * and the background jobs are idle; the data set and binding source are disposed with the form.
  */
 using System;
 using System.Collections;
@@ -53,6 +53,7 @@ namespace Restaurant
             dsMatterList1.Tables.Remove("spMatterList_Select");
             spMatterList.TableName = "spMatterList_Select";
             dsMatterList1.Tables.Add(spMatterList);
+            this.Disposed += (s, ev) => { this.dsMatterList1.Dispose(); this.bsMatterList.Dispose(); };
 
             if (this.DesignMode) return;
             // A Tick fires 300 ms after Start; t_Tick stops the timer and applies the newest
@@ -232,7 +233,10 @@ namespace Restaurant
         private void GenerateTbFilter()
         {
             if (panel3.Controls.Contains(tbFilter))
+            {
                 panel3.Controls.Remove(tbFilter);
+                tbFilter.Dispose();
+            }
             tbFilter = new System.Windows.Forms.TextBox();
 
             panel3.Controls.Add(tbFilter);
@@ -428,7 +432,7 @@ namespace Restaurant
             }
             else
             {
-                if (e.Cancelled)
+                if (e != null && e.Cancelled)
                     return;
                 bsMatterTree.Filter = TreeFilter;
             }
@@ -468,7 +472,7 @@ namespace Restaurant
                 string columnbasedonfilter = "";
 
                 foreach (string s in items)
-                    columnbasedonfilter += "and MatterName like '%" + s + "%'";
+                    columnbasedonfilter += "and MatterName like '%" + EscapeLike(s) + "%'";
 
                 columnbasedonfilter = columnbasedonfilter.Substring(4);
 
@@ -477,7 +481,7 @@ namespace Restaurant
 
                 string ab = columnbasedonfilter;
 
-                columnbasedonfilter = ab + " or MatterCode like '%" + tbFilter.Text + "%'" + FilterAddon;
+                columnbasedonfilter = ab + " or MatterCode like '%" + EscapeLike(tbFilter.Text) + "%'" + FilterAddon;
                 FilterIsCompelete = false;
                 int accountNo;
                 // Numeric text that matches an existing xMatter replaces the whole filter with an
@@ -530,6 +534,18 @@ namespace Restaurant
                 }
             }
             catch { }
+        }
+
+        private static string EscapeLike(string s)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in s)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']') sb.Append('[').Append(c).Append(']');
+                else if (c == '\'') sb.Append("''");
+                else sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -917,8 +933,6 @@ namespace Restaurant
             }
             this.OpenToInsertMatter = true;
 
-            this.dsMatterList1.Dispose();
-            this.bsMatterList.Dispose();
             base.OnClosing(e);
         }
 
@@ -932,7 +946,7 @@ namespace Restaurant
         {
             // tbFilter is static, so it can belong to another instance or be disposed; in that
             // case it is rebuilt here.
-            if(tbFilter==null || tbFilter.IsMirrored || tbFilter.IsDisposed)
+            if(tbFilter==null || !panel3.Controls.Contains(tbFilter) || tbFilter.IsDisposed)
                GenerateTbFilter();
             base.OnVisibleChanged(e);
             // Only for an instance listed in Lib.ShowForms.frmList: showing it reloads the rows
