@@ -94,6 +94,7 @@ namespace Restaurant
             switch (kp)
             {
                 case 32: 
+                    if (tbFilter.Focused) break;
                     if (dataGridView1.CurrentRow == null) return true;
                     bool b = false;
                     bool.TryParse(dataGridView1.CurrentRow.Cells[this.xIsSelectedDataGridViewCheckBoxColumn.Index].Value.ToString(), out b);
