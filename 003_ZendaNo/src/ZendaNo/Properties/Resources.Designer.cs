@@ -51,7 +51,7 @@ namespace ZendaNo.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Picture {
             get {
-                object obj = ResourceManager.GetObject("Calendar”", resourceCulture);
+                object obj = ResourceManager.GetObject("Calendar", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
