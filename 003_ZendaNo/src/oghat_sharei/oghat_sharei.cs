@@ -70,9 +70,10 @@ namespace oghat_sharei {
             // because only its selection handler fills the read-only coordinate boxes.
             if (!(TextBox1.Text == "" | ComboBox1.Text == "" | ComboBox2.Text == ("")))
             {
-                // The key filter and MaxLength 2 keep TextBox1 to at most two digits, so this
-                // check turns away 0 and 32 to 99; for example, 45 goes to the else branch.
-                if (int.Parse(TextBox1.Text) <= 31 & int.Parse(TextBox1.Text) >= 1)
+                // MaxLength 2 keeps TextBox1 to at most two characters, so this check turns away
+                // text that is not a number, 0 and 32 to 99; for example, 45 goes to the else branch.
+                int day;
+                if (int.TryParse(TextBox1.Text, out day) && day <= 31 & day >= 1)
                 {
                     // Clears the earlier result so the list shows only one row.
                     ListView1.Items.Clear();
