@@ -165,12 +165,13 @@ namespace Components
                 if (sugBox != null && sugBox.SelectedValue != null)
                 {
                     e.Handled = true;
+                    notActFilter = true;
                     Text = sugBox.Text;
+                    notActFilter = false;
                 }
                 return;
             }
-            else if ((Control.ModifierKeys == 0
-                && !((e.KeyCode == Keys.Down) || (e.KeyCode == Keys.Up)))
+            else if ((Control.ModifierKeys == 0)
                 || ((Control.ModifierKeys == Keys.Control) && (e.KeyCode == Keys.Space))
                 )
             {
@@ -186,6 +187,11 @@ namespace Components
                     sugBox.Width = Width;
                     sugBox.SelectedIndexChanged += delegate(object xx, System.EventArgs ee)
                     {
+                    };
+                    sugBox.Click += delegate(object xx, System.EventArgs ee)
+                    {
+                        if (sugBox != null && sugBox.SelectedIndex > -1)
+                            sugBox_KeyDown(xx, new KeyEventArgs(Keys.Return));
                     };
                     sugBox.Name = "sugBox";
                     sugBox.DataSource = bs;
@@ -286,11 +292,11 @@ namespace Components
                     if (!notActFilter)
                     {
                         // Keeps only rows whose DisplayMember value starts with the typed text;
-                        // for example, DisplayMember Name and the text 50% give Name Like
+                        // for example, DisplayMember Name and the text 50% give [Name] Like
                         // '50[%]*'. While sugBox is still null this line throws and the empty
                         // catch swallows it, so filtering starts only once the list exists; the
                         // TextChange handlers still run either way.
-                        bs.Filter = sugBox.DisplayMember + " Like '" + EscapeLikeValue(Text) + "*'";
+                        bs.Filter = "[" + sugBox.DisplayMember.Replace("\\", "\\\\").Replace("]", "\\]") + "] Like '" + EscapeLikeValue(Text) + "*'";
                         sugBox.SelectedIndex = -1;
                         // The list is hidden when nothing matches and shown again as soon as a
                         // later filter yields rows.
@@ -334,7 +340,7 @@ namespace Components
         /// </summary>
         protected override void OnLeave(EventArgs e)
         {
-            if (sugBox != null)
+            if (sugBox != null && !sugBox.Focused)
             {
 
                 sugBox.Visible = false;
