@@ -184,11 +184,16 @@ namespace Components
 
 			base.OnKeyDown (e);
 			// The grid's key handler is attached on first use, then called with the key code cast
-			// to a char, e.g. Keys.Enter arrives as '\r'.
+			// to a char, e.g. Keys.Enter arrives as '\r'; keypad digits and periods arrive as typed.
 			if((EditingControlDataGridView as obneniaDataGridView).CellKeyPress == null)
 				(EditingControlDataGridView as obneniaDataGridView).CellKeyPress= new KeyPressEventHandler((EditingControlDataGridView as obneniaDataGridView).DataGrid_OnCellKeyPress);
 
-			(EditingControlDataGridView as obneniaDataGridView).CellKeyPress(this, new KeyPressEventArgs((Char) e.KeyCode));
+			Char keyChar = (Char) e.KeyCode;
+			if (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
+				keyChar = (Char) ('0' + (e.KeyCode - Keys.NumPad0));
+			else if (e.KeyCode == Keys.Decimal || e.KeyCode == Keys.OemPeriod)
+				keyChar = '.';
+			(EditingControlDataGridView as obneniaDataGridView).CellKeyPress(this, new KeyPressEventArgs(keyChar));
 		}
 
 		protected override void OnKeyPress (KeyPressEventArgs e)
@@ -247,8 +252,8 @@ namespace Components
 
 		protected override void OnLeave(EventArgs e)
 		{
-			// base.OnLeave is not called here, so the Leave event and the tooltip hiding in
-			// CalvezaPrice do not run for this editor.
+			// base.OnLeave is called last, so the Leave event and the tooltip hiding in
+			// CalvezaPrice run after the commit.
 			if( ((EditingControlDataGridView as obneniaDataGridView).CurrentCell.Value ?? "" ).ToString()
 				!= this.Text.Replace(",","").Trim())
 			{
@@ -265,6 +270,7 @@ namespace Components
 				// Reset so the next cell starts unchanged.
 				valueChanged = false;
 			}
+			base.OnLeave(e);
 		}
 	}
 }
