@@ -9,6 +9,7 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace Components
 {
@@ -259,19 +260,30 @@ namespace Components
 				// Any parse failure leaves number at 0.
 				number = long.Parse(tb.Text.Replace(Separator.ToString(), "").Replace("-",""));
 			}
-			catch( Exception e)
+			catch( OverflowException)
 			{
 				// An amount too large for a long is replaced with Int64.MaxValue; that assignment
 				// re-enters this method and formats it, while number here stays 0.
-				if(e.Message == "Value was either too large or too small for an Int64.")
-					tb.Text = Int64.MaxValue.ToString();
+				tb.Text = Int64.MaxValue.ToString();
+			}
+			catch( FormatException)
+			{
+				// Text that is not a number becomes 0; a decimal amount (a typed one, or a bound
+				// rate such as 9.5) is kept as it is.
+				decimal d;
+				string digits = tb.Text.Replace(Separator.ToString(), "").Replace("-","");
+				if (digits != "" && !decimal.TryParse(digits, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
+				{
+					tb.Text = "0";
+					return;
+				}
 			}
 
 			// A plain "0" is left as typed, so the user can keep typing after it.
 			if (number == 0 && !neg)
 				return;
 
-			string newText = number.ToString("#,#");
+			string newText = ((neg?-1:1)*number).ToString("#,#");
 			int newSep = 0;
 			// SelectionStart still holds the old caret here, because Text has not been reassigned
 			// yet.
@@ -282,7 +294,7 @@ namespace Components
 					break;
 				}
 
-				if (newText[j] == Separator)
+				if (newText[j] == Separator || newText[j] == '-')
 					newSep++;
 			}
 
@@ -318,15 +330,15 @@ namespace Components
 
 		/// <summary>
 		/// Spells a positive amount as words in three-digit groups from the lowest up, adding the
-		/// scale word for each group above the first. The result is empty when the string
-		/// comparisons fail.
+		/// scale word for each group above the first. The result is empty when the text is not
+		/// a number in that range.
 		/// </summary>
 		public static string Num2Farsi(string Numberst)
 		{
 			string result="";
-			if ((Numberst.CompareTo("0") > 0) && (Numberst.CompareTo("999999999999") < 0))
+			long Number;
+			if (long.TryParse(Numberst, out Number) && Number > 0 && Number <= 999999999999999999)
 			{
-				long Number = long.Parse(Numberst);
 
 				string[] SDigitPart = new string[6]{"","","","","",""};
 				long Temp=Number;
@@ -597,9 +609,15 @@ namespace Components
 			{
 				// For Toman the amount is divided by ten and truncated before spelling, e.g.
 				// 12,345 is spelled as 1234.
+				long parsed;
+				if (!long.TryParse(Price, out parsed))
+				{
+					toolTip1.Hide(this);
+					return;
+				}
 				long Num = TooltipCurrency==CurrencyRate.Toman ?
-					(long)(long.Parse(Price) * 0.1):
-					long.Parse(Price);
+					(long)(parsed * 0.1):
+					parsed;
 				// The tooltip is shown just below the box's left edge.
 				toolTip1.Show(Num2Farsi(Num.ToString()), this, 0, this.Height);
 			}
@@ -610,6 +628,13 @@ namespace Components
 			base.OnLeave (e);
 			// Hides the spelled-out amount once focus leaves.
 			toolTip1.Hide(this);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && toolTip1 != null)
+				toolTip1.Dispose();
+			base.Dispose(disposing);
 		}
 
 
