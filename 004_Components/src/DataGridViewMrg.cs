@@ -145,15 +145,18 @@ namespace Components
           rect.Width = rect.Width - 2;
           rect.X = rect.X + 1;
           rect.Height = rect.Height / 2;
-          Pen BorderLinePen = new Pen(System.Drawing.SystemBrushes.ControlDark, 1);
-          // The line sits just below the filled area, so the fill drawn next clears the header
-          // content without covering the line.
-          e.Graphics.DrawLine(BorderLinePen, new Point(rect.X, rect.Y + rect.Height), new Point(rect.X + rect.Width, rect.Y + rect.Height));
-          e.Graphics.FillRectangle(new SolidBrush(ColumnHeadersDefaultCellStyle.BackColor), rect);
+          using (Pen BorderLinePen = new Pen(System.Drawing.SystemBrushes.ControlDark, 1))
+            // The line sits just below the filled area, so the fill drawn next clears the header
+            // content without covering the line.
+            e.Graphics.DrawLine(BorderLinePen, new Point(rect.X, rect.Y + rect.Height), new Point(rect.X + rect.Width, rect.Y + rect.Height));
+          using (SolidBrush BackBrush = new SolidBrush(ColumnHeadersDefaultCellStyle.BackColor))
+            e.Graphics.FillRectangle(BackBrush, rect);
           StringFormat StrFormat = new StringFormat();
           StrFormat.Alignment = StringAlignment.Center;
           StrFormat.LineAlignment = StringAlignment.Center;
-          e.Graphics.DrawString(MergedColomns[i].HeaderText, ColumnHeadersDefaultCellStyle.Font, new SolidBrush(ColumnHeadersDefaultCellStyle.ForeColor), rect, StrFormat);
+          using (SolidBrush ForeBrush = new SolidBrush(ColumnHeadersDefaultCellStyle.ForeColor))
+          using (StrFormat)
+            e.Graphics.DrawString(MergedColomns[i].HeaderText, ColumnHeadersDefaultCellStyle.Font, ForeBrush, rect, StrFormat);
         }
       }
       #endregion
@@ -165,12 +168,14 @@ namespace Components
           int CountCols = MergedColomns[i].Colomns.Count;
           // A group needs at least one column, since its first member is read directly, and its
           // members need consecutive indexes, since widths come from col_first_index + j.
+          if (!MergedColomns[i].Colomns.Any(x => x.Displayed)) continue;
           int col_first_index = MergedColomns[i].Colomns[0].Index; ;
-          Rectangle rect = this.GetCellDisplayRectangle(col_first_index, -1, true);
+          int col_shown_index = MergedColomns[i].Colomns.First(x => x.Displayed).Index;
+          Rectangle rect = this.GetCellDisplayRectangle(col_shown_index, -1, true);
 
           // Each added column contributes its width less 2: shown widths 100, 80 and 60 give 100 +
           // 78 + 58 = 236, then 234 after the inset below.
-          for (int j = 1; j < CountCols; j++)
+          for (int j = col_shown_index - col_first_index + 1; j < CountCols; j++)
           {
             int width = this.GetCellDisplayRectangle(col_first_index + j, -1, true).Width;
             rect.Width = rect.Width + width - 2;
@@ -181,13 +186,16 @@ namespace Components
           // Moved down one pixel and shortened to fit the top half; with a 75 pixel header the
           // height is 37 - 2 = 35.
           rect.Height = rect.Height / 2 - 2;
-          Pen BorderLinePen = new Pen(System.Drawing.SystemBrushes.ControlDark, 1);
-          e.Graphics.DrawLine(BorderLinePen, new Point(rect.X - 1, rect.Y + rect.Height), new Point(rect.X + rect.Width + 1, rect.Y + rect.Height));
-          e.Graphics.FillRectangle(new SolidBrush(ColumnHeadersDefaultCellStyle.BackColor), rect);
+          using (Pen BorderLinePen = new Pen(System.Drawing.SystemBrushes.ControlDark, 1))
+            e.Graphics.DrawLine(BorderLinePen, new Point(rect.X - 1, rect.Y + rect.Height), new Point(rect.X + rect.Width + 1, rect.Y + rect.Height));
+          using (SolidBrush BackBrush = new SolidBrush(ColumnHeadersDefaultCellStyle.BackColor))
+            e.Graphics.FillRectangle(BackBrush, rect);
           StringFormat StrFormat = new StringFormat();
           StrFormat.Alignment = StringAlignment.Center;
           StrFormat.LineAlignment = StringAlignment.Center;
-          e.Graphics.DrawString(MergedColomns[i].HeaderText, ColumnHeadersDefaultCellStyle.Font, new SolidBrush(ColumnHeadersDefaultCellStyle.ForeColor), rect, StrFormat);
+          using (SolidBrush ForeBrush = new SolidBrush(ColumnHeadersDefaultCellStyle.ForeColor))
+          using (StrFormat)
+            e.Graphics.DrawString(MergedColomns[i].HeaderText, ColumnHeadersDefaultCellStyle.Font, ForeBrush, rect, StrFormat);
         }
       }
       #endregion
