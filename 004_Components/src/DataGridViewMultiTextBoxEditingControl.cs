@@ -41,9 +41,9 @@ namespace Components
 
 		public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context)
 		{
-			// Before returning, Text is copied into the current cell when it differs; the cell's
-			// value must not be null here.
-			if (this.EditingControlDataGridView.CurrentCell.Value.ToString() != Text)
+			// Before returning, Text is copied into the current cell when it differs; a null
+			// cell value compares as an empty string.
+			if (Convert.ToString(this.EditingControlDataGridView.CurrentCell.Value) != Text)
 				(this.EditingControlDataGridView as obneniaDataGridView).CurrentCell.Value = this.Text;
 			return this.EditingControlFormattedValue;
 		}
