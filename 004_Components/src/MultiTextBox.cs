@@ -77,13 +77,17 @@ namespace Components
 
 		private void tbYear_TextChanged(object sender, EventArgs e)
 		{
-			// Example: an outer width of 200, parent text 20 wide and child text 40 wide give a
-			// child box 180 wide, the parent at left 70 and the child at left 91.
-			tbParent.Width = (int)tbParent.CreateGraphics().MeasureString(ParentCode ?? "", this.Font).Width;
-			int childwidth = (int)tbChild.CreateGraphics().MeasureString(ChildCode ?? "", this.Font).Width;
+			// Example: an outer width of 200, parent text 20 wide and child text 40 wide give the
+			// parent at left 70 and the child at left 91, 109 wide.
+			int childwidth;
+			using (Graphics gp = tbParent.CreateGraphics())
+				tbParent.Width = (int)gp.MeasureString(ParentCode ?? "", this.Font).Width;
+			using (Graphics gc = tbChild.CreateGraphics())
+				childwidth = (int)gc.MeasureString(ChildCode ?? "", this.Font).Width;
 			tbChild.Width = this.Width - tbParent.Width;
 			tbParent.Left =	(tbChild.Width - childwidth) / 2;
 			tbChild.Left = tbParent.Right + 1;
+			tbChild.Width = this.Width - tbChild.Left;
 			
 		}
 
