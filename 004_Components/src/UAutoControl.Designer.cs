@@ -23,7 +23,7 @@ namespace Components {
 
         public String Label
         {
-            get { return label1.Text; }
+            get { return (CType == UCType.Bool && label1.Text == "") ? MainControl.Text : label1.Text; }
             set
             {
                 label1.Text = value;
@@ -102,6 +102,8 @@ namespace Components {
                 case UCType.Price:
                     MainControl = new CalvezaPrice();
                     break;
+                default:
+                    return;
             }
             MainControl.KeyDown += MainControl_KeyDown;
             MainControl.Name = "MainControl";
@@ -116,6 +118,7 @@ namespace Components {
             {
                 (MainControl as CheckBox).Location = new System.Drawing.Point(160, 0);
             }
+            while (panel1.Controls.Count > 0) panel1.Controls[0].Dispose();
             panel1.Controls.Clear();
             panel1.Controls.Add(MainControl);
         }
