@@ -69,6 +69,7 @@ namespace Components
             timer1.Tick -= timer2_Tick;
             timer1.Tick += timer1_Tick;
             timer1.Start();
+            base.OnMouseEnter(e);
         }
 
         protected override void OnMouseLeave(EventArgs e)
@@ -79,6 +80,7 @@ namespace Components
             timer1.Tick -= timer1_Tick;
             timer1.Tick += timer2_Tick;
             timer1.Start();
+            base.OnMouseLeave(e);
         }
         /// <summary>
         /// Background alpha drops by 20 and border alpha by 10 per tick, and the border is
@@ -144,7 +146,7 @@ namespace Components
         {
             timer2.Stop();
             timer2.Interval = 10;
-            ForeColor = Color.FromArgb(0, ForeColor);
+            ForeColor = Color.FromArgb(255, ForeColor);
             timer2.Tick -= timer3_Tick;
             timer2.Tick += timer4_Tick;
             timer2.Start();
