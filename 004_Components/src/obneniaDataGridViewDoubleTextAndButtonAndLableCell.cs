@@ -28,6 +28,8 @@ namespace Components
         /// </summary>
         public bool With2LableButton = false;
         ButtonState State = ButtonState.Normal;
+        private static readonly System.Drawing.Font tahomaRegular8 = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+        private static readonly System.Drawing.Font tahomaBold8 = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
         public obneniaDataGridViewDoubleTextAndButtonAndLableCell()
         {
         }
@@ -240,6 +242,12 @@ namespace Components
 
         public override void DetachEditingControl()
         {
+            obneniaDataGridViewDoubleTextAndButtonAndLableEditingControl editControl = this.DataGridView == null ? null : this.DataGridView.EditingControl as obneniaDataGridViewDoubleTextAndButtonAndLableEditingControl;
+            if (editControl != null)
+            {
+                editControl.TextChange -= tb_TextChange;
+                editControl.KeyDown -= tb_KeyDown;
+            }
             base.DetachEditingControl();
         }
 
@@ -328,13 +336,15 @@ namespace Components
                        cellStyle,
                        advancedBorderStyle, 
                        paintParts);
-                fmp = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+                Font codeFont = fmp;
+                fmp = tahomaRegular8;
                 if ((this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).LabelFont != null)
                     fmp = (this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).LabelFont;
                 if ((this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).SetLabelForColor != null)
                     (this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).SetLabelForColor(rowIndex, cellStyle);
                 else cellStyle.ForeColor = (this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).LabelColor;
                 cellStyle.Font = fmp;
+                codeFont.Dispose();
                 string sst = this.GetLabelValue(rowIndex);
                 base.Paint(graphics,
                       clipBounds,
@@ -386,6 +396,8 @@ namespace Components
                       cellStyle,
                       advancedBorderStyle,
                       paintParts);
+                st.Dispose();
+                p.Dispose();
             }
             else
             {
@@ -408,6 +420,7 @@ namespace Components
                 // The code font shrinks by one point when a caption has to fit below it.
                 if (sst != "")
                 {
+                    fmp.Dispose();
                     fmp = new System.Drawing.Font(cellStyle.Font.FontFamily, cellStyle.Font.Size - 1, System.Drawing.FontStyle.Regular);
                     cellStyle.Font = fmp;
                 }
@@ -424,7 +437,8 @@ namespace Components
                        advancedBorderStyle,
                        paintParts);
                 cellStyle.ForeColor = this.OwningColumn.DefaultCellStyle.ForeColor;
-                fmp = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+                fmp.Dispose();
+                fmp = tahomaRegular8;
                 cellStyle.Font = fmp;
             
                 System.Drawing.Color l = (this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).LabelColor;
@@ -451,7 +465,7 @@ namespace Components
                 if ((this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).SetLabel2ForColor != null)
                     (this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).SetLabel2ForColor(rowIndex, cellStyle);
                 else cellStyle.ForeColor = this.Label2Color.IsEmpty ? System.Drawing.Color.Red : this.Label2Color;
-                fmp = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+                fmp = tahomaBold8;
                 cellStyle.Font = fmp;
                 if (sst3 != "") base.Paint(graphics,
                       clipBounds,
@@ -464,6 +478,8 @@ namespace Components
                       cellStyle,
                       advancedBorderStyle,
                       paintParts);
+                st.Dispose();
+                p.Dispose();
             }
         }
     }
