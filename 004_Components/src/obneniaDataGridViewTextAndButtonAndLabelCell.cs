@@ -60,15 +60,15 @@ namespace Components
         }
 
         /// <summary>
-        /// Stores the value's string form, for example "12µBolt" as is; a null value throws inside
-        /// the try, returns false and leaves the cell unchanged.
+        /// Stores the value's string form, for example "12µBolt" as is; a null value clears the
+        /// cell.
         /// </summary>
         protected override bool SetValue(int rowIndex, object value)
         {
             try
             {
                 // Set the value of the cell
-                return base.SetValue(rowIndex, value.ToString());
+                return base.SetValue(rowIndex, value == null ? null : value.ToString());
 
             }
             catch
@@ -219,6 +219,12 @@ namespace Components
 
         public override void DetachEditingControl()
         {
+            var editor = this.DataGridView == null ? null : this.DataGridView.EditingControl as obneniaDataGridViewTextAndButtonAndLabelEditingControl;
+            if (editor != null)
+            {
+                editor.TextChange -= tb_TextChange;
+                editor.KeyDown -= tb_KeyDown;
+            }
             base.DetachEditingControl();
         }
 
@@ -259,12 +265,12 @@ namespace Components
             var col = this.OwningColumn as obneniaDataGridViewTextAndButtonAndLabelColumn;
             if (col.SideStyle == TextAndButtonAndLabelControl.CSStyle.Horizantal)
             {
-                // The text is painted over the full cell with wrapping, and the label gets a strip
-                // at the cell's left edge as wide as the cell minus TextBoxWidth. For example, a
-                // 150-pixel cell with TextBoxWidth 100 gives a 50-pixel label strip, and a cell no
-                // wider than TextBoxWidth leaves the strip zero wide.
+                // The text is painted with wrapping in the cell's right part, TextBoxWidth wide, and
+                // the label gets a strip at the cell's left edge as wide as the cell minus
+                // TextBoxWidth. For example, a 150-pixel cell with TextBoxWidth 100 gives a 50-pixel
+                // label strip, and a cell no wider than TextBoxWidth leaves the strip zero wide.
                 cBounds.Width = cellBounds.Width > col.TextBoxWidth ? col.TextBoxWidth : cellBounds.Width;
-                cBounds.X = cBounds.X + (cellBounds.Width > col.TextBoxWidth ? col.TextBoxWidth - cellBounds.Width : 0);
+                cBounds.X = cBounds.X + (cellBounds.Width > col.TextBoxWidth ? cellBounds.Width - col.TextBoxWidth : 0);
                 var btnRect = cellBounds;
                 btnRect.Width = cellBounds.Width - cBounds.Width;
                 var stringFormat = new StringFormat();
@@ -275,7 +281,7 @@ namespace Components
                 // by the label font before the label is painted.
                 cellStyle.Font = f;
                 cellStyle.WrapMode = DataGridViewTriState.True;
-                base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, GetTextValue(rowIndex),
+                base.Paint(graphics, clipBounds, cBounds, rowIndex, cellState, value, GetTextValue(rowIndex),
                     errorText, cellStyle, advancedBorderStyle, paintParts);
                 f = new Font("Microsoft Sans Serif", 8, FontStyle.Regular);
                 if ((this.OwningColumn as obneniaDataGridViewTextAndButtonAndLabelColumn).LabelFont != null)
