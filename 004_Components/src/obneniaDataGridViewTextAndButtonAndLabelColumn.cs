@@ -38,6 +38,7 @@ namespace Components
 
         public obneniaDataGridViewTextAndButtonAndLabelColumn()
         {
+            CellTemplate = new obneniaDataGridViewTextAndButtonAndLabelCell();
          
         }
 
@@ -45,8 +46,8 @@ namespace Components
         {
             get
             {
-                // Each read returns a new cell, so cells never share a template instance.
-                return new obneniaDataGridViewTextAndButtonAndLabelCell();
+                // Returns the template held by the column, so changes to it apply to new rows.
+                return base.CellTemplate;
             }
         }
 
