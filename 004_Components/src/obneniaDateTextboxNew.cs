@@ -1,8 +1,8 @@
 /*
  * Splits a date into day, month and year text boxes laid out right to left, with the host
  * TextBox's Text holding the whole date, joined with hyphens. Date strings, both incoming and from
- * CMP.xCurrentDate, are read by position: year at 0–3, month at 5–6, day from 8 on. A digit key
- * sets DateHasChange, and the next part-field TextChanged writes the joined value back into Text.
+ * CMP.xCurrentDate, are read by position: year at 0–3, month at 5–6, day from 8 on. Every
+ * part-field TextChanged writes the joined value back into Text.
  * Focus moves on automatically once a day or month is complete. Empty or one-character parts are
  * filled or padded on leave. Validating can check that the date lies inside the CMP period bounds
  * and runs a day/month range check.
@@ -100,9 +100,12 @@ namespace Components
                 {
                     string s = value ?? "";
                     s = s == "" ? CMP.xCurrentDate : s;
-                    tbYear.Text = s.Substring(0, 4);
-                    tbMonth.Text = s.Substring(5, 2);
-                    tbDay.Text = s.Substring(8);
+                    string year = s.Substring(0, 4);
+                    string month = s.Substring(5, 2);
+                    string day = s.Substring(8);
+                    tbYear.Text = year;
+                    tbMonth.Text = month;
+                    tbDay.Text = day;
                 }
                 catch { }
             }
@@ -149,8 +152,11 @@ namespace Components
         {
             // Fields are sized from the measured width of "0000" and "00" in the control's font,
             // so a font change resizes them.
-            tbYear.Width = (int)tbDay.CreateGraphics().MeasureString("0000", Font).Width;
-            tbMonth.Width = tbDay.Width = (int)tbDay.CreateGraphics().MeasureString("00", Font).Width;
+            using (Graphics g = tbDay.CreateGraphics())
+            {
+                tbYear.Width = (int)g.MeasureString("0000", Font).Width;
+                tbMonth.Width = tbDay.Width = (int)g.MeasureString("00", Font).Width;
+            }
 
             // Places the fields from the horizontal centre. For example, with Width 100, a day
             // width of 14 and label1 width 5, left = 50 - 28 - 5 = 17. Year, separator, month,
@@ -184,7 +190,7 @@ namespace Components
             // handlers pass focus straight to the day field.
             TabStop = ReadOnly; //Enable focus for label & Disable focus for textbox tbYear,tbDay,tbMonth
             label1.BackColor = label2.BackColor = this.BackColor;
-            this.ForeColor = this.BackColor;
+            this.ForeColor = ReadOnly ? SystemColors.WindowText : this.BackColor;
 
             TextAlign = HorizontalAlignment.Center;
         }
@@ -206,6 +212,7 @@ namespace Components
 
                 b.FormattingEnabled = true;
             }
+            base.OnBindingContextChanged(e);
         }
         /// <summary>
         /// A click selects all of the field only when nothing is already selected, so a drag
@@ -250,10 +257,10 @@ namespace Components
 
         void tbYear_TextChanged(object sender, EventArgs e)
         {
-            if (DateHasChange)
             {
                 // Text is assigned before the flag is cleared, so the host's TextChanged handler
                 // still sees the flag and skips re-splitting.
+                DateHasChange = true;
                 Text = Val(tbYear.Text) + "-" + Val(tbMonth.Text) + "-" + Val(tbDay.Text);
                 DateHasChange = false;
             }
@@ -539,7 +546,10 @@ namespace Components
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
             if (ReadOnly)
+            {
+                base.OnValidating(e);
                 return;
+            }
 
             // A two-digit year gets the first two characters of the current date as a prefix, so
             // "05" becomes those two characters followed by "05".
