@@ -42,7 +42,7 @@ namespace DatabaseSynchronizer
                 overallProgress = (int)(num * 10 / myList.Count);
                 
                 SetLabelText(statusLabel, tmpObj.Name);
-                SetProgressBarValue(objectProgressBar, (int)(((num = (float)num + 1) / myList.Count) * 50));
+                SetProgressBarValue(objectProgressBar, (int)((num / myList.Count) * 50));
 
                 bool flag = false;
                 foreach (SqlObject obj2 in myList2)
@@ -149,6 +149,7 @@ namespace DatabaseSynchronizer
                 return;
             }
             ArrayList lstObjectsAppears = new ArrayList();
+            int startProgress = overallProgress;
             for (int i = 0; i < selectionGrid.RowCount; i++)
             {
                 if ((bool)selectionGrid[0, i].Value)
@@ -183,9 +184,9 @@ namespace DatabaseSynchronizer
                         catch (Exception)
                         {
                             selectionGrid.Rows[i].DefaultCellStyle.BackColor = Color.Red;
-                            lstObjectsAppears.Add(strprocChanged);
+                            lstObjectsAppears.Add(strSelectType);
                         }
-                        overallProgress += i * 10 / selectionGrid.RowCount;
+                        overallProgress = startProgress + (i + 1) * 10 / selectionGrid.RowCount;
                     }
                 }
             }
@@ -197,8 +198,8 @@ namespace DatabaseSynchronizer
                     try
                     {
                         DataTier.GetTableData(lstObjectsAppears[i].ToString(), Connectionstr2);
-                        lstObjectsAppears.Remove(lstObjectsAppears[i]);
-                        i++;
+                        lstObjectsAppears.RemoveAt(i);
+                        i--;
                     }
                     catch
                     {
