@@ -59,11 +59,10 @@ namespace DatabaseSynchronizer
                                 if (column == null)
                                 {
                                     // A column name that Columns does not resolve to an
-                                    // MsSqlColumn skips the rest of this iteration. That column is
-                                    // therefore left out of dataScript as well.
-                                    continue;
+                                    // MsSqlColumn skips the alter check. Its column is still
+                                    // appended to dataScript.
                                 }
-                                if (column.Nullable)
+                                else if (column.Nullable)
                                 {
                                     // Nullable is cleared on the in-memory column before
                                     // ScriptAlter, so the alter statement is generated for the
@@ -188,9 +187,9 @@ namespace DatabaseSynchronizer
                         {
                             for (int m = 0; m < references.Rows.Count; m++)
                             {
-                                // This is a substring test on the joined names. A reference name
-                                // that appears inside any recorded name is skipped too.
-                                if (!enabledTriggers.Contains(references.Rows[m][StringTable.GetString(19520)].ToString()))
+                                // This tests for a whole recorded name, bounded by separators on
+                                // both sides.
+                                if (!(StringTable.GetString(21107) + enabledTriggers).Contains(StringTable.GetString(21107) + references.Rows[m][StringTable.GetString(19520)].ToString() + StringTable.GetString(21107)))
                                 {
                                     string statement = references.Rows[m][StringTable.GetString(21162)].ToString();
                                     // The two branches differ only in their leading text. In both,
