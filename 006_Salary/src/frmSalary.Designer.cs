@@ -334,7 +334,7 @@ namespace Salary
             // xHelpingPriceLabel
             // 
             xHelpingPriceLabel.Font = new System.Drawing.Font("", 10F);
-            xHelpingPriceLabel.Location = new System.Drawing.Point(125, 46);
+            xHelpingPriceLabel.Location = new System.Drawing.Point(125, 21);
             xHelpingPriceLabel.Name = "xHelpingPriceLabel";
             xHelpingPriceLabel.Size = new System.Drawing.Size(147, 21);
             xHelpingPriceLabel.TabIndex = 40;
@@ -343,7 +343,7 @@ namespace Salary
             // xLoanPriceLabel
             // 
             xLoanPriceLabel.Font = new System.Drawing.Font("", 10F);
-            xLoanPriceLabel.Location = new System.Drawing.Point(125, 21);
+            xLoanPriceLabel.Location = new System.Drawing.Point(125, 46);
             xLoanPriceLabel.Name = "xLoanPriceLabel";
             xLoanPriceLabel.Size = new System.Drawing.Size(147, 21);
             xLoanPriceLabel.TabIndex = 42;
