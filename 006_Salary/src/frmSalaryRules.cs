@@ -44,8 +44,8 @@ namespace Salary
         private System.Windows.Forms.Panel panel2;
         private dsSalaryRules dsSalaryRules;
         /// <summary>
-        /// Position source for the detail controls and the navigator; it points at the same
-        /// spSalaryRules_Select table as bindingSource1, which feeds the grid.
+        /// Position source for the detail controls, the navigator and the grid; it points at the
+        /// spSalaryRules_Select table.
         /// </summary>
         private System.Windows.Forms.BindingSource tSalaryRulesBindingSource;
         private Salary.dsSalaryRulesTableAdapters.spSalaryRules_SelectTableAdapter tSalaryRulesTableAdapter;
@@ -165,7 +165,7 @@ namespace Salary
 
         /// <summary>
         /// Builds the form. Detail controls bind by column name through tSalaryRulesBindingSource,
-        /// the grid binds through bindingSource1, and the navigator receives the DataSet, binding
+        /// the grid binds through the same source, and the navigator receives the DataSet, binding
         /// source and grid for navigation and Excel export.
         /// </summary>
         private void InitializeComponent()
@@ -418,7 +418,7 @@ namespace Salary
             xFoodPriceDataGridViewTextBoxColumn,
             xHasInsuranceDataGridViewCheckBoxColumn,
             xHasTaxDataGridViewCheckBoxColumn});
-            tSalaryRulesDataGridView.DataSource = bindingSource1;
+            tSalaryRulesDataGridView.DataSource = tSalaryRulesBindingSource;
             tSalaryRulesDataGridView.DeSelectAfterLostFocus = false;
             tSalaryRulesDataGridView.Dock = DockStyle.Fill;
             tSalaryRulesDataGridView.EditMode = DataGridViewEditMode.EditProgrammatically;
@@ -1050,6 +1050,9 @@ namespace Salary
             // Sets the column default so a newly added row starts with the daily flag false,
             // giving the bound checkbox a boolean instead of DBNull.
             dsSalaryRules.spSalaryRules_Select.xDutyPriceUnitIsDailyColumn.DefaultValue = false;
+            // The read-only grid shares the navigator's source: an editor it holds is dropped, or
+            // leaving it would commit the empty new row (Mono).
+            tSalaryRulesDataGridView.CancelEdit();
         }
 
         public override bool UpdateAction()

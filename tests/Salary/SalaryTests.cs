@@ -116,6 +116,20 @@ namespace Tests.Salary
         }
 
         [Fact]
+        public void A_rule_picked_in_the_grid_is_the_one_that_edit_mode_shows()
+        {
+            Session("1");
+            using (var f = Show(new frmSalaryRules()))
+            {
+                var grid = Field<DataGridView>(f, "tSalaryRulesDataGridView");
+                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                f.Navigator.Editable = true;
+                Assert.Equal(((DataRowView)grid.Rows[1].DataBoundItem)["xID"], f.cmxPersonel.SelectedValue);
+                f.Navigator.CancelEditable();
+            }
+        }
+
+        [Fact]
         public void A_pay_rule_entered_for_an_employee_is_saved()
         {
             Session("1");
