@@ -26,8 +26,8 @@ namespace Loan
 
             if ((bsLoan.Current as DataRowView).IsNew)
             {
-                // A null selection becomes -1 so that the cast succeeds.
-                if (dsLoan1.vPersonHasLoan.Any(i => i.xPerson_ == (int)(cmxPerson.SelectedValue ?? -1)))
+                // A null or DBNull selection becomes -1 so that the cast succeeds.
+                if (dsLoan1.vPersonHasLoan.Any(i => i.xPerson_ == ((cmxPerson.SelectedValue == null || cmxPerson.SelectedValue == DBNull.Value) ? -1 : (int)cmxPerson.SelectedValue)))
                 {
                     DialogResult dialogResult = MsgLib.Alarm("اشخاص مورد نظر دارای وام مشابه می‌باشند. آیا مطمئن هستید؟");
                 }
