@@ -231,9 +231,9 @@ namespace Loan
             dataGridView1.EndEdit();
             dataGridView1.Focus();
             obneniaNavigator1.EndEdit();
-            // tbSum is overwritten with the sum of principal across every line in the table, not
-            // only the current group's lines.
-            tbSum.Price = dsLoanReturn1.spLoanReturn_Select.Sum(x => x.xPaymentPrice).ToString();
+            // tbSum is overwritten with the sum of principal across every undeleted line in the
+            // table, not only the current group's lines.
+            tbSum.Price = dsLoanReturn1.spLoanReturn_Select.Where(x => x.RowState != DataRowState.Deleted).Sum(x => x.xPaymentPrice).ToString();
         }
 
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -281,6 +281,7 @@ namespace Loan
                     xfrm.ListType = frmCodeListBase.CodeListType.PersonLoan;
 
                     DialogResult dr = xfrm.ShowDialog();
+                    xfrm.Dispose();
                     return true;
                 }
             }
