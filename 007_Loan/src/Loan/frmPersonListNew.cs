@@ -350,18 +350,20 @@ namespace Loan
             // bound to this binding source, index i is also the grid row index.
             e.Cancel = true;
 
-            frmPerson xfrmPerson = new frmPerson();
-            xfrmPerson.xOpenState = Lib.frmBase.OpenState.Insert;
-            DialogResult Res = xfrmPerson.ShowDialog();
-            FillCodeList();
+            using (frmPerson xfrmPerson = new frmPerson())
+            {
+                xfrmPerson.xOpenState = Lib.frmBase.OpenState.Insert;
+                DialogResult Res = xfrmPerson.ShowDialog();
+                FillCodeList();
 
-            int i = spPersonListBindingSource.Find("Person", xfrmPerson._Person);
-            if (i == -1)
-                return;
+                int i = spPersonListBindingSource.Find("Person", xfrmPerson._Person);
+                if (i == -1)
+                    return;
 
-            spPersonListBindingSource.Position = i;
-            spCodeListDataGridView.Rows[i].Selected = true;
-            xfrmPerson.xNature = 0;
+                spPersonListBindingSource.Position = i;
+                spCodeListDataGridView.Rows[i].Selected = true;
+                xfrmPerson.xNature = 0;
+            }
 
 
         }
@@ -394,18 +396,20 @@ namespace Loan
 
             e.Cancel = true;
 
-            frmPerson xfrmPerson = new frmPerson((int)Navigator["PersonType"], (int)Navigator["Person"]);
-            xfrmPerson.xOpenState = Lib.frmBase.OpenState.Edit;
-            DialogResult Res = xfrmPerson.ShowDialog();
+            using (frmPerson xfrmPerson = new frmPerson((int)Navigator["PersonType"], (int)Navigator["Person"]))
+            {
+                xfrmPerson.xOpenState = Lib.frmBase.OpenState.Edit;
+                DialogResult Res = xfrmPerson.ShowDialog();
 
-            FillCodeList();
-            int i = spPersonListBindingSource.Find("Person", xfrmPerson._Person);
-            if (i == -1)
-                return;
+                FillCodeList();
+                int i = spPersonListBindingSource.Find("Person", xfrmPerson._Person);
+                if (i == -1)
+                    return;
 
-            spPersonListBindingSource.Position = i;
-            spCodeListDataGridView.Rows[i].Selected = true;
-            xfrmPerson.xNature = 0;
+                spPersonListBindingSource.Position = i;
+                spCodeListDataGridView.Rows[i].Selected = true;
+                xfrmPerson.xNature = 0;
+            }
         }
 
     }
