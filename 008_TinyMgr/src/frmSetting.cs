@@ -42,15 +42,19 @@ namespace _TinyMgr
             }
             catch { }
             // System.Timers.Timer raises Elapsed on a thread-pool thread, so the handler only
-            // starts the worker and never touches controls; at 10000 ms this refreshes every ten
-            // seconds.
+            // posts the worker start to the UI thread and never touches controls; at 10000 ms
+            // this refreshes every ten seconds.
             TinyChecker.tDongle = new System.Timers.Timer();
             TinyChecker.tDongle.Interval = 10000;
             TinyChecker.tDongle.Start();
             TinyChecker.tDongle.Elapsed += delegate(object x, System.Timers.ElapsedEventArgs e)
             {
-                if (!mWorkerThread.IsBusy)
-                    mWorkerThread.RunWorkerAsync();
+                if (IsHandleCreated)
+                    this.BeginInvoke(new Action(delegate
+                    {
+                        if (!mWorkerThread.IsBusy)
+                            mWorkerThread.RunWorkerAsync();
+                    }));
             };
             this.notifyIcon1.Visible = true;
             tinyMgr = false;
@@ -327,6 +331,13 @@ namespace _TinyMgr
             // grid.
             tinyMgr = false;
             this.Hide();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+                e.Cancel = true;
+            base.OnFormClosing(e);
         }
 
         private void ToolStripMenuItem2_Click(object sender, EventArgs e)
