@@ -130,6 +130,7 @@ namespace Accounting
             frm.FilterOnLoading = CodeListFilter ?? "";
             if (frm.ShowDialog() == DialogResult.OK)
                 SelectedValue = frm.xCode_;
+            frm.Dispose();
         }
     }
 }

@@ -131,6 +131,9 @@ namespace Components
             if (cmxPersonName.Disposing)
                 return;
 
+            if (ReadOnly)
+                return;
+
             if (Bindingsrc.Count == 0)
                 return;
 
@@ -205,8 +208,7 @@ namespace Components
             // cast.
             int SelectedPersonID = (SelectedValue ?? DBNull.Value) == DBNull.Value ? 0 : (int)SelectedValue;
             frmPersonListNew frm = new frmPersonListNew(SelectedPersonID);
-            if (frm.ShowDialog() == DialogResult.Cancel)
-                return;
+            if (frm.ShowDialog() == DialogResult.Cancel) { frm.Dispose(); return; }
 
             // Refill before selecting, so the ID the dialog returns is looked up in the freshly
             // loaded rows.
@@ -215,6 +217,7 @@ namespace Components
             BackClicked = false;
 
             SelectedValue = frm.xPerson_;
+            frm.Dispose();
 
             if (dsRegPersonAccount.spPerson_Combo.Count > 0 && SelectedIndex > -1)
                 lbPersonName.Text = ((Bindingsrc[SelectedIndex] as DataRowView).Row[@"FullName"]).ToString();
