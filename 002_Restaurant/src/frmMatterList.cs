@@ -512,8 +512,8 @@ namespace Restaurant
                 {
                     if (Lib.Registery.SystemRecord[Lib.Registery.SR.MatterList_ShowSerial] == "1")
                     {
-                        this.bsSerial.Filter = "MatterCode like '*" + tbFilter.Text + "%'";
-                        this.bsCurSerial.Filter = "MatterCode like '*" + tbFilter.Text + "%'";
+                        this.bsSerial.Filter = "MatterCode like '*" + EscapeLike(tbFilter.Text) + "%'";
+                        this.bsCurSerial.Filter = "MatterCode like '*" + EscapeLike(tbFilter.Text) + "%'";
                     }
                     else
                     {
@@ -536,7 +536,7 @@ namespace Restaurant
             catch { }
         }
 
-        private static string EscapeLike(string s)
+        internal static string EscapeLike(string s)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             foreach (char c in s)

@@ -136,15 +136,15 @@ namespace Restaurant
         private void tbFilter_TextChanged(object sender, EventArgs e)
         {
             // Every space-separated word must appear in xMatterName, so "rice oil" gives
-            // "xMatterName LIKE '%rice%' And xMatterName LIKE '%oil%'". Quotes are doubled so they
-            // stay literal, and Substring(4) drops the leading " And". Empty text yields one empty
+            // "xMatterName LIKE '%rice%' And xMatterName LIKE '%oil%'". Quotes and wildcards stay
+            // literal, and Substring(4) drops the leading " And". Empty text yields one empty
             // word, which matches every row.
             var arr = tbFilter.Text.Split(' ');
             var q = arr;
             String str = "";
             foreach (var z1 in q)
             {
-                str += " And xMatterName LIKE '%" + z1.Replace("'", "''") + "%'";
+                str += " And xMatterName LIKE '%" + frmMatterList.EscapeLike(z1) + "%'";
             }
             str = str.Substring(4);
             bsUniqueKindList.Filter =str;
