@@ -305,15 +305,15 @@ namespace Components
             Rectangle sic = cellBounds;
             obneniaDataGridViewDoubleTextAndButtonAndLableColumn col =
                  this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn;
-            // Horizontal style: the code spans the full cell, the caption sits on the left, and
+            // Horizontal style: the code sits on the right, the caption on the left, and
             // the optional second value and tag sit side by side.
             if (col.SideStyle == TextAndButtonAndLabelControl.CSStyle.Horizantal)
             {
                 // Example with a cell 300 wide and TextBoxWidth 100: sic becomes 100 wide and
-                // moves 200 px left, and sect is the leftmost 200 px. sic's height later sizes the
+                // moves 200 px right, and sect is the leftmost 200 px. sic's height later sizes the
                 // tag box.
                 sic.Width = cellBounds.Width > col.TextBoxWidth ? col.TextBoxWidth : cellBounds.Width;
-                sic.X += cellBounds.Width > col.TextBoxWidth ? col.TextBoxWidth - cellBounds.Width : 0;
+                sic.X += cellBounds.Width > col.TextBoxWidth ? cellBounds.Width - col.TextBoxWidth : 0;
                 Rectangle sect = cellBounds;
                 sect.Width = cellBounds.Width - sic.Width;
 
@@ -324,10 +324,10 @@ namespace Components
                 cellStyle.Font = fmp;
                 // Wrapping lets a long code break across lines.
                 cellStyle.WrapMode = DataGridViewTriState.True;
-                // First pass paints background, borders and the code over the full cell bounds.
+                // First pass paints background, borders and the code in sic.
                 base.Paint(graphics,
                        clipBounds,
-                       cellBounds,
+                       sic,
                        rowIndex,
                        cellState,
                        value, 

@@ -173,10 +173,13 @@ namespace Components
         /// </summary>
         protected override void OnSizeChanged(EventArgs e)
         {
-            int fixedwidth = (int)tbDay.CreateGraphics().MeasureString("9999", this.Font).Width;
-            tbYear.Width =  fixedwidth;
-            
-            tbMonth.Width = tbDay.Width = (int)tbDay.CreateGraphics().MeasureString("99", this.Font).Width;
+            using (Graphics g = tbDay.CreateGraphics())
+            {
+                int fixedwidth = (int)g.MeasureString("9999", this.Font).Width;
+                tbYear.Width =  fixedwidth;
+
+                tbMonth.Width = tbDay.Width = (int)g.MeasureString("99", this.Font).Width;
+            }
             int start = this.Width/2 - 2*tbDay.Width-label1.Width;
 
             tbYear.Left = start;
@@ -215,6 +218,7 @@ namespace Components
                this.DataBindings.Add(bnd);
                bnd.FormattingEnabled = true;
             }
+            base.OnBindingContextChanged(e);
         }
 
         private void tbYear_MouseClick(object sender, MouseEventArgs e)
@@ -575,7 +579,10 @@ namespace Components
         protected override void OnValidating(CancelEventArgs e)
         {
             if (this.ReadOnly)
+            {
+                base.OnValidating(e);
                 return;
+            }
             string year = tbYear.Text.TrimStart('0', '/');
             if (year.Contains("/")) year = year.Substring(0, year.IndexOf('/'));
 
