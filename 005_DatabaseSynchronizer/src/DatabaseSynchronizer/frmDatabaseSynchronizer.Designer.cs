@@ -4,7 +4,7 @@ namespace DatabaseSynchronizer
     {
         private System.ComponentModel.IContainer components = null;
 
-        // Dispose is in frmDatabaseSynchronizer.7.cs.
+        // Dispose is in frmDatabaseSynchronizer.Schema.cs.
 
         private void InitializeComponent()
         {
