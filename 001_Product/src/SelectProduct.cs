@@ -356,12 +356,12 @@ namespace Product
             frmCodeListIsLoading = false;
         }
 
-        private bool cang = false;
+        private bool canGrow = false;
         [DefaultValue(false)]
-        public bool CanGrow { get { return cang; } set { cang = value; } }
+        public bool CanGrow { get { return canGrow; } set { canGrow = value; } }
         private void SelectCode_SizeChanged(object sender, EventArgs e)
         {
-            if (!cang) return;
+            if (!canGrow) return;
             if (this.Width > 500)
             {
 

@@ -247,8 +247,8 @@ namespace Salary {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.bm != null)) {
-                    this.bm(this, new tSalaryRowChangeEvent(((tSalaryRow)(e.Row)), e.Action));
+                if ((this.tSalaryRowChanged != null)) {
+                    this.tSalaryRowChanged(this, new tSalaryRowChangeEvent(((tSalaryRow)(e.Row)), e.Action));
                 }
             }
             
@@ -256,8 +256,8 @@ namespace Salary {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.bl != null)) {
-                    this.bl(this, new tSalaryRowChangeEvent(((tSalaryRow)(e.Row)), e.Action));
+                if ((this.tSalaryRowChanging != null)) {
+                    this.tSalaryRowChanging(this, new tSalaryRowChangeEvent(((tSalaryRow)(e.Row)), e.Action));
                 }
             }
             
@@ -265,8 +265,8 @@ namespace Salary {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bo != null)) {
-                    this.bo(this, new tSalaryRowChangeEvent(((tSalaryRow)(e.Row)), e.Action));
+                if ((this.tSalaryRowDeleted != null)) {
+                    this.tSalaryRowDeleted(this, new tSalaryRowChangeEvent(((tSalaryRow)(e.Row)), e.Action));
                 }
             }
             
@@ -274,8 +274,8 @@ namespace Salary {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bn != null)) {
-                    this.bn(this, new tSalaryRowChangeEvent(((tSalaryRow)(e.Row)), e.Action));
+                if ((this.tSalaryRowDeleting != null)) {
+                    this.tSalaryRowDeleting(this, new tSalaryRowChangeEvent(((tSalaryRow)(e.Row)), e.Action));
                 }
             }
             

@@ -45,7 +45,7 @@ namespace Salary
                 columnxDutyWithInsurance, columnxDutyWithTax, columnxSumDecrement, columnxSalaryDuty, columnxPeriod_, columnxArticle_,
                 columnxInsuranceAd_, columnxCodeAd_, columnxExpenseAd_, columnxTaxAd_, columnxUser_Creator_, columnxUser_Editor_;
 
-            public event tSalaryRowChangeEventHandler bm, bl, bo, bn;
+            public event tSalaryRowChangeEventHandler tSalaryRowChanged, tSalaryRowChanging, tSalaryRowDeleted, tSalaryRowDeleting;
 
             public tSalaryDataTable()
             {

@@ -59,7 +59,7 @@ namespace _TinyMgr
             this.notifyIcon1.Visible = true;
             tinyMgr = false;
             // The list holds only a weak reference, so it does not keep this form alive.
-            rrr.Add(new System.WeakReference(this));
+            openSettingForms.Add(new System.WeakReference(this));
             // Both the ending and the ended session events call Application.Exit, so the app quits
             // on logoff or shutdown whichever event arrives first.
             Microsoft.Win32.SystemEvents.SessionEnded += delegate(object sender, Microsoft.Win32.SessionEndedEventArgs e)
@@ -72,7 +72,7 @@ namespace _TinyMgr
             };
         }
 
-        static private System.Collections.ArrayList rrr=new System.Collections.ArrayList();
+        static private System.Collections.ArrayList openSettingForms=new System.Collections.ArrayList();
 
         protected override void Dispose(bool disposing)
         {
