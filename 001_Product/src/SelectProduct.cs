@@ -87,7 +87,7 @@ namespace Product
             cmxAccountNo_SelectedIndexChanged(null, null);
         }
         /// <summary>
-        /// When the message's WParam is 187 or 107 and the control is not read-only, this opens the
+        /// When the message's WParam is a plus key and the control is not read-only, this opens the
         /// list dialog and returns true, so the key never reaches the combo; any other key takes
         /// the normal path.
         /// </summary>
@@ -97,8 +97,8 @@ namespace Product
             int ret = msg.WParam.ToInt32();
             switch (ret)
             {
-                case 187:
-                case 107:
+                case (int)Keys.Oemplus:
+                case (int)Keys.Add:
                     if (ReadOnly) break;
                     btnShowList_Click(null, null);
                     return true;

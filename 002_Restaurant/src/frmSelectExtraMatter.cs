@@ -83,8 +83,8 @@ namespace Restaurant
         }
 
         /// <summary>
-        /// Handles three key codes before the grid sees them. Code 32 flips the current row's tick;
-        /// an unparsable value counts as false, so it becomes true. Codes 40 and 38 move the
+        /// Handles three keys before the grid sees them. Space flips the current row's tick;
+        /// an unparsable value counts as false, so it becomes true. Down and Up move the
         /// binding position down or up and stop at the ends. Returning true keeps the key from
         /// going further.
         /// </summary>
@@ -93,19 +93,19 @@ namespace Restaurant
             int kp = msg.WParam.ToInt32();
             switch (kp)
             {
-                case 32: 
+                case (int)Keys.Space: 
                     if (tbFilter.Focused) break;
                     if (dataGridView1.CurrentRow == null) return true;
                     bool b = false;
                     bool.TryParse(dataGridView1.CurrentRow.Cells[this.xIsSelectedDataGridViewCheckBoxColumn.Index].Value.ToString(), out b);
                     dataGridView1.CurrentRow.Cells[this.xIsSelectedDataGridViewCheckBoxColumn.Index].Value =!b;
                     return true;
-                case 40:
+                case (int)Keys.Down:
                     {
                         if(bsUniqueKindList.Position < bsUniqueKindList.Count - 1)bsUniqueKindList.MoveNext();
                         return true;
                     }
-                case 38:
+                case (int)Keys.Up:
                     {
                         if(bsUniqueKindList.Position > 0)bsUniqueKindList.MovePrevious();
                         return true;

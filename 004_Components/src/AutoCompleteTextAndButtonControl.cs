@@ -60,11 +60,10 @@ namespace Components
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
-      // WParam holds the virtual-key code: 13 is Enter, 27 is Escape, 107 is keypad plus and 187
-      // is the main plus key.
+      // WParam holds the virtual-key code.
       switch (msg.WParam.ToInt32())
       {
-        case 13:
+        case (int)Keys.Enter:
           // Enter copies the selected suggestion into the text but still goes on to base handling,
           // so the host also sees the key.
           if (this.textbox1.sugBox != null && this.textbox1.sugBox.SelectedValue != null)
@@ -73,7 +72,7 @@ namespace Components
             break;
           }
           break;
-        case 27:
+        case (int)Keys.Escape:
           // Escape is swallowed only while the suggestion list is showing, so a second press is
           // handled as usual.
           if (this.textbox1.sugBox != null && this.textbox1.sugBox.Visible)
@@ -82,8 +81,8 @@ namespace Components
             return true;
           }
           break;
-        case 107:
-        case 187:
+        case (int)Keys.Add:
+        case (int)Keys.Oemplus:
           // Plus acts as the insert button and is swallowed, so no plus sign is typed; when the
           // control is read-only, the key goes on to base handling.
           if (!this.textbox1.ReadOnly)

@@ -406,9 +406,9 @@ namespace Components
             }
 
 
-            // 32 is the Space key code; with Ctrl held and the list open, the filter is removed so
-            // every row of the table is listed.
-            if ((int)msg.WParam == 32 && Control.ModifierKeys == Keys.Control && sugBox != null)
+            // With Ctrl held and the list open, Space removes the filter so every row of the table
+            // is listed.
+            if ((int)msg.WParam == (int)Keys.Space && Control.ModifierKeys == Keys.Control && sugBox != null)
             {
                 bs.Filter = "";
                 sugBox.Visible = true;

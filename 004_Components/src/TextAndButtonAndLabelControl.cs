@@ -85,9 +85,9 @@ namespace Components
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             int WParam = msg.WParam.ToInt32();
-            // A key message whose WParam is 187 or 107 clicks the button and is consumed when the
+            // A plus key (main or keypad) clicks the button and is consumed when the
             // button is enabled; when it is disabled, the message is processed normally.
-            if (WParam == 187 || WParam == 107)
+            if (WParam == (int)Keys.Oemplus || WParam == (int)Keys.Add)
             {
                 if (this.button1.Enabled)
                 {

@@ -391,9 +391,9 @@ namespace Loan
         {
             string s = "";
             s = msg.WParam.ToString();
-            // When WParam is 113 and Control is held, btnInsert is clicked. The key still goes on
+            // Ctrl+F2 clicks btnInsert. The key still goes on
             // to base handling afterwards.
-            if (msg.WParam.ToInt32() == 113 && ((Keys.Control & Control.ModifierKeys) == Keys.Control))
+            if (msg.WParam.ToInt32() == (int)Keys.F2 && ((Keys.Control & Control.ModifierKeys) == Keys.Control))
                 this.btnInsert.PerformClick();
             return base.ProcessCmdKey(ref msg, keyData);
         }

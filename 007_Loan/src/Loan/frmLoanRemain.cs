@@ -839,8 +839,8 @@ namespace Loan
                 // consumed, so they do not move between grid cells.
                 switch (msg.WParam.ToInt32())
                 {
-                    case 37: // left arrow
-                    case 39: // right arrow
+                    case (int)Keys.Left:
+                    case (int)Keys.Right:
                         Change();
                         return true;
                 }

@@ -264,13 +264,13 @@ namespace Loan
         {
             string testKeys = "";
             testKeys = msg.WParam.ToString();
-            // Key code 113 with Control held runs the fill button.
-            if (msg.WParam.ToInt32()==113 && ModifierKeys == Keys.Control)
+            // Ctrl+F2 runs the fill button.
+            if (msg.WParam.ToInt32()==(int)Keys.F2 && ModifierKeys == Keys.Control)
                 btnInsert.PerformClick();
 
-            // Key code 119 with no modifier opens the loan code list for the current line and
+            // F8 with no modifier opens the loan code list for the current line and
             // consumes the key.
-            if (msg.WParam.ToInt32() == 119 && ModifierKeys == Keys.None)
+            if (msg.WParam.ToInt32() == (int)Keys.F8 && ModifierKeys == Keys.None)
             {
                 if (bsLoanReturn.Current != null)
                 {
