@@ -304,7 +304,7 @@ namespace Product
         {
             cmxAccountNo.BackColor = Color.White;
             var openForms = Application.OpenForms.Cast<Form>();
-            var activeForm = openForms.Last();
+            openForms.Last();
             if (frmCodeListIsLoading) return;
         }
         /// <summary>

@@ -103,7 +103,7 @@ namespace Product
             {
                 // The alarm names only the first duplicate row and does not cancel the edit-mode
                 // change.
-                DialogResult sw = Lib.MsgLib.Alarm(StringTable.GetString(1083) + duplicateList.Rows[0][StringTable.GetString(172)].ToString() + StringTable.GetString(1094));
+                Lib.MsgLib.Alarm(StringTable.GetString(1083) + duplicateList.Rows[0][StringTable.GetString(172)].ToString() + StringTable.GetString(1094));
             }
         }
 
@@ -119,7 +119,7 @@ namespace Product
             // organisation's database.
             base.FillAction();
             tAmountTypeTableAdapter.Connection.ConnectionString = Lib.Datum.Organ.GetConnectionStr();
-            int Typ = this.tAmountTypeTableAdapter.Fill(dsProduct1.tAmountType, 0, 24);
+            this.tAmountTypeTableAdapter.Fill(dsProduct1.tAmountType, 0, 24);
             return true;
         }
 

@@ -339,7 +339,7 @@ namespace Product
 
             if (base.Navigator.Editable)
             {
-                bool xResult = base.Validate();
+                base.Validate();
 
                 CancelEventArgs xe = new CancelEventArgs();
                 // If the validation checks cancel, the form stays in edit mode; otherwise it

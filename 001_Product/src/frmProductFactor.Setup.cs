@@ -300,7 +300,7 @@ namespace Product
 		    {
                 decimal old = 0m, xN = 0m;
                 decimal.TryParse(e.Row["xAmount"].ToString(), out old);
-                bool b = decimal.TryParse(e.ProposedValue.ToString(), out xN);
+                decimal.TryParse(e.ProposedValue.ToString(), out xN);
                 // Both values are compared as decimals, and text that fails to parse, including
                 // DBNull's empty string, counts as 0. For example, "12.5" to "12.50" or DBNull to
                 // "0" does not call SetAmount, while "12.5" to "13" does.

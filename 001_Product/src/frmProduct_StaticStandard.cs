@@ -43,7 +43,7 @@ namespace Product
                 if (xTable.Rows.Count == 0)
                 {
                     NvgtrDetails["xDerMatter"] = System.DBNull.Value;
-                    DialogResult Drslt = MsgLib.Alarm(Error.MatterIsNotZayeat);
+                    MsgLib.Alarm(Error.MatterIsNotZayeat);
                     return;
                 }
             }
@@ -495,7 +495,7 @@ namespace Product
                 }
                 if ((NvgtrDetails["xDerMatter"] ?? DBNull.Value) != DBNull.Value)
                 {
-                    bool f = ControlArray[0].Focus();
+                    ControlArray[0].Focus();
                     Navigator.Editable = false;
                     return true;
                 }

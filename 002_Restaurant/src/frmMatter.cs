@@ -1247,7 +1247,7 @@ namespace Restaurant
             if (!Navigator.Editable)
                 return;
             Form xForm = ShowForms.GetForm("frmMatterHeader", null);
-            DialogResult yDiag = xForm.ShowDialog();
+            xForm.ShowDialog();
             Navigator.RefreshTable(new[] { "spMatterHeader_Select" });
             string xCode = "";
             if (dsMatter1.spMatterHeader_Select.Count > 1)
@@ -1716,7 +1716,7 @@ namespace Restaurant
                 return;
             var x_ = int.Parse(obneniaNavigator1["x_"].ToString());
             // The current x_ is passed so the record being edited is not compared with itself.
-            var xIsMatter = spMatterBarcodeValidTableAdapter.Fill(dsMatter1.spMatterBarcodeValid, tbBarcode.Text, true, x_, null);
+            spMatterBarcodeValidTableAdapter.Fill(dsMatter1.spMatterBarcodeValid, tbBarcode.Text, true, x_, null);
             if (dsMatter1.spMatterBarcodeValid.First().xIsValid == 1)
             {
             }
@@ -1772,8 +1772,8 @@ namespace Restaurant
                 return;
             double xMinOrder;
             double xMaxOrder;
-            bool xGetValue = double.TryParse(Navigator["xMinOrder"].ToString(), out xMinOrder);
-            bool xMaxOrderDummy = double.TryParse(Navigator["xMaxOrder"].ToString(), out xMaxOrder);
+            double.TryParse(Navigator["xMinOrder"].ToString(), out xMinOrder);
+            double.TryParse(Navigator["xMaxOrder"].ToString(), out xMaxOrder);
             Navigator.EndEdit();
             Accounting.frmRegOrderPoint xFrm = new Accounting.frmRegOrderPoint(xMinOrder, xMaxOrder);
             if (xFrm.ShowDialog() == DialogResult.Cancel)
@@ -1796,8 +1796,8 @@ namespace Restaurant
             if (bsMatter.Current == null)
                 return;
             int xBuyCode, xSellCode;
-            bool xBuyCodeDummy = int.TryParse(Navigator["xRizeHesab_Code_Buy"].ToString(), out xBuyCode);
-            bool xSellCodeDummy = int.TryParse(Navigator["xRizeHesab_Code_Sell"].ToString(), out xSellCode);
+            int.TryParse(Navigator["xRizeHesab_Code_Buy"].ToString(), out xBuyCode);
+            int.TryParse(Navigator["xRizeHesab_Code_Sell"].ToString(), out xSellCode);
             Navigator.EndEdit();
             var xFrm = new Accounting.frmRegMatterAccCode(xBuyCode, xSellCode);
             if (xFrm.ShowDialog() == DialogResult.Cancel)
@@ -1824,7 +1824,7 @@ namespace Restaurant
             if (dsMatter1.tMatterFirstAmount.GetChanges() != null)
             {
                 int x_ = 0;
-                bool xParsed = int.TryParse(obneniaNavigator1["x_"].ToString(), out x_);
+                int.TryParse(obneniaNavigator1["x_"].ToString(), out x_);
                 // Deleted rows are skipped because their field values cannot be read or written.
                 foreach (dsMatter.tMatterFirstAmountRow xRow in dsMatter1.tMatterFirstAmount.Where(x => x.RowState != DataRowState.Deleted))
                 {
@@ -1842,7 +1842,7 @@ namespace Restaurant
 
             }
             // Barcodes and units are written on every save, changed or not.
-            var yExpr = tMatterBarcodeTableAdapter.Update(dsMatter1.tMatterBarcode);
+            tMatterBarcodeTableAdapter.Update(dsMatter1.tMatterBarcode);
             spMatterUnit_SelectTableAdapter.Update(dsMatter1.spMatterUnit_Select);
             return true;
         }
@@ -1903,8 +1903,8 @@ namespace Restaurant
 
             Navigator.RefreshTable("spMatter_Select", "spMatterSellPrice_Select");
             tMatterBarcodeTableAdapter.Fill(dsMatter1.tMatterBarcode, Navigator.Curx_.Value);
-            var xTcomplete = tMatterFirstAmountTableAdapter.Fill(dsMatter1.tMatterFirstAmount, Navigator.Curx_.Value);
-            var xUnitComplete = spMatterUnit_SelectTableAdapter.Fill(dsMatter1.spMatterUnit_Select, Navigator.Curx_.Value);
+            tMatterFirstAmountTableAdapter.Fill(dsMatter1.tMatterFirstAmount, Navigator.Curx_.Value);
+            spMatterUnit_SelectTableAdapter.Fill(dsMatter1.spMatterUnit_Select, Navigator.Curx_.Value);
             // The combo index plus one is compared with the enum, so index 0 maps to Matter and 3
             // to Expense; this relies on the combo listing kinds in that order, and other kinds
             // keep the current colour.

@@ -412,7 +412,7 @@ namespace Restaurant
                                 this.calvezaDatagrid1.CurrentCell=this.calvezaDatagrid1[this.xMatterNameDataGridViewTextBoxColumn.Index,this.obneniaNavigator1.Position];
                             }catch{}
                         });
-                        object o=base.Invoke(inv);
+                        base.Invoke(inv);
                     }
                 }
             }
@@ -686,7 +686,7 @@ namespace Restaurant
                         this.dsMatterList1.Tables["spMatterList_Select"].AcceptChanges();
                     }
 
-                    Int32 intxx = Accounting.DataTier.MatterChanged.Pop();
+                    Accounting.DataTier.MatterChanged.Pop();
 
                 }
             }
@@ -777,7 +777,7 @@ namespace Restaurant
             if (spMatterList.Rows.Count > 0)
             {
                 Decimal.TryParse(spMatterList.Rows[0]["DiffDebit"].ToString(), out dbed);
-                bool v = Decimal.TryParse(spMatterList.Rows[0]["DiffCredit"].ToString(), out bstd);
+                Decimal.TryParse(spMatterList.Rows[0]["DiffCredit"].ToString(), out bstd);
                 Decimal.TryParse(spMatterList.Rows[0]["AvgRemain"].ToString(), out ended);
             }
 

@@ -726,7 +726,7 @@ namespace Restaurant
         {
 #region CodeBlock
             frmProductFind frm = new frmProductFind(this.dsProduct1.spMatterProduct_Combo);
-            DialogResult DR = frm.ShowDialog();
+            frm.ShowDialog();
 
             DataTable DT_ = Lib.DataTier.GetTableData("select xProduct_Column from Product_tbl where xMatter_Column = " + Convert.ToString(frm.xMatter_).Replace("'", "''"), System.Data.CommandType.Text);
 

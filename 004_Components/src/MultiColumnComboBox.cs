@@ -192,7 +192,7 @@ namespace Components
 						int y = point.Y;
 
 						// change the window position
-						bool fSuccess = SetWindowPos(m.LParam, IntPtr.Zero, x, y, 0, 0, SWP_NOSIZE);
+						SetWindowPos(m.LParam, IntPtr.Zero, x, y, 0, 0, SWP_NOSIZE);
 					}
 					break;
 			}

@@ -133,7 +133,7 @@ namespace Components {
             base.OnEnter(e);
             if (MainControl != null)
             {
-                bool bt = MainControl.Focus();
+                MainControl.Focus();
             }
         }
 

@@ -305,7 +305,7 @@ namespace Components
                 return;
             string FieldDisplay = this.DisplayMember.Substring(this.DisplayMember.IndexOf(".") + 1);
 
-            string field2 = this.ValueMember.Substring(this.ValueMember.IndexOf(".") + 1);
+            this.ValueMember.Substring(this.ValueMember.IndexOf(".") + 1);
             if (this.DisplayMember == "")
                 return;
 

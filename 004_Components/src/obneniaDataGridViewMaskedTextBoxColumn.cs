@@ -291,7 +291,7 @@ namespace Components
 
             if (valueChanged)
             {
-                bool b = EditingControlDataGridView.EndEdit();
+                EditingControlDataGridView.EndEdit();
 
                 // Cleared after EndEdit so the next edit starts out unchanged. base.OnLeave is not
                 // called, so Leave subscribers of this control are not notified.

@@ -238,9 +238,9 @@ namespace Components
             int month = 1;
             int year = 1;
             // int.TryParse sets the number to 0 on failure, overriding the initial 1.
-            bool outday = int.TryParse(tbDay.Text, out day);
-            bool outmonth = int.TryParse(tbMonth.Text, out month);
-            bool outyear = int.TryParse(tbYear.Text, out year);
+            int.TryParse(tbDay.Text, out day);
+            int.TryParse(tbMonth.Text, out month);
+            int.TryParse(tbYear.Text, out year);
 
             switch ((sender as TextBox).Name)
             {
@@ -553,9 +553,9 @@ namespace Components
             if (tbYear.Text.Trim() == "" || tbMonth.Text.Trim() == "" || tbDay.Text.Trim() == "")
                 return true;
 
-            bool outM = int.TryParse(tbMonth.Text, out month);
-            bool outD = int.TryParse(tbDay.Text, out day);
-            bool outY = int.TryParse(tbYear.Text, out year);
+            int.TryParse(tbMonth.Text, out month);
+            int.TryParse(tbDay.Text, out day);
+            int.TryParse(tbYear.Text, out year);
 
             if(month+day+year==0)
                 return true;

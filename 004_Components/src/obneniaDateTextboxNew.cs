@@ -274,7 +274,7 @@ namespace Components
 
             bool ok2 = int.TryParse(tbDay.Text, out day);
             bool ok3 = int.TryParse(tbMonth.Text, out month);
-            bool ok4 = int.TryParse(tbYear.Text, out year);
+            int.TryParse(tbYear.Text, out year);
 
             string Name = (sender as TextBox).Name;
             switch (Name)
@@ -519,7 +519,7 @@ namespace Components
             int myday = 1, mymonth = 1, myyear = 1;
             bool bl1 = false, bl2 = false;
 
-            bool ok1 = int.TryParse(tbMonth.Text, out mymonth);
+            int.TryParse(tbMonth.Text, out mymonth);
             bool ok2 = int.TryParse(tbDay.Text, out myday);
             bool ok3 = int.TryParse(tbYear.Text, out myyear);
 

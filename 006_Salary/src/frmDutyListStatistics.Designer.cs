@@ -470,7 +470,7 @@ namespace Salary
 
             try
             {
-                int sultsd = this.spDutyListStatisticsTableAdapter.Fill(this.dsDutyList.spDutyListStatistics, (int)Convert.ChangeType(xEmployeeNameTextBox.SelectedValue, typeof(int)), tbDate1.Text, tbDate2.Text, (int)Convert.ChangeType(xCenter_TextBox.SelectedValue, typeof(int)));
+                this.spDutyListStatisticsTableAdapter.Fill(this.dsDutyList.spDutyListStatistics, (int)Convert.ChangeType(xEmployeeNameTextBox.SelectedValue, typeof(int)), tbDate1.Text, tbDate2.Text, (int)Convert.ChangeType(xCenter_TextBox.SelectedValue, typeof(int)));
 
             }
             catch (Exception ert)

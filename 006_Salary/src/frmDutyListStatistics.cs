@@ -30,7 +30,7 @@ namespace Salary
             // The combos must be filled here, because btnShow_Click casts their SelectedValue to
             // int.
             this.spPerson_ComboTableAdapter.Fill(this.dsDutyList.spPerson_Combo, 1, -2);
-            int x = this.spCenter_ComboTableAdapter.Fill(this.dsDutyList.spCenter_Combo, 1);
+            this.spCenter_ComboTableAdapter.Fill(this.dsDutyList.spCenter_Combo, 1);
 
             tbDate1.Date = Lib.Util.xUserStartDate;
             tbDate2.Date = Lib.Util.xUserLastDate;

@@ -410,7 +410,7 @@ namespace _TinyMgr
                             (
                             delegate
                             {
-                                int index = dataGridView1.Rows.Add();
+                                dataGridView1.Rows.Add();
                                 // The new row is the last one, because AllowUserToAddRows is false
                                 // and so there is no trailing placeholder row.
                                 DataGridViewRow d = dataGridView1.Rows[dataGridView1.Rows.Count - 1];

@@ -143,7 +143,7 @@ namespace DatabaseSynchronizer {
                 taRetSell = new dsMatterFlowTableAdapters.tRetSellTableAdapter();
             taRetSell.Connection.ConnectionString = Connection;
 
-            int iCountSell = taRetSell.Fill(tRetSell, xPeriod_, xMatter_);
+            taRetSell.Fill(tRetSell, xPeriod_, xMatter_);
 
             List<dsMatterFlow.tRetSellRow> lSell = tRetSell.ToList();
 
@@ -156,7 +156,7 @@ namespace DatabaseSynchronizer {
                 taMatterInventory = new dsMatterFlowTableAdapters.tMatterTableAdapter();
             taMatterInventory.Connection.ConnectionString = Connection;
 
-            int iMatterInventory = taMatterInventory.Fill(tMatterInventory);
+            taMatterInventory.Fill(tMatterInventory);
 
             List<int> lMatter_   = tMatterInventory.Where(
                                       m => m.xMatterKind_ == 1 ||

@@ -125,7 +125,7 @@ namespace DatabaseSynchronizer
                         {
                             // Failed rows are queued for the next pass in their current order and
                             // stay red unless a later pass succeeds.
-                            int index = NewRows.Add(row);
+                            NewRows.Add(row);
                             row.DefaultCellStyle.BackColor = System.Drawing.Color.Red;
                         }
                     }

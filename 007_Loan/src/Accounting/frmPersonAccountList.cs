@@ -86,7 +86,7 @@ namespace Accounting
             spPersonAccountListTableAdapter.Connection.ConnectionString = Lib.Datum.Organ.GetConnectionStr();
             try
             {
-            int Result=  spPersonAccountListTableAdapter.Fill(dsPersonList.spPersonAccountList, xPerson_, xAccountType_);
+            spPersonAccountListTableAdapter.Fill(dsPersonList.spPersonAccountList, xPerson_, xAccountType_);
             }
             catch (Exception ex)
             {

@@ -153,7 +153,7 @@ namespace Loan
             Datum.SetDVC(DVCs, bsDeposit, e);
             Datum.SetDVC(DVCs, bsDepositDetails, e);
 
-            bool t = dataGridView1.EndEdit();
+            dataGridView1.EndEdit();
         }
 
         private void obneniaNavigator1_AfterSave(object sender, EventArgs e)
@@ -266,7 +266,7 @@ namespace Loan
                 var row = from x in dsDeposit1.spDepositCodeList where x.xNo == dataGridView1.EditingControl.Text select x;
                 if (row.Count() == 0)
                 {
-                    DialogResult re = Lib.MsgLib.Alarm("کد وارد شده نادرست است!");
+                    Lib.MsgLib.Alarm("کد وارد شده نادرست است!");
                     e.Cancel = true;
                     
                     return;
@@ -378,7 +378,7 @@ namespace Loan
 
                 SendKeys.Send("{RIGHT}");
                 dataGridView1[xPriceDataGridViewTextBoxColumn.Index, dataGridView1.CurrentRow.Index].Selected = true;
-                bool h = dataGridView1.EndEdit();
+                dataGridView1.EndEdit();
             }
             else
             {

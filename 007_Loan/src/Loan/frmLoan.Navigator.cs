@@ -156,7 +156,7 @@ namespace Loan
                 cmxPersonAccount.FillPersonList();
                 cmxPersonAccount.SelectedValue = obneniaNavigator1["xAccount_"];
                 GenerateLoanDetails();
-                int rowCount=vPersonHasLoanTableAdapter.Fill(dsLoan1.vPersonHasLoan);
+                vPersonHasLoanTableAdapter.Fill(dsLoan1.vPersonHasLoan);
             }
         }
 

@@ -225,9 +225,9 @@ namespace Loan
             spLoanDetails_InsertUpdateTableAdapter.Connection.ConnectionString = vPersonHasLoanTableAdapter.Connection.ConnectionString = _SearchTitle_SelectTableAdapter.Connection.ConnectionString = Organ.GetConnectionStr();
             
             // Loads the borrower lookup table.
-            int xRes=vPersonHasLoanTableAdapter.Fill(dsLoan1.vPersonHasLoan);
+            vPersonHasLoanTableAdapter.Fill(dsLoan1.vPersonHasLoan);
             // The second and third arguments, 0 and 50, go straight to the search adapter's query.
-            int yRes = _SearchTitle_SelectTableAdapter.Fill(dsLoan1._SearchTitle_Select, 0, 50);
+            _SearchTitle_SelectTableAdapter.Fill(dsLoan1._SearchTitle_Select, 0, 50);
 
             // The handler is attached only to spLoan_Select, so the two fills above, which load
             // other tables, never raise it.

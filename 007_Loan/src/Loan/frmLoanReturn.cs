@@ -1354,7 +1354,7 @@ namespace Loan
             long.TryParse(dsLoanReturn1.spLoanReturn_CalcPrices.Rows[0]["xFinePrice_Column"].ToString(), out xFinePrice);
             bool boo1 = long.TryParse(dsLoanReturn1.spLoanReturn_CalcPrices.Rows[0]["xPaymentPrice_Column"].ToString(), out xPaymentPrice);
             bool boo2 = long.TryParse(dsLoanReturn1.spLoanReturn_CalcPrices.Rows[0]["xBenefitPrice_Column"].ToString(), out xBenefitPrice);
-            bool boo3 = long.TryParse(dsLoanReturn1.spLoanReturn_CalcPrices.Rows[0]["xIsFullPayed"].ToString(), out xIsFullPayed);
+            long.TryParse(dsLoanReturn1.spLoanReturn_CalcPrices.Rows[0]["xIsFullPayed"].ToString(), out xIsFullPayed);
 
             // For a flag of 2, profit is capped at the payment: a profit of 500 with a payment of
             // 300 gives 300.

@@ -168,7 +168,7 @@ namespace Loan
         {
             bool b = dataGridView1.EndEdit();
             Datum.SetDVC(DVCs, bsLoanReturnGroup,e);
-            bool bb = dataGridView1.EndEdit();
+            dataGridView1.EndEdit();
             obneniaNavigator2.EndEdit();
           
         }

@@ -466,7 +466,7 @@ namespace VelmeVex.Controls.UI
             backButton = new RadButtonElement { Text = "خروج", StretchHorizontally = false, Margin = new Padding(0, 0, 0, 0), Visibility = ElementVisibility.Visible };
             backButton.Click += new EventHandler(backButton_Click);
             int count = headerBarElement.Children.Add(backButton);
-            int count1 = PanoramaElement.Children.Add(headerBarElement);
+            PanoramaElement.Children.Add(headerBarElement);
         }
 
         #region EventHandlers
