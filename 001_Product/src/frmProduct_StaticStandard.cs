@@ -558,10 +558,12 @@ namespace Product
         /// </summary>
         private void obneniaNavigator1_OnSearch(object sender, EventArgs e)
         {
-            frmProductFind frm = new frmProductFind(dsProduct1.spMatter_Combo);
-            frm.ShowDialog();
             int xMatterId;
-            int.TryParse(Convert.ToString(frm.xMatter_), out xMatterId);
+            using (frmProductFind frm = new frmProductFind(dsProduct1.spMatter_Combo))
+            {
+                frm.ShowDialog();
+                int.TryParse(Convert.ToString(frm.xMatter_), out xMatterId);
+            }
             DataTable xTable = Lib.DataTier.GetTableData("SELECT * FROM DTProduct WHERE xMade_Matter=" + xMatterId, System.Data.CommandType.Text);
             if (xTable.Rows.Count == 0)
                 return;

@@ -725,10 +725,13 @@ namespace Restaurant
         void obneniaNavigator1_OnSearch(object sender, EventArgs e)
         {
 #region CodeBlock
-            frmProductFind frm = new frmProductFind(this.dsProduct1.spMatterProduct_Combo);
-            frm.ShowDialog();
+            DataTable DT_;
+            using (frmProductFind frm = new frmProductFind(this.dsProduct1.spMatterProduct_Combo))
+            {
+                frm.ShowDialog();
 
-            DataTable DT_ = Lib.DataTier.GetTableData("select xProduct_Column from Product_tbl where xMatter_Column = " + Convert.ToString(frm.xMatter_).Replace("'", "''"), System.Data.CommandType.Text);
+                DT_ = Lib.DataTier.GetTableData("select xProduct_Column from Product_tbl where xMatter_Column = " + Convert.ToString(frm.xMatter_).Replace("'", "''"), System.Data.CommandType.Text);
+            }
 
             if (DT_.Rows.Count == 0) return;
             int xProduct_ = (int)DT_.Rows[0]["xProduct_Column"];
