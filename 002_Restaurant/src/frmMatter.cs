@@ -1459,8 +1459,8 @@ namespace Restaurant
                 string xFilter = "";
                 foreach (string xStr in x)
                 {
-                    xFilter += " and (xMatterCode like '%" + frmMatterList.EscapeLike(xStr) + "%' ";
-                    xFilter += " or xMatterName like '%" + frmMatterList.EscapeLike(xStr) + "%'  )";
+                    xFilter += " and (xMatterCode like '%" + Components.AutoCompleteTextBox.EscapeLikeValue(xStr) + "%' ";
+                    xFilter += " or xMatterName like '%" + Components.AutoCompleteTextBox.EscapeLikeValue(xStr) + "%'  )";
                 }
                 // Drops the leading and that the loop put in front of the first condition.
                 xFilter = xFilter.Substring(4);

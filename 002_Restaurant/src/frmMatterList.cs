@@ -472,7 +472,7 @@ namespace Restaurant
                 string columnbasedonfilter = "";
 
                 foreach (string s in items)
-                    columnbasedonfilter += "and MatterName like '%" + EscapeLike(s) + "%'";
+                    columnbasedonfilter += "and MatterName like '%" + Components.AutoCompleteTextBox.EscapeLikeValue(s) + "%'";
 
                 columnbasedonfilter = columnbasedonfilter.Substring(4);
 
@@ -481,7 +481,7 @@ namespace Restaurant
 
                 string ab = columnbasedonfilter;
 
-                columnbasedonfilter = ab + " or MatterCode like '%" + EscapeLike(tbFilter.Text) + "%'" + FilterAddon;
+                columnbasedonfilter = ab + " or MatterCode like '%" + Components.AutoCompleteTextBox.EscapeLikeValue(tbFilter.Text) + "%'" + FilterAddon;
                 FilterIsCompelete = false;
                 int accountNo;
                 // Numeric text that matches an existing xMatter replaces the whole filter with an
@@ -512,8 +512,8 @@ namespace Restaurant
                 {
                     if (Lib.Registery.SystemRecord[Lib.Registery.SR.MatterList_ShowSerial] == "1")
                     {
-                        this.bsSerial.Filter = "MatterCode like '*" + EscapeLike(tbFilter.Text) + "%'";
-                        this.bsCurSerial.Filter = "MatterCode like '*" + EscapeLike(tbFilter.Text) + "%'";
+                        this.bsSerial.Filter = "MatterCode like '*" + Components.AutoCompleteTextBox.EscapeLikeValue(tbFilter.Text) + "%'";
+                        this.bsCurSerial.Filter = "MatterCode like '*" + Components.AutoCompleteTextBox.EscapeLikeValue(tbFilter.Text) + "%'";
                     }
                     else
                     {
@@ -534,18 +534,6 @@ namespace Restaurant
                 }
             }
             catch { }
-        }
-
-        internal static string EscapeLike(string s)
-        {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in s)
-            {
-                if (c == '*' || c == '%' || c == '[' || c == ']') sb.Append('[').Append(c).Append(']');
-                else if (c == '\'') sb.Append("''");
-                else sb.Append(c);
-            }
-            return sb.ToString();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

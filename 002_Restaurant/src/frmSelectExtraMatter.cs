@@ -144,7 +144,7 @@ namespace Restaurant
             String str = "";
             foreach (var z1 in q)
             {
-                str += " And xMatterName LIKE '%" + frmMatterList.EscapeLike(z1) + "%'";
+                str += " And xMatterName LIKE '%" + Components.AutoCompleteTextBox.EscapeLikeValue(z1) + "%'";
             }
             str = str.Substring(4);
             bsUniqueKindList.Filter =str;

@@ -319,7 +319,7 @@ namespace Components
         /// * and % are each wrapped in brackets, and a single quote is doubled. For example, O'[a]
         /// becomes O''[[]a[]].
         /// </summary>
-        private static string EscapeLikeValue(string value)
+        public static string EscapeLikeValue(string value)
         {
             StringBuilder sb = new StringBuilder();
             foreach (char c in value)
