@@ -211,14 +211,12 @@ namespace Restaurant
 			// 
 			// sqlConnection2
 			// 
-			this.sqlConnection2.ConnectionString = "Data Source=db-server.example;Initial Catalog=zunit;Persist Security Info=True;User ID=sa;" +
-    "Password=<password>";
+			this.sqlConnection2.ConnectionString = Lib.Datum.Organ.GetConnectionStr();
 			this.sqlConnection2.FireInfoMessageEventOnUserErrors = false;
 			// 
 			// sqlConnection1
 			// 
-			this.sqlConnection1.ConnectionString = "Data Source=db-server.example;Initial Catalog=zunit;Persist Security Info=True;User ID=sa;" +
-    "Password=<password>";
+			this.sqlConnection1.ConnectionString = Lib.Datum.Organ.GetConnectionStr();
 			this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
 			// 
 			// calvezaDatagrid1

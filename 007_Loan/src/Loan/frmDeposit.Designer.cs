@@ -130,8 +130,7 @@ namespace Loan
             // 
             // sqlConnection1
             // 
-            this.sqlConnection1.ConnectionString = "Data Source=LOCALHOST\\SQLEXPRESS;Initial Catalog=DepositDb;Persist Security I" +
-                "nfo=True;User ID=AccUser;Password=<password>;Connect Timeout=120";
+            this.sqlConnection1.ConnectionString = Lib.Datum.Organ.GetConnectionStr();
             this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
             // 
             // sqlUpdateCommand1
