@@ -606,9 +606,9 @@ namespace Components
         /// <summary>
         /// Resolves the table behind the data source. For a DataSet, the table named by
         /// DisplayMember before its first dot. For a BindingSource over a DataSet, the table named
-        /// by its DataMember. For a BindingSource with rows, a table built from its DataView. For a
-        /// DataTable, the table itself. Null otherwise, so callers that index its Columns need one
-        /// of these shapes.
+        /// by its DataMember. For a BindingSource over a table or view, the view's own table, also
+        /// while a typed filter leaves no rows. For a DataTable, the table itself. Null otherwise,
+        /// so callers that index its Columns need one of these shapes.
         /// </summary>
         private DataTable dt
         {
@@ -624,8 +624,8 @@ namespace Components
                     if (ds as DataSet != null)
                         return (ds as DataSet).Tables[(DataSource as BindingSource).DataMember];
                     else
-                        if (bs1.List != null && bs1.Count > 0)
-                        return (bs1.List as DataView).ToTable();
+                        if (bs1.List as DataView != null)
+                        return (bs1.List as DataView).Table;
                     return null;
                 }
                 else

@@ -98,6 +98,26 @@ namespace Tests.Components
         }
 
         [Fact]
+        public void A_combo_over_a_table_shows_its_empty_row_and_lists_again_after_a_filter_that_matched_nothing()
+        {
+            DataTable t;
+            People(out t);
+            var bs = new BindingSource { DataSource = t };
+            var c = new Pro { WithEmptyRow = true, DataSource = bs, DisplayMember = "Name", ValueMember = "Id" };
+            using (Ui.Show(c))
+            {
+                Assert.Equal(4, bs.Count);
+                c.Text = "";
+                c.Type('q');
+                Assert.Equal(0, bs.Count);
+                c.Text = "q";
+                c.SelectionStart = 1;
+                c.Type('\b');
+                Assert.Equal(3, bs.Count);
+            }
+        }
+
+        [Fact]
         public void Arrays_become_tables()
         {
             var two = DataArray.ToDataSet(new object[,] { { 1, "a" }, { 2, "b" }, { 3, "c" } });
