@@ -88,7 +88,7 @@ namespace Components
         [Category("obnenia")]
         public string Date
         {
-            // Reading has a side effect: a year shorter than four characters is rewritten in
+            // Reading has a side effect: a year of one or two digits is rewritten in
             // tbYear with the first two digits of CMP.xCurrentDate. For example, with a current
             // date starting "14", a year of "3" pads to "03" and becomes "1403"; "0" trims to
             // empty and becomes "1400". An empty box (the setter's "0001/01/01") reads as empty.
@@ -98,7 +98,7 @@ namespace Components
                 string year = tbYear.Text.TrimStart('0', '/');
                 if (year.Contains("/")) year = year.Substring(0, year.IndexOf('/'));
 
-                if (year.Length < 4)
+                if (year.Length < 3)
                 {
                     tbYear.Text = CMP.xCurrentDate.Substring(0, 2) + year.PadLeft(2, '0');
                 }
@@ -537,8 +537,9 @@ namespace Components
         /// <summary>
         /// Blank parts, and a date whose three numbers add up to 0, count as valid, and unparsable
         /// text counts as 0. A year below 100 written in fewer than four characters is widened with
-        /// the current date's first two digits. Months 1–6 accept days 1–31 and months 7–12 days
-        /// 1–30: 1403/07/31 fails, 1403/06/31 passes, and any day 0 or month 13 fails.
+        /// the current date's first two digits, and a three-digit year such as 403 fails. Months
+        /// 1–6 accept days 1–31 and months 7–12 days 1–30: 1403/07/31 fails, 1403/06/31 passes, and
+        /// any day 0 or month 13 fails.
         /// </summary>
         private bool DateValidation()
         {
@@ -568,7 +569,7 @@ namespace Components
             if (month > 6 && month < 13) if (day > 0 && day < 31) dt = true;
    #endregion Validation
 
-            return dt ? mnt : false;
+            return dt && yr ? mnt : false;
         }
 
         /// <summary>
@@ -586,7 +587,7 @@ namespace Components
             string year = tbYear.Text.TrimStart('0', '/');
             if (year.Contains("/")) year = year.Substring(0, year.IndexOf('/'));
 
-            if (year.Length < 4)
+            if (year.Length < 3)
             {
                 tbYear.Text = CMP.xCurrentDate.Substring(0, 2) + year.PadLeft(2, '0');
             }

@@ -56,6 +56,15 @@ namespace Tests.Components
                 bool ok = true;
                 Assert.Equal(new[] { "تاریخ نامعتبر" }, Ui.Boxes(() => ok = d.Check()));
                 Assert.False(ok);
+
+                // A three-digit year is not widened to five digits, and is refused.
+                d.Date = "1403/05/10";
+                d.tbYear.Text = "403";
+                Assert.Equal("403/05/10", d.Date);
+                ok = true;
+                Assert.Equal(new[] { "تاریخ نامعتبر" }, Ui.Boxes(() => ok = d.Check()));
+                Assert.False(ok);
+                Assert.Equal("403", d.tbYear.Text);
             }
         }
 
