@@ -183,10 +183,10 @@ namespace Components
 				else
 					return false;
 
-				// An empty cell is seeded from CMP.xCurrentDate, then the first six characters are
-				// kept and the typed digit appended, so the value needs at least six characters.
+				// An empty cell is seeded from CMP.xCurrentDate, then its first six characters (all
+				// of a shorter value) are kept and the typed digit appended.
 				this.Value = (this.Value ?? "").ToString() == "" ? CMP.xCurrentDate : this.Value;
-				this.Value = this.Value.ToString().Substring(0, 6) + s;
+				this.Value = this.Value.ToString().Substring(0, Math.Min(6, this.Value.ToString().Length)) + s;
 				return true;
 			}
 		}

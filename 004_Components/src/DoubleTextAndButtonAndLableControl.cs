@@ -179,9 +179,8 @@ namespace Components
 
             this.button1.TabStop = this.button2.TabStop = false;
             this.textbox1.Height = this.Height;
-            // Example with the second pair shown and textbox1 100 px wide: the new width is 130 -
-            // 100 = 30. With the pair hidden, textbox1 keeps its current width.
-            this.textbox1.Width = With2LableButton ? Math.Abs(lb2w) - Math.Abs(this.TextBoxWidth) : this.TextBoxWidth;
+            // textbox1 keeps its current width (TextBoxWidth), with the second pair shown or hidden.
+            this.textbox1.Width = this.TextBoxWidth;
             this.textbox1.Multiline = true;
             this.textbox1.Dock = System.Windows.Forms.DockStyle.Right;
             this.textbox1.Margin = new System.Windows.Forms.Padding(3, 3, 10, 0);

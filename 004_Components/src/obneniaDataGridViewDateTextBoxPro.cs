@@ -75,10 +75,10 @@ namespace Components
                 txt = ((char)val).ToString();
             else
                 return false;
-            // An empty value is replaced by "1000-01-01". The first six characters are then kept
-            // and the pressed digit appended, so 5 gives "1000-05".
+            // An empty value is replaced by "1000-01-01". The first six characters (all of a
+            // shorter value) are then kept and the pressed digit appended, so 5 gives "1000-05".
             this.Value = (this.Value ?? "").ToString() == "" ? "1000-01-01" : this.Value;
-            this.Value = this.Value.ToString().Substring(0, 6) + txt;
+            this.Value = this.Value.ToString().Substring(0, Math.Min(6, this.Value.ToString().Length)) + txt;
             return true;
         }
 

@@ -316,6 +316,13 @@ namespace Components
                 sic.X += cellBounds.Width > col.TextBoxWidth ? cellBounds.Width - col.TextBoxWidth : 0;
                 Rectangle sect = cellBounds;
                 sect.Width = cellBounds.Width - sic.Width;
+                // The second value and the tag below take the left 130 + 47 px when either is
+                // shown, so the caption starts after them instead of being painted over.
+                if (this.GetText2Value(rowIndex) != "" || this.GetLabel2Value(rowIndex) != "")
+                {
+                    sect.X += 177;
+                    sect.Width -= 177;
+                }
 
                 StringFormat st = new StringFormat();
                 st.Alignment = StringAlignment.Far;

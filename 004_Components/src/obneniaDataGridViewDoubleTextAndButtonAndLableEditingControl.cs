@@ -199,12 +199,12 @@ namespace Components
             }
 
             // Enter with text in the first box, pressed while that box is not focused, hands the
-            // text to the owning column for this row and redraws.
+            // text to the owning column for this row, when it has a SetWith2LableButton, and redraws.
             if (keyData == Keys.Return && textbox1.Text != "")
             {
                 if (!textbox1.Focused)
                 {
-                    ((dataGridView.Columns[dataGridView.CurrentCell.ColumnIndex]) as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).SetWith2LableButton(EditingControlRowIndex, textbox1.Text);
+                    ((dataGridView.Columns[dataGridView.CurrentCell.ColumnIndex]) as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).SetWith2LableButton?.Invoke(EditingControlRowIndex, textbox1.Text);
                     renderControl();
                 }
             }

@@ -185,6 +185,19 @@ namespace Tests.Components
             Assert.Equal("1000-00", cell.Value);
             Assert.True(cell.KeyEntersEditMode(new KeyEventArgs(Keys.NumPad9)));
             Assert.False(cell.KeyEntersEditMode(new KeyEventArgs(Keys.Multiply)));
+            cell.Value = "12";
+            Assert.True(cell.KeyEntersEditMode(new KeyEventArgs(Keys.D5)));
+            Assert.Equal("125", cell.Value);
+        }
+
+        [Fact]
+        public void The_two_part_editor_keeps_its_code_box_width_each_time_it_is_laid_out()
+        {
+            var c = new DoubleTextAndButtonAndLableControl { Width = 400, With2LableButton = true, TextBoxWidth = 100 };
+            c.renderControl();
+            Assert.Equal(100, c.TextBoxWidth);
+            c.renderControl();
+            Assert.Equal(100, c.TextBoxWidth);
         }
 
         class DateEditor : obneniaDataGridViewDateTextBoxEditingControl
