@@ -166,7 +166,9 @@ namespace Salary
 
         void btnOk_Click(object sender, EventArgs e)
         {
-            // Only the month is saved, and the year in the numeric box is not stored here.
+            // Only the month is saved, and the year in the numeric box is not stored here. With no
+            // listed month chosen (e.g. text typed into the box) the OK is refused.
+            if (comboBox1.SelectedValue == null) { DialogResult = DialogResult.None; return; }
             Registery.UserRecord[Registery.UR.CurMonth] = comboBox1.SelectedValue.ToString();
             Close();
         }

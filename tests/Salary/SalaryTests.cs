@@ -275,6 +275,13 @@ namespace Tests.Salary
             Sql("insert into tSalary (xPeriod_, xYear, xMonth, xPersonel_, xSalaryDuty, xUser_Creator_, xUser_Editor_) values (1, 1405, 2, 2, 5, 1, 1)");
             using (var f = Show(new frmCurrentMonth()))
             {
+                // With no listed month chosen, OK is refused and nothing is stored.
+                string before = Registery.UserRecord[Registery.UR.CurMonth];
+                Field<ComboBox>(f, "comboBox1").SelectedIndex = -1;
+                f.btnOk.PerformClick();
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Assert.Equal(before, Registery.UserRecord[Registery.UR.CurMonth]);
+
                 Field<ComboBox>(f, "comboBox1").SelectedValue = "2";
                 f.btnOk.PerformClick();
             }
