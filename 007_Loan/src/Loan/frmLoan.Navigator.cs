@@ -223,7 +223,7 @@ namespace Loan
         {
             if (!Navigator.Editable)
                 return;
-            if (tbPeriod.Value == 0)
+            if (tbPeriod.Value != 0)
                 return;
             tbPeriod.Value = 1;
         }
