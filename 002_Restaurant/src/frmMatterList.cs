@@ -578,14 +578,22 @@ namespace Restaurant
         {
 
             tbFilter.Select();
-            SendKeys.Send(e.KeyChar.ToString());
+            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
+            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
+                SendKeys.Send(e.KeyChar.ToString());
+            else
+                tbFilter.SelectedText = e.KeyChar.ToString();
             e.Handled = true;
         }
         private void obneniaDataGridView1_KeyPress(object sender, KeyPressEventArgs e)
         {
 
             tbFilter.Select();
-            SendKeys.Send(e.KeyChar.ToString());
+            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
+            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
+                SendKeys.Send(e.KeyChar.ToString());
+            else
+                tbFilter.SelectedText = e.KeyChar.ToString();
             e.Handled = true;
         }
 

@@ -489,7 +489,11 @@ namespace Restaurant
 			if (!Navigator.Editable)
 			{
 				tbAccountNo.Select();
-				SendKeys.Send(e.KeyChar.ToString());
+				// Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
+				if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
+					SendKeys.Send(e.KeyChar.ToString());
+				else
+					tbAccountNo.SelectedText = e.KeyChar.ToString();
 				e.Handled = true; 
 			}
 		}

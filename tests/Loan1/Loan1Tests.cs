@@ -169,6 +169,7 @@ namespace Tests.Loan1
             var f = new frmPersonListNew(0);
             TextBox tb = Ui.Field<TextBox>(f, "tbAccountNo");
             string typed = null;
+            string sent = null;
             int found = -1, cleared = -1;
             using (var ui = new Ui())
             {
@@ -176,12 +177,16 @@ namespace Tests.Loan1
                 foreach (char k in "4002")
                     ui.Then(() => { Type(Keys.D0 + (k - '0'), k); return true; });
                 ui.Then(() => { typed = tb.Text; found = Grid(f, "spCodeListDataGridView").Rows.Count; tb.Text = "zzz"; tb.Text = ""; return true; })
-                  .Then(() => { cleared = Grid(f, "spCodeListDataGridView").Rows.Count; f.Close(); return true; });
+                  .Then(() => { cleared = Grid(f, "spCodeListDataGridView").Rows.Count; Grid(f, "spCodeListDataGridView").Select(); return true; })
+                  // A character that key sending reads as a command, typed on the grid, reaches the box as typed.
+                  .Then(() => { Type(Keys.D9, '('); return true; })
+                  .Then(() => { sent = tb.Text; f.Close(); return true; });
                 f.ShowDialog();
             }
             Assert.Equal("4002", typed);
             Assert.Equal(1, found);
             Assert.Equal(3, cleared);
+            Assert.Equal("(", sent);
         }
 
         [Fact]

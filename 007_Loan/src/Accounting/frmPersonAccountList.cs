@@ -253,7 +253,11 @@ namespace Accounting
             // A character typed in the grid is re-sent to the search box with SendKeys, so typing
             // anywhere narrows the list. Handled stops the grid from using the key.
             tbAccountNo.Select();
-            System.Windows.Forms.SendKeys.Send(e.KeyChar.ToString());
+            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
+            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
+                System.Windows.Forms.SendKeys.Send(e.KeyChar.ToString());
+            else
+                tbAccountNo.SelectedText = e.KeyChar.ToString();
             e.Handled = true;
         }
 

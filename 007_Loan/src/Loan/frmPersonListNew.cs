@@ -311,7 +311,11 @@ namespace Loan
         private void spCodeListDataGridView_KeyPress(object sender, KeyPressEventArgs e)
         {
             tbAccountNo.Select();
-            SendKeys.Send(e.KeyChar.ToString());
+            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
+            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
+                SendKeys.Send(e.KeyChar.ToString());
+            else
+                tbAccountNo.SelectedText = e.KeyChar.ToString();
             e.Handled = true;
         }
 
