@@ -402,7 +402,7 @@ namespace DatabaseSynchronizer {
 
                                          " from disk = " + QuoteLiteral(bakPath) + " " +
                                          "   with move " + QuoteLiteral(DataName) + " to " + QuoteLiteral(dataFolder.TrimEnd('\'') + "\\" + dbName + ".mdf") + " " +
-                                         "      Move " + QuoteLiteral(LogName) + " to " + QuoteLiteral(dataFolder.TrimEnd('\'') + "\\" + dbName + "_Log.ldf") +
+                                         "    , Move " + QuoteLiteral(LogName) + " to " + QuoteLiteral(dataFolder.TrimEnd('\'') + "\\" + dbName + "_Log.ldf") +
 
                                          " Alter  Database " + QuoteName(dbName) + " Set Multi_User with no_wait " +
 

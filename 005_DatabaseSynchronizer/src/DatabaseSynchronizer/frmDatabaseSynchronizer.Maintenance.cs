@@ -253,7 +253,7 @@ namespace DatabaseSynchronizer
                 newName = objectName;
                 if (objectName.Contains(StringTable.GetString(87034)))
                     newName = objectName.Replace(StringTable.GetString(87034), StringTable.GetString(87045));
-                else if (ownerName == StringTable.GetString(12538) && ownerName == StringTable.GetString(87054))
+                else if (ownerName == StringTable.GetString(12538) || ownerName == StringTable.GetString(87054))
                 {
                     if (objectName.Contains(StringTable.GetString(87069)))
                         newName = objectName.Replace(StringTable.GetString(87069), StringTable.GetString(87082));
