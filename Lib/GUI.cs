@@ -106,6 +106,18 @@ namespace Lib
             tb.KeyPress += (s, e) => { if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)) e.Handled = true; };
         }
 
+        /// <summary>
+        /// Puts a character typed on a list's grid into its search box (which has the focus): the key is
+        /// sent, except + ^ % ~ ( ) { } [ ], which key sending reads as commands; those go in as typed.
+        /// </summary>
+        public static void SendTypedKey(TextBox box, char key)
+        {
+            if ("+^%~(){}[]".IndexOf(key) < 0)
+                SendKeys.Send(key.ToString());
+            else
+                box.SelectedText = key.ToString();
+        }
+
         /// <summary>The box accepts digits and one decimal point.</summary>
         public static void DigitizeWithDecimalPoint(Control tb)
         {

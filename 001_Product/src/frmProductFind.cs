@@ -147,11 +147,7 @@ namespace Product
             if (!Navigator.Editable)
             {
                 tbAccountNo.Select();
-                // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
-                if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
-                    SendKeys.Send(e.KeyChar.ToString());
-                else
-                    tbAccountNo.SelectedText = e.KeyChar.ToString();
+                Lib.GUI.SendTypedKey(tbAccountNo, e.KeyChar);
                 e.Handled = true;
             }
         }

@@ -578,22 +578,14 @@ namespace Restaurant
         {
 
             tbFilter.Select();
-            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
-            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
-                SendKeys.Send(e.KeyChar.ToString());
-            else
-                tbFilter.SelectedText = e.KeyChar.ToString();
+            Lib.GUI.SendTypedKey(tbFilter, e.KeyChar);
             e.Handled = true;
         }
         private void obneniaDataGridView1_KeyPress(object sender, KeyPressEventArgs e)
         {
 
             tbFilter.Select();
-            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
-            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
-                SendKeys.Send(e.KeyChar.ToString());
-            else
-                tbFilter.SelectedText = e.KeyChar.ToString();
+            Lib.GUI.SendTypedKey(tbFilter, e.KeyChar);
             e.Handled = true;
         }
 

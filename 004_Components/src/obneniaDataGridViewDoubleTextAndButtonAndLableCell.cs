@@ -318,7 +318,9 @@ namespace Components
                 sect.Width = cellBounds.Width - sic.Width;
                 // The second value and the tag below take the left 130 + 47 px when either is
                 // shown, so the caption starts after them instead of being painted over.
-                if (this.GetText2Value(rowIndex) != "" || this.GetLabel2Value(rowIndex) != "")
+                string st2 = this.GetText2Value(rowIndex);
+                string sst3 = this.GetLabel2Value(rowIndex);
+                if (st2 != "" || sst3 != "")
                 {
                     sect.X += 177;
                     sect.Width -= 177;
@@ -364,7 +366,6 @@ namespace Components
                       cellStyle,
                       advancedBorderStyle,
                       paintParts);
-                string st2 = this.GetText2Value(rowIndex);
                 Rectangle sect2 = cellBounds;
                 cellStyle.Font = fmp;
                 // Fixed at 130 px, the same width the editor reserves for its second box and
@@ -388,7 +389,6 @@ namespace Components
                 sect3.Width = 47;
                 sect3.Height = sic.Height;
                 sect3.X = sect2.X + sect2.Width;
-                string sst3 = this.GetLabel2Value(rowIndex);
                 if ((this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).SetLabel2ForColor != null)
                     (this.OwningColumn as obneniaDataGridViewDoubleTextAndButtonAndLableColumn).SetLabel2ForColor(rowIndex, cellStyle);
                 else cellStyle.ForeColor = this.Label2Color.IsEmpty ? System.Drawing.Color.Red : this.Label2Color;

@@ -253,11 +253,7 @@ namespace Accounting
             // A character typed in the grid is re-sent to the search box with SendKeys, so typing
             // anywhere narrows the list. Handled stops the grid from using the key.
             tbAccountNo.Select();
-            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
-            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
-                System.Windows.Forms.SendKeys.Send(e.KeyChar.ToString());
-            else
-                tbAccountNo.SelectedText = e.KeyChar.ToString();
+            Lib.GUI.SendTypedKey(tbAccountNo, e.KeyChar);
             e.Handled = true;
         }
 

@@ -1232,11 +1232,7 @@ namespace Loan
             if (System.Windows.Forms.Control.ModifierKeys != System.Windows.Forms.Keys.None)
                 return;
             this.tbAccountNo.Select();
-            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
-            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
-                SendKeys.Send(e.KeyChar.ToString());
-            else
-                tbAccountNo.SelectedText = e.KeyChar.ToString();
+            Lib.GUI.SendTypedKey(tbAccountNo, e.KeyChar);
             e.Handled = true;
         }
 

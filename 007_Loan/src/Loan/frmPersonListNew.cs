@@ -311,11 +311,7 @@ namespace Loan
         private void spCodeListDataGridView_KeyPress(object sender, KeyPressEventArgs e)
         {
             tbAccountNo.Select();
-            // Key sending reads + ^ % ~ ( ) { } [ ] as commands: those are put into the box as typed.
-            if ("+^%~(){}[]".IndexOf(e.KeyChar) < 0)
-                SendKeys.Send(e.KeyChar.ToString());
-            else
-                tbAccountNo.SelectedText = e.KeyChar.ToString();
+            Lib.GUI.SendTypedKey(tbAccountNo, e.KeyChar);
             e.Handled = true;
         }
 
