@@ -377,7 +377,7 @@ namespace DatabaseSynchronizer {
             DataTable dt1 = GetTableData(txtSQLCommand, ConnectionStr);
             if (dt1.Rows.Count == 0) return false;
 
-            txtSQLCommand = "Select * from " + bakPath + "sys.database_files";
+            txtSQLCommand = "Restore FileListOnly from disk = " + QuoteLiteral(bakPath);
             DataTable dt2 = GetTableData(txtSQLCommand, ConnectionStr);
             if (dt2.Rows.Count == 0) return false;
 
@@ -385,13 +385,13 @@ namespace DatabaseSynchronizer {
             string LogName = "";
 
             try {
-                DataName = dt2.Select("type_desc = 'rows'")[0]["name"].ToString();
+                DataName = dt2.Select("Type = 'D'")[0]["LogicalName"].ToString();
                 
                 } catch { }
 
             try
                 {
-                LogName = dt2.Select("type_desc = 'log'")[0]["name"].ToString();
+                LogName = dt2.Select("Type = 'L'")[0]["LogicalName"].ToString();
                 } catch { }
 
                 { // Создание новой базы
