@@ -122,8 +122,11 @@ namespace Tests.Loan2
             }
         }
 
-        [Fact]
-        public void A_rate_typed_before_the_count_is_flat_over_the_months_and_the_instalment_is_rounded_down_to_10000()
+        /// <summary>Type 1 spreads the price (10,000,000), other types the sum with the commission (10,600,000).</summary>
+        [Theory]
+        [InlineData(1, "830000", 870000L)]
+        [InlineData(2, "880000", 920000L)]
+        public void A_rate_typed_before_the_count_is_flat_over_the_months_and_the_instalment_is_rounded_down_to_10000(int loanType, string payment, long last)
         {
             using (var ui = new Ui())
             {
@@ -133,13 +136,14 @@ namespace Tests.Loan2
                 Application.DoEvents();
                 var nav = F<obneniaNavigator>(f, "obneniaNavigator1");
                 nav.btnInsert_Click(f, EventArgs.Empty);
+                Enter(f, F<obneniaComboBoxPro>(f, "cmxLoanType"), () => F<obneniaComboBoxPro>(f, "cmxLoanType").SelectedValue = loanType);
                 Enter(f, F<CalvezaPrice>(f, "tbPrice"), () => F<CalvezaPrice>(f, "tbPrice").Price = "10000000");
                 Enter(f, F<CalvezaPrice>(f, "tbCommission"), () => F<CalvezaPrice>(f, "tbCommission").Price = "12");
                 Assert.Equal("12", F<CalvezaPrice>(f, "tbCommission").Price);
                 Enter(f, F<global::Components.NumericUpDown>(f, "tbCount"), () => F<global::Components.NumericUpDown>(f, "tbCount").Value = 12);
                 Assert.Equal("600000", F<CalvezaPrice>(f, "tbCommission").Price);
-                Assert.Equal("830000", F<CalvezaPrice>(f, "tbPayment").Price);
-                Assert.Equal(870000L, Convert.ToInt64(nav["xPayment_"]));
+                Assert.Equal(payment, F<CalvezaPrice>(f, "tbPayment").Price);
+                Assert.Equal(last, Convert.ToInt64(nav["xPayment_"]));
                 f.Close();
             }
         }
@@ -242,6 +246,11 @@ namespace Tests.Loan2
                 Assert.Equal(obneniaNavigator.SaveResult.Cancel, nav.Save());
                 Assert.Contains(ui.Messages, m => m.StartsWith("قسط وام در دوره"));
                 Assert.True(nav.Editable);
+                Assert.Equal(before, Sql("select * from tloan").Rows.Count);
+                // With no loan type chosen, the save asks for it.
+                Enter(f, F<obneniaComboBoxPro>(f, "cmxLoanType"), () => F<obneniaComboBoxPro>(f, "cmxLoanType").SelectedIndex = -1);
+                Assert.Equal(obneniaNavigator.SaveResult.Cancel, nav.Save());
+                Assert.Contains("نوع تسهیلات وارد نشده است", ui.Messages);
                 Assert.Equal(before, Sql("select * from tloan").Rows.Count);
                 nav.Editable = false;
                 f.Close();

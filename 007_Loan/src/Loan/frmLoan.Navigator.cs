@@ -515,12 +515,15 @@ namespace Loan
                 tbCommission.Price = loanMaliat.ToString();
             }
             tbPrice_Validated(sender, e);
+            // The sum is recomputed with the new commission, so it is read again as the base.
+            if ((cmxLoanType.SelectedValue ?? 0 + "").ToString() != "1")
+                long.TryParse(tbSumPrice.Price, out loanMgam);
             // In manual mode the typed instalment is only checked against the base. Unlike
             // BeforeSave, the warning does not block anything.
             if (chbRegPaymentManual.Checked)
             {
                 DialogResult ans;
-                if (int.Parse(cmxLoanType.SelectedValue.ToString()) == 1)
+                if (int.Parse((cmxLoanType.SelectedValue ?? "0").ToString()) == 1)
                 {
                     if ((tbCount.Value - 1) * long.Parse(tbPayment.Price) > long.Parse(tbPrice.Price))
                     {
@@ -541,7 +544,7 @@ namespace Loan
                 long lastpaymentPrice = 0;
                 if (count == 0)
                     return;
-                // The base is the value read before the commission was updated. The instalment is
+                // The base is the price, or the sum with the updated commission. The instalment is
                 // rounded down to a multiple of 10,000. For example, 10,000,000 over 12 gives
                 // 830,000 each and a last of 870,000.
                 long tp = loanMgam / count;
@@ -573,7 +576,7 @@ namespace Loan
                 long paymentPrice = 0;
                 long count = 0;
                 bool ss = long.TryParse(tbPrice.Price, out loanMgam);
-                if (int.Parse(cmxLoanType.SelectedValue.ToString()) != 1)
+                if (int.Parse((cmxLoanType.SelectedValue ?? "0").ToString()) != 1)
                     long.TryParse(tbCommission.Price, out loanMaliat);
                 bool rr = long.TryParse(tbPayment.Price, out paymentPrice);
                 if (paymentPrice == 0)
