@@ -1656,7 +1656,7 @@ namespace Loan
             string xSelectCommand1 = "select *" +
                     "  from spLoanReturn_Select where xID_Column = "
                     + xLoanReturnID.ToString()
-                    + " or xID_Column = "
+                    + " or 0 = "
                     + xLoanReturnID.ToString()
                     + " and xPeriod_Column = "
                     + Util.xCurPeriod_
