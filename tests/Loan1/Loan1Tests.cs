@@ -353,12 +353,22 @@ namespace Tests.Loan1
         {
             var f = new frmCodeList();
             int rows = -1;
+            Exception doubleClick = null;
             using (var ui = new Ui())
             {
-                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق"; return true; })
+                // A double click on the grid that the typed text left empty opens nothing.
+                ui.Then(() => { if (!f.Visible) return false; Ui.Field<TextBox>(f, "tbAccountNo").Text = "zzz"; return true; })
+                  .Then(() =>
+                  {
+                      try { typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid(f, "calvezaDatagrid1"), new object[] { EventArgs.Empty }); }
+                      catch (TargetInvocationException e) { doubleClick = e.InnerException; }
+                      return true;
+                  })
+                  .Then(() => { Ui.Field<TextBox>(f, "tbAccountNo").Text = "صندوق"; return true; })
                   .Then(() => { rows = Grid(f, "calvezaDatagrid1").Rows.Count; f.btnOk.PerformClick(); return true; });
                 Assert.Equal(DialogResult.OK, f.ShowDialog());
             }
+            Assert.Null(doubleClick);
             Assert.Equal(1, rows);
             Assert.Equal(Acc("101"), f.xCode_);
             Assert.Equal(Acc("101"), frmCodeListBase._LastCode);

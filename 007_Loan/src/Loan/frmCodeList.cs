@@ -1129,6 +1129,9 @@ namespace Loan
         /// </summary>
         private void calvezaDatagrid1_DoubleClick(object sender, EventArgs e)
         {
+            // Without a current row there is no Acc to read from the navigator.
+            if (calvezaDatagrid1.CurrentRow == null)
+                return;
             int code_ = (int)obneniaNavigator1["Acc"];
             string codeP = obneniaNavigator1["FullName"].ToString();
             Accounting.frmCodeBook frm_Value = new Accounting.frmCodeBook(Accounting.frmCodeBook.FlowType.CodeBook, code_, codeP
