@@ -101,7 +101,7 @@ namespace Components
 
             spPerson_ComboTableAdapter.Connection.ConnectionString = Lib.Datum.Organ.GetConnectionStr();
 
-            int x = spPerson_ComboTableAdapter.Fill(dsRegPersonAccount.spPerson_Combo, WithAll? 1 : 0, -2);
+            int x = spPerson_ComboTableAdapter.Fill(dsRegPersonAccount.spPerson_Combo, WithAll? 1 : 0, xPersonKind_);
             // Run with null arguments so the label and subscribers reflect whatever row is
             // selected after the fill.
             cmxPersonName_SelectedIndexChanged(null, null);
@@ -212,7 +212,7 @@ namespace Components
 
             // Refill before selecting, so the ID the dialog returns is looked up in the freshly
             // loaded rows.
-            int x = spPerson_ComboTableAdapter.Fill(dsRegPersonAccount.spPerson_Combo, WithAll ? 1 : 0, -2);
+            int x = spPerson_ComboTableAdapter.Fill(dsRegPersonAccount.spPerson_Combo, WithAll ? 1 : 0, xPersonKind_);
 
             BackClicked = false;
 
