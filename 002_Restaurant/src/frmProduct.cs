@@ -610,7 +610,7 @@ namespace Restaurant
 
                 object obj = NvgtrDetails["xMatter_Column"] ?? DBNull.Value;
 
-                if(obj==DBNull.Value) bsProductDetails.RemoveCurrent();
+                if(obj==DBNull.Value && bsProductDetails.Current != null) bsProductDetails.RemoveCurrent();
             }
 
             bsProduct.EndEdit();

@@ -116,6 +116,16 @@ namespace Tests.Restaurant
                 Assert.Equal(obneniaNavigator.SaveResult.Cancel, SaveRecipe(pizza, ui, (dough, 1m)));
                 Assert.Contains(ui.Messages, m => m.Contains("این کالا قبلا در سیستم ثبت شده است"));
                 Assert.Equal(1, Sql("select xProduct_Column from Product_tbl where xMatter_Column = " + pizza).Rows.Count);
+
+                // Tabbing past the last box of a recipe with no lines leaves edit mode.
+                using (var f = new frmProduct())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    f.Navigator.btnInsert_Click(f, EventArgs.Empty);
+                    Call(Get<TextBox>(f, "tbAleki"), "OnEnter", EventArgs.Empty);
+                    Assert.False(f.Navigator.Editable);
+                }
             }
         }
 
