@@ -133,7 +133,17 @@ namespace Components
             // Space.
             EditingCellFormattedValue = !(EditingCellFormattedValue.ToString().ToUpper() == "TRUE");
             Value = EditingCellFormattedValue;
+            // The editor opened on this press holds the state from before it, and its state is what the edit ends with.
+            if (DataGridView.EditingControl is obneniaDataGridViewCheckBoxEditingControl)
+                ((obneniaDataGridViewCheckBoxEditingControl)DataGridView.EditingControl).Checked = (bool)EditingCellFormattedValue;
+        }
 
+        /// <summary>
+        /// The press has toggled already (OnMouseDown); the base cell's toggle on a click of the
+        /// glyph would undo it.
+        /// </summary>
+        protected override void OnContentClick(DataGridViewCellEventArgs e)
+        {
         }
 
     }

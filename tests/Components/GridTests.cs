@@ -17,6 +17,18 @@ namespace Tests.Components
                 var m = Message.Create(Handle, 0x100, (IntPtr)(int)k, IntPtr.Zero);
                 return ProcessCmdKey(ref m, k);
             }
+
+            /// <summary>A left click in the middle of a cell, as the window's messages bring it.</summary>
+            public void Click(int column, int row)
+            {
+                var r = GetCellDisplayRectangle(column, row, false);
+                var at = (IntPtr)(((r.Y + r.Height / 2) << 16) | (r.X + r.Width / 2));
+                foreach (int msg in new[] { 0x201, 0x202 })
+                {
+                    var m = Message.Create(Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), at);
+                    WndProc(ref m);
+                }
+            }
         }
 
         static Grid Make(params CMP.CellKeyPress[] rules)
@@ -134,9 +146,9 @@ namespace Tests.Components
         }
 
         [Fact]
-        public void Check_box_column_reads_an_empty_cell_as_false()
+        public void Check_box_column_reads_an_empty_cell_as_false_and_a_click_turns_it_over()
         {
-            var g = new obneniaDataGridView { Width = 400, Height = 150 };
+            var g = new Grid { Width = 400, Height = 150 };
             g.Columns.Add(new obneniaDataGridViewTextBoxColumn());
             g.Columns.Add(new obneniaDataGridViewCheckBoxColumn());
             g.Rows.Add(1);
@@ -147,6 +159,14 @@ namespace Tests.Components
                 Assert.Equal(typeof(bool), g[1, 0].FormattedValueType);
                 Assert.Equal(false, g[1, 0].Value);
                 Assert.False(g[0, 0].Value is bool);
+
+                // Each click on the box turns it over, and the edit ends with that state.
+                g.Click(1, 0);
+                g.CurrentCell = g[0, 0];
+                Assert.Equal(true, g[1, 0].Value);
+                g.Click(1, 0);
+                g.CurrentCell = g[0, 0];
+                Assert.Equal(false, g[1, 0].Value);
             }
         }
 
