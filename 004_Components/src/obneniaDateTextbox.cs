@@ -206,12 +206,12 @@ namespace Components
         protected override void OnBindingContextChanged(EventArgs e)
         {
             // A binding made on this control is replaced by one on Date with the same data source
-            // and field, so bound values pass through the Date getter and setter; only the first
+            // and member (its path and field), so bound values pass through the Date getter and setter; only the first
             // binding is kept and the rest are cleared.
             if (this.DataBindings.Count > 0)
             {
                 object ds = this.DataBindings[0].DataSource;
-                string filed = this.DataBindings[0].BindingMemberInfo.BindingField;
+                string filed = this.DataBindings[0].BindingMemberInfo.BindingMember;
                 this.DataBindings.Clear();
 
                 Binding bnd = new Binding("Date", ds, filed);

@@ -66,6 +66,15 @@ namespace Tests.Components
                 Assert.False(ok);
                 Assert.Equal("403", d.tbYear.Text);
             }
+
+            // Bound through a data set's table and column, the box shows the row's date.
+            var ds = new System.Data.DataSet();
+            ds.Tables.Add("t").Columns.Add("xDate");
+            ds.Tables["t"].Rows.Add("1403/02/15");
+            var bound = new obneniaDateTextbox();
+            bound.DataBindings.Add("Text", ds, "t.xDate");
+            using (Ui.Show(bound))
+                Assert.Equal("1403/02/15", bound.Date);
         }
 
         [Fact]
