@@ -392,7 +392,7 @@ namespace Product
             if (this.Navigator.Editable)
             {
                 calvezaDatagrid1.EndEdit();
-                if ((NvgtrDetails["xDerMatter"] ?? DBNull.Value) == DBNull.Value)
+                if ((NvgtrDetails["xDerMatter"] ?? DBNull.Value) == DBNull.Value && bsProductDetails.Current != null)
                     bsProductDetails.RemoveCurrent();
             }
             bsProduct.EndEdit();

@@ -106,6 +106,10 @@ namespace Tests.Product
                 Assert.Equal(obneniaNavigator.SaveResult.Cancel, f.Navigator.Save());
                 Assert.Single(ui.Messages);
                 Assert.True(f.Navigator.Editable);
+                // Tabbing past the last box of this recipe, which has no lines, checks it again: refused, it stays in edit mode.
+                typeof(Control).GetMethod("OnEnter", Any).Invoke(Field<TextBox>(f, "tbAleki"), new object[] { EventArgs.Empty });
+                Assert.Equal(2, ui.Messages.Count);
+                Assert.True(f.Navigator.Editable);
                 f.Close();
             }
             Assert.Equal(1L, Convert.ToInt64(Sql("select count(*) from DTProduct where xMade_Matter = @p0", cake)));
